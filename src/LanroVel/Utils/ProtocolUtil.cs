@@ -1,0 +1,9 @@
+namespace LanroVel.Utils
+{
+    /// <summary>
+    /// A class with no members.
+    /// </summary>
+    class ProtocolUtil
+    {
+    }
+}

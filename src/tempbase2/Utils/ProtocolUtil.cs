@@ -1,0 +1,8 @@
+using tempbase2.Models;
+
+namespace tempbase2.Utils
+{
+    class ProtocolUtil
+    {
+    }
+}
