@@ -42,8 +42,6 @@ namespace tempbase2
             // The config file must define a database target named "db".
             NLog.Targets.DatabaseTarget dbtarget = cfg.FindTargetByName("db") as NLog.Targets.DatabaseTarget;
             dbtarget.ConnectionString = "Data Source=" + Public.DBFilePath + "; Password=" + dbPassword;
-            cfg.RemoveTarget("db");
-            cfg.AddTarget(dbtarget);
             NLog.LogManager.Configuration = cfg;
         }
 

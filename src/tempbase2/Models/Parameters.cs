@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using tempbase2.Monitor;
 using tempbase2.Utils;
 using System.Drawing;
-using tempbase2.MyException;
 namespace tempbase2.Models
 {
     [Serializable]

@@ -6,7 +6,7 @@ using tempbase2.Utils;
 namespace tempbase2.Models
 {
     [Serializable]
-    public class USBParameters : Parameters
+    public partial class USBParameters : Parameters
     {
         public override int IntervalValue { get; set; }
 

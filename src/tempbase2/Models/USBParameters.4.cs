@@ -888,7 +888,7 @@ namespace tempbase2.Models
 
         /// <summary>
         /// The delay is stored in device units and converted to seconds for display: units are
-        /// minutes when IsIMECProduct() is true, and 10-second steps otherwise. For example, a
+        /// minutes when isImceProduct() is true, and 10-second steps otherwise. For example, a
         /// stored 3 shows as 180 s on IMEC and 30 s on other devices.
         /// </summary>
         public override string[] DynamicAlarmDelayDescT
@@ -905,7 +905,7 @@ namespace tempbase2.Models
                     else
                     {
 
-                        if (IsIMECProduct())
+                        if (isImceProduct())
                         {//周期 分钟
                             strArray[i] = Public.TimeToString(DynamicAlarmDelayT[i] * 60, false);
                         }
@@ -1051,7 +1051,7 @@ namespace tempbase2.Models
                     }
                     else
                     {
-                        if (IsIMECProduct())
+                        if (isImceProduct())
                         {//周期 分钟
                             strArray[i] = Public.TimeToString(DynamicAlarmDelayH[i] * 60, false);
                         }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using tempbase2.Consts;
-using tempbase2.Function;
 
 namespace tempbase2.Models
 {

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using NPOI.XSSF.Util;
-using NPOI.XSSF.UserModel;
 using System.Security.Cryptography;
-using tempbase2.Helpers;
 using tempbase2.Consts;
 
 namespace tempbase2.Models

@@ -1,8 +1,6 @@
 using System;
 using tempbase2.Models;
-using tempbase2.Language;
 using tempbase2.Consts;
-using tempbase2.Dao;
 using tempbase2.Utils;
 using System.Drawing;
 using System.Windows.Forms;

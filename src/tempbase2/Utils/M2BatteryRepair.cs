@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+
+namespace tempbase2.Utils
+{
+    /// <summary>
+    /// 需要电池修复固件的 M2 序列号
+    /// </summary>
+    public static class M2BatteryRepair
+    {
+        private static readonly HashSet<string> serials = new HashSet<string>();
+
+        public static bool Contains(string serial)
+        {
+            return serial != null && serials.Contains(serial);
+        }
+    }
+}
