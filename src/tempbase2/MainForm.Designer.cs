@@ -16,7 +16,14 @@ namespace tempbase2
         private void InitializeComponent()
         {
             this.pnlContainer = new System.Windows.Forms.Panel();
+            this.tsMain = new System.Windows.Forms.ToolStrip();
             this.SuspendLayout();
+            // 
+            // tsMain
+            // 
+            this.tsMain.Dock = System.Windows.Forms.DockStyle.Top;
+            this.tsMain.Name = "tsMain";
+            this.tsMain.TabIndex = 1;
             // 
             // pnlContainer
             // 
@@ -29,11 +36,13 @@ namespace tempbase2
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1024, 700);
             this.Controls.Add(this.pnlContainer);
+            this.Controls.Add(this.tsMain);
             this.Name = "MainForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.ResumeLayout(false);
         }
 
         public System.Windows.Forms.Panel pnlContainer;
+        private System.Windows.Forms.ToolStrip tsMain;
     }
 }

@@ -19,6 +19,47 @@ namespace tempbase2
             InitializeComponent();
             Icon = Segment.Icon;
             Text = T._("温湿度记录仪数据管理软件");
+            InitData();
+            InitView();
+            InitUsb();
+            InitCom();
+            InitSystem();
+        }
+
+        // 各部分在自己的 MainForm.*.cs 里加入导航和事件
+        partial void InitData();
+        partial void InitView();
+        partial void InitUsb();
+        partial void InitCom();
+        partial void InitSystem();
+
+        /// <summary>
+        /// 在导航栏加一个按钮
+        /// </summary>
+        private ToolStripButton AddNavButton(string text, EventHandler onClick)
+        {
+            var button = new ToolStripButton(text);
+            button.Click += onClick;
+            tsMain.Items.Add(button);
+            return button;
+        }
+
+        /// <summary>
+        /// 把页面嵌入 pnlContainer，替换原来的页面
+        /// </summary>
+        public void ShowPage(Form page)
+        {
+            foreach (Control c in pnlContainer.Controls)
+            {
+                c.Dispose();
+            }
+            pnlContainer.Controls.Clear();
+            page.TopLevel = false;
+            page.FormBorderStyle = FormBorderStyle.None;
+            page.WindowState = FormWindowState.Normal;
+            page.Dock = DockStyle.Fill;
+            pnlContainer.Controls.Add(page);
+            page.Show();
         }
 
         protected override void OnFormClosing(FormClosingEventArgs e)

@@ -424,7 +424,7 @@ namespace tempbase2.Forms.Setting.USB
                     byte tmpSec = 0x80;
                     for (int i = baseFlag; i < elmezaFirmware.Length; i++)
                     {
-                        tmpFirmware[i] = Misc.DecryptionEncryption(elmezaFirmware[i], tmpSec);
+                        tmpFirmware[i] = tempbase2.Utils.Misc.DecryptionEncryption(elmezaFirmware[i], tmpSec);
                     }
                 }
                 // Method 0 sends the decrypted copy and method 1 sends the bytes as stored. Any

@@ -271,7 +271,7 @@ namespace tempbase2.Forms.Summary.USB
               {
                 byte num3 = 128;
                 for (int index1 = index; index1 < listdata.Length; ++index1)
-                  numArray1[index1] = Misc.DecryptionEncryption(listdata[index1], num3);
+                  numArray1[index1] = tempbase2.Utils.Misc.DecryptionEncryption(listdata[index1], num3);
               }
               // The checksum covers only the body, and it is taken over the decrypted copy. For an
               // encrypted file the CRC therefore matches the plain body, not the bytes on disk.
