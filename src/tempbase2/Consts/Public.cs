@@ -13,7 +13,7 @@ namespace tempbase2.Consts
     /// <summary>
     /// 全局状态与公用方法
     /// </summary>
-    public static class Public
+    public static partial class Public
     {
         #region 通道名称与单位
         public static string Sensor1Unit = "°C";

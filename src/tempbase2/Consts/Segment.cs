@@ -8,7 +8,7 @@ namespace tempbase2.Consts
     /// <summary>
     /// 安装相关的设置：图标、数据目录，以及系统设置文件（Public.SysConfigPath，/节/键 的 XML）的读写
     /// </summary>
-    public static class Segment
+    public static partial class Segment
     {
         public static Icon Icon = SystemIcons.Application;
 

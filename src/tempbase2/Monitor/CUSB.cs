@@ -5,7 +5,7 @@ namespace tempbase2.Monitor
     /// <summary>
     /// USB 记录仪监视
     /// </summary>
-    public static class CUSB
+    public static partial class CUSB
     {
         /// <summary>
         /// 当前连接的记录仪数
