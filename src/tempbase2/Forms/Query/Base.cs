@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using tempbase2.Utils;
 using tempbase2.Consts;
 using tempbase2.Models;
-using tempbase2.Logging;
 using System.Threading.Tasks;
 using Message = tempbase2.Utils.Message;
 

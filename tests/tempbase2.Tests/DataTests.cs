@@ -1,0 +1,124 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using tempbase2.Consts;
+using tempbase2.Forms.Misc;
+using tempbase2.Models;
+using Xunit;
+
+// The tests point the one static Segment.DBPath at their own folders, so they run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace tempbase2.Tests
+{
+    public class DataTests
+    {
+        private readonly Db db;
+
+        public DataTests()
+        {
+            Segment.DBPath = Path.Combine(Path.GetTempPath(), "tempbase2-data-" + Guid.NewGuid().ToString("N"));
+            db = Db.GetDb();
+            db.CreateSchema();
+        }
+
+        private static Parameters Download(string name, int alarm, params float[] values)
+        {
+            var p = new USBParameters { ModelValue = (int)ModelNo.C21 };
+            p.DataName = name;
+            p.SerialNum = name;
+            p.DeviceAlarmStatusValue = alarm;
+            p.RecordsNumberActual = values.Length;
+            var start = new DateTime(2026, 1, 1, 8, 0, 0);
+            for (int i = 0; i < values.Length; i++)
+            {
+                var row = p.RecordDT.NewRow();
+                row["Id"] = i + 1;
+                row["num"] = i + 1;
+                row["Time"] = start.AddMinutes(i);
+                row["Value1"] = values[i];
+                row["Value2"] = 0f;
+                row["Mark"] = false;
+                row["Pause"] = false;
+                row["Stop"] = false;
+                p.RecordDT.Rows.Add(row);
+            }
+            return p;
+        }
+
+        // The where-clause Query.Base.genFilter builds for a range (and "alarm only").
+        private DataTable List(DateTime start, DateTime end, bool alarmOnly = false)
+        {
+            string filter = string.Format("WHERE {0} BETWEEN '{1}' AND '{2}'", "created_at",
+                start.ToString("yyyy-MM-dd HH:mm:ss"), end.ToString("yyyy-MM-dd HH:mm:ss"));
+            if (alarmOnly)
+            {
+                filter += " AND warning = 1";
+            }
+            return db.GetAllStoreData(filter);
+        }
+
+        private DataTable ListLastMonth(bool alarmOnly = false)
+        {
+            return List(DateTime.Now.Date.AddMonths(-1), DateTime.Now.Date.AddDays(1).AddSeconds(-1), alarmOnly);
+        }
+
+        [Fact]
+        public void StoredDownloadsAreListedLoadedAndDeleted()
+        {
+            int quiet = db.SaveData(Download("quiet", 0, 20f, 21f, 22f));
+            int alarm = db.SaveData(Download("alarm", 1, 30f, 31f));
+
+            DataTable all = ListLastMonth();
+            Assert.Equal(2, all.Rows.Count);
+            Assert.IsType<DateTime>(all.Rows[0]["created_at"]);
+            Assert.Empty(List(DateTime.Now.AddMonths(-3), DateTime.Now.AddMonths(-2)).Rows);
+            DataTable alarmed = ListLastMonth(true);
+            Assert.Single(alarmed.Rows);
+            Assert.Equal(alarm, Convert.ToInt32(alarmed.Rows[0]["parameters_id"]));
+            Assert.Equal(alarm, Convert.ToInt32(alarmed.Rows[0]["id"]));
+
+            Parameters loaded = db.GetParametersByIds(new List<int> { quiet })[0];
+            Assert.Equal("quiet", loaded.DataName);
+            Assert.Equal(3, loaded.RecordDT.Rows.Count);
+            for (int i = 0; i < 3; i++)
+            {
+                Assert.Equal(20f + i, loaded.RecordDT.Rows[i]["Value1"]);
+                Assert.Equal(new DateTime(2026, 1, 1, 8, i, 0), loaded.RecordDT.Rows[i]["Time"]);
+            }
+
+            Assert.True(db.Delete(new List<int> { quiet }));
+            DataTable left = ListLastMonth();
+            Assert.Single(left.Rows);
+            Assert.Equal("alarm", left.Rows[0]["data_name"]);
+        }
+
+        private static bool Copy(string src, string dst)
+        {
+            bool? error = null;
+            using (var form = new CopyDatabase(src, dst, "copy"))
+            {
+                form.CopyFileCompleted += e => error = e;
+                form.ShowDialog();
+            }
+            return error == false;
+        }
+
+        [Fact]
+        public void RestoreOfBackupBringsDeletedRecordBack()
+        {
+            int kept = db.SaveData(Download("kept", 0, 20f));
+            int gone = db.SaveData(Download("gone", 0, 25f));
+            string backup = Path.Combine(Segment.DBPath, "backup.db3");
+
+            Assert.True(Copy(Public.DBFilePath, backup));
+            db.Delete(new List<int> { gone });
+            Assert.Single(ListLastMonth().Rows);
+
+            Assert.True(Copy(backup, Public.DBFilePath));
+            Assert.Equal(2, ListLastMonth().Rows.Count);
+            Assert.Equal("gone", db.GetParametersByIds(new List<int> { gone })[0].DataName);
+        }
+    }
+}
