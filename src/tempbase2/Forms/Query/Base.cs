@@ -84,6 +84,19 @@ namespace tempbase2.Forms.Query
             dtpEndDatetime.ETextChanged += Base_VisibleChanged;
             cbxFilterMode.SelectedIndex = 0;
             dgvStore.BackgroundColor = DefaultBackColor;
+            // Mono's grid raises no RowHeaderMouseClick, so there a row-header click is passed on
+            // from MouseClick (raised before MouseUp counts the marks).
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                dgvStore.MouseClick += (s, e) =>
+                {
+                    DataGridView.HitTestInfo hit = dgvStore.HitTest(e.X, e.Y);
+                    if (hit.Type == DataGridViewHitTestType.RowHeader)
+                    {
+                        dgvStore_RowHeaderMouseClick(s, new DataGridViewCellMouseEventArgs(-1, hit.RowIndex, e.X, e.Y, e));
+                    }
+                };
+            }
         }
 
         private void loadLang()
@@ -380,7 +393,18 @@ namespace tempbase2.Forms.Query
 
                 // Rebinding rebuilds the grid rows. The marks survive because they live in
                 // selStoreIds and RowPostPaint redraws them from it.
-                dgvStore.DataSource = dt;
+                // Mono's grid makes new columns when its source is replaced, so later loads go
+                // into the bound table and keep the columns Base_Load set up.
+                if (dgvStore.DataSource is DataTable bound)
+                {
+                    bound.Clear();
+                    bound.Merge(dt);
+                    dt = bound;
+                }
+                else
+                {
+                    dgvStore.DataSource = dt;
+                }
 
                 totalSelectedRows();
             }
