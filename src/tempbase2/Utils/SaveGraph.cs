@@ -6,7 +6,7 @@ using System.Drawing.Imaging;
 using System.Linq;
 using System.Drawing.Drawing2D;
 using Microsoft.VisualBasic;
-using Message = Async_MessageBox.MessageBox;
+using Message = tempbase2.Utils.Message;
 using tempbase2.Controls;
 using tempbase2.Consts;
 using tempbase2.Models;
@@ -365,6 +365,20 @@ namespace tempbase2.Utils
             {
                 return false;
             }
+        }
+
+        /// <summary>
+        /// 绘好的曲线图（框架与曲线）
+        /// </summary>
+        public Bitmap Picture { get { return bmpFrame; } }
+
+        /// <summary>
+        /// 时间轴上横坐标 x 处的时间
+        /// </summary>
+        public DateTime TimeAt(int x)
+        {
+            float ruler_X = (int)(GraphWidth * 0.9) / XAxisLabelNumber / (XAxisLabelInterval / xAxisIntervalMin);
+            return xAxisTimeEarliest.AddSeconds(Math.Round((x - (int)(GraphWidth * 0.05)) / ruler_X) * xAxisIntervalMin);
         }
         #endregion
 
@@ -868,6 +882,11 @@ namespace tempbase2.Utils
                             AlarmUpTemPen, AlarmDownTemPen,
                             AlarmUpHumPen, AlarmDownHumPen,
                             ErrorTemPen, xStyle);
+                        if (CurveShowType != 2 && DataLoggerEntityList[0].AlarmModeTempValue != 0)
+                        {
+                            drawLmitLine(DataLoggerEntityList[0], DataLoggerEntityList[0].UpperLimitTempValue, DataLoggerEntityList[0].LowerLimitTempValue,
+                                yAxisCentralT, yAxisPracticalScaleT, AlarmLineUPPen, AlarmLineDownPen, 0);
+                        }
                     }
                 }
                 else
@@ -2586,11 +2605,11 @@ namespace tempbase2.Utils
                     if (alarmUp[i] != ErrorValue)
                     {
                         //当报警上线超过一定范围是不进行绘制的
-                        if (alarmUp[i] > (float)(middle_Y - 40 * y_Interval) & alarmUp[i] < middle_Y + 40 * y_Interval)
+                        int Y_Location = (int)(YStartAxisTemp - (alarmUp[i] - YStartNumberTemp) / 0.1f * YAxisOneTenthTemp);
+                        if (Y_Location > (int)(GraphHeight * 0.1) - 5 && Y_Location < (int)(GraphHeight * 0.9) + 5)
                         {
-                            // Same percent formula as the first point; ±40 intervals from the
-                            // centre is the frame, so limits outside it are not drawn.
-                            int Y_Location = (int)((50 + (middle_Y - alarmUp[i]) / y_Interval) * bmpFrame.Height / 100);
+                            // Placed on the grid like the curve points; limits outside the frame
+                            // are not drawn.
                             graphFrame.DrawLine(pen_Up, (int)(GraphWidth * 0.05), Y_Location, (int)(GraphWidth * 0.95), Y_Location);
 
                             if (alarmUp[i] >= 0)
@@ -2633,9 +2652,9 @@ namespace tempbase2.Utils
                     if (alarmDown[i] != ErrorValue)//判断报警下限是否被开启
                     {
                         //当报警下限超过一定范围是不进行绘制的
-                        if (alarmDown[i] > (float)(middle_Y - 40 * y_Interval) & alarmDown[i] < middle_Y + 40 * y_Interval)
+                        int Y_Location = (int)(YStartAxisTemp - (alarmDown[i] - YStartNumberTemp) / 0.1f * YAxisOneTenthTemp);
+                        if (Y_Location > (int)(GraphHeight * 0.1) - 5 && Y_Location < (int)(GraphHeight * 0.9) + 5)
                         {
-                            int Y_Location = (int)((50 + (middle_Y - alarmDown[i]) / y_Interval) * bmpFrame.Height / 100);
                             graphFrame.DrawLine(pen_Down, (int)(GraphWidth * 0.05), Y_Location, (int)(GraphWidth * 0.95), Y_Location);
 
                             if (alarmDown[i] >= 0)

@@ -4,13 +4,13 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using LanroVel.Controls;
-using LanroVel.Libs;
-using LanroVel.Libs.Chart;
-using LanroVel.Models;
+using tempbase2.Controls;
+using tempbase2.Libs;
+using tempbase2.Libs.Chart;
+using tempbase2.Models;
 
 
-namespace LanroVel.Forms.Chart
+namespace tempbase2.Forms.Chart
 {
     /// <summary>
     /// Form that hosts one Curve control, docked to fill, and renders the given recorder records

@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using tempbase2.Consts;
+using tempbase2.Controls;
+using tempbase2.Models;
+using Xunit;
+
+namespace tempbase2.Tests
+{
+    public class ViewTests
+    {
+        /// <summary>
+        /// 一台 C21 的记录：每分钟一条，上限 25
+        /// </summary>
+        private static USBParameters Logger(params float[] values)
+        {
+            var p = new USBParameters { ModelValue = (int)ModelNo.C21 };
+            p.SerialNum = "V0001";
+            p.IntervalValue = 60;
+            p.AlarmModeTempValue = 1;
+            p.UpperLimitTempValue[0] = 25f;
+            p.LowerLimitTempValue[0] = p.UnsedLowerSensor1;
+            p.RecordDT = Public.CreateTable();
+            var start = new DateTime(2026, 1, 1, 8, 0, 0);
+            for (int i = 0; i < values.Length; i++)
+            {
+                var row = p.RecordDT.NewRow();
+                row["Id"] = i + 1;
+                row["num"] = i + 1;
+                row["Time"] = start.AddMinutes(i);
+                row["Value1"] = values[i];
+                row["Value2"] = 0f;
+                row["Mark"] = false;
+                row["Pause"] = false;
+                row["Stop"] = false;
+                p.RecordDT.Rows.Add(row);
+            }
+            p.CalculateParameters();
+            return p;
+        }
+
+        [Fact]
+        public void CurveDrawsRecords()
+        {
+            var curve = new Curve(false, 800, 400, 0);
+            curve.SetShowType(1);
+            curve.CurveDisplayState = new List<bool> { true };
+            curve.GetGraph(new List<Parameters> { Logger(20f, 22f, 24f, 23f, 21f, 22f, 24f, 20f) });
+            Assert.True(curve.SaveBtmp(false));
+
+            int black = 0;
+            using (var bmp = new Bitmap(Path.Combine(Application.StartupPath, "tmp.bmp")))
+            {
+                // 框内（不含边框与坐标文字）的黑色为温度曲线
+                for (int x = 50; x < 750; x++)
+                {
+                    for (int y = 45; y < 355; y++)
+                    {
+                        Color c = bmp.GetPixel(x, y);
+                        if (c.R < 60 && c.G < 60 && c.B < 60) black++;
+                    }
+                }
+            }
+            Assert.True(black > 100, "curve pixels: " + black);
+        }
+    }
+}
