@@ -289,7 +289,9 @@ namespace tempbase2.Controls
 
         public void SetFilter(string filter)
         {
-            // The filter is a DataView filter expression and is set on the table's default view.
+            // The filter is a DataView filter expression and is set on the default view of the
+            // object given to the constructor, so a wider filter is not applied to an earlier result.
+            parameters = cloneParameters;
             parameters.RecordDT.DefaultView.RowFilter = filter;
             RefreshDataSource();
         }

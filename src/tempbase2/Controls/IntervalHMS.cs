@@ -164,7 +164,7 @@ namespace tempbase2.Controls
             // At hour 24 minutes and seconds are forced to 0, so the pick never passes 24:00:00.
             // These assignments re-enter the handlers, so SelectedChanged can fire more than once
             // for one user change.
-            if (this.cbxHour.Text != null
+            if (!string.IsNullOrEmpty(this.cbxHour.Text)
             && Convert.ToInt16(this.cbxHour.Text) == 24)
             {
                 this.cbxMinute.SelectedIndex = 0;
@@ -182,7 +182,7 @@ namespace tempbase2.Controls
 
         private void cbxMinute_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.cbxHour.Text != null
+            if (!string.IsNullOrEmpty(this.cbxHour.Text)
                 && Convert.ToInt16(this.cbxHour.Text) == 24)
             {
                 this.cbxMinute.SelectedIndex = 0;
@@ -198,7 +198,7 @@ namespace tempbase2.Controls
 
         private void cbxSecond_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.cbxHour.Text != null
+            if (!string.IsNullOrEmpty(this.cbxHour.Text)
                 && Convert.ToInt16(this.cbxHour.Text) == 24)
             {
                 this.cbxMinute.SelectedIndex = 0;

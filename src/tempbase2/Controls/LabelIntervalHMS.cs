@@ -200,7 +200,7 @@ namespace tempbase2.Controls
         {
             // At hour 24 minutes and seconds are forced to 0. These assignments re-enter the
             // handlers, so SelectedChanged can fire more than once per change.
-            if (this.cbxHour.Text != null
+            if (!string.IsNullOrEmpty(this.cbxHour.Text)
             && Convert.ToInt16(this.cbxHour.Text) == 24)
             {
                 this.cbxMinute.SelectedIndex = 0;
@@ -217,7 +217,7 @@ namespace tempbase2.Controls
 
         private void cbxMinute_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.cbxHour.Text != null
+            if (!string.IsNullOrEmpty(this.cbxHour.Text)
                 && Convert.ToInt16(this.cbxHour.Text) == 24)
             {
                 this.cbxMinute.SelectedIndex = 0;
@@ -233,7 +233,7 @@ namespace tempbase2.Controls
 
         private void cbxSecond_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.cbxHour.Text != null
+            if (!string.IsNullOrEmpty(this.cbxHour.Text)
                 && Convert.ToInt16(this.cbxHour.Text) == 24
                 )
             {

@@ -576,7 +576,7 @@ namespace tempbase2.Forms.DataView
                 if (p.AlarmToneAllowAvailable)
                     dgvParameters.Rows[RowIndex.AlarmTone].Cells[columnIndex].Value = p.AlarmToneAllowDesc;
                 else
-                    dgvParameters.Rows[RowIndex.AlarmTone].Cells[columnIndex].Value = p.AlarmToneAllowDesc;
+                    dgvParameters.Rows[RowIndex.AlarmTone].Cells[columnIndex].Value = Default.NotApplicable;
 
                 if (p.IntervalShortenedAvailable)
                     dgvParameters.Rows[RowIndex.IntervalShortened].Cells[columnIndex].Value

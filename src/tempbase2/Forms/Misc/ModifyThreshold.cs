@@ -640,19 +640,18 @@ namespace tempbase2.Forms.Misc
                         return false;
                     }
                 }
-                else if (upperTCtrlValues.Count == 2)
+                if (upperTCtrlValues.Count >= 2)
                 {
-                    // With two upper levels, index 1 is H2 and index 0 is H1.
+                    // Index 1 is H2 and index 0 is H1.
                     if (upperTCtrlValues[1] - upperTCtrlValues[0] < 0.5)
                     {
                         Message.ShowError(Translator._("报警值H2必须比H1高0.5度"));
                         return false;
                     }
                 }
-                else
+                if (upperTCtrlValues.Count > 0)
                 {
-                    // In alarm mode 1 only H1 and L1 are enabled, so index 0 of each list is H1
-                    // and L1, and H1 must lead L1 by at least 0.5.
+                    // Index 0 of each list is H1 and L1, and H1 must lead L1 by at least 0.5.
                     if (belowTCtrlValues.Count > 0)
                     {
                         if (upperTCtrlValues[0] - belowTCtrlValues[0] < 0.5)
