@@ -10,7 +10,7 @@ using Xunit;
 
 namespace tempbase2.Tests
 {
-    public class ViewTests
+    public partial class ViewTests
     {
         /// <summary>
         /// 一台 C21 的记录：每分钟一条，上限 25

@@ -859,6 +859,9 @@ namespace tempbase2.Forms.DataView
 
             refreshParametersList(allParameters);
 
+            // The host's current list goes back to the original data too.
+            EFilterResult.Invoke(allParameters);
+
             this.Cursor = Cursors.Default;
 
         }
