@@ -223,6 +223,12 @@ namespace tempbase2.Consts
         public const int EXPIRES_HINT_DAYS = 3;
         public static bool ExitAppNoConfirm = false;
 
+        /// <summary>报表里的下标（报警级别 0..2、动态报警个数 6）</summary>
+        public const int NumberInt0 = 0, NumberInt1 = 1, NumberInt2 = 2, NumberInt6 = 6;
+        /// <summary>Excel 报警表的列号</summary>
+        public const int BelsaviaReportInt0 = 0, BelsaviaReportInt1 = 1, BelsaviaReportInt2 = 2, BelsaviaReportInt3 = 3,
+            BelsaviaReportInt4 = 4, BelsaviaReportInt5 = 5, BelsaviaReportInt6 = 6;
+
 
         #region 磁盘扇区
 

@@ -43,14 +43,19 @@ namespace tempbase2.Consts
     }
 
     /// <summary>
-    /// USB 记录仪型号码（设备读出的 ModelValue）
+    /// USB 记录仪型号码（设备读出的 ModelValue）。代码自己的型号判断给出的码：
+    /// RC51 = 51（"case 51"）；C19/C19_2 = 4116/4372（TemLog20/20H，isRC51Black 把它们算作 RC51，
+    /// 配置与 RC51/C17 相同）；C30 = 0xD008（唯一可选内置/外置探头的温湿度型号）；
+    /// C21 = 21（M1）；C21_V2 = 267（S1：用 IsRC11plusAndRC21Fixed 和固定时区数）；C22/C23 = 22/23（M2）；
+    /// RC_5/RC_5_PLUS = 0xB001/0xB101（S2 单/双通道）；C11M_PLUS = 0x2101（XS，isImceProduct 里余下的兼容型号）。
+    /// 其余型号的码在代码里看不到，取互不相同的占位值 101 起。
     /// </summary>
     public enum ModelNo
     {
-        RC51 = 100,
+        RC51 = 51,
         C17 = 101,
-        C19 = 102,
-        C19_2 = 103,
+        C19 = 4116,
+        C19_2 = 4372,
         C19M = 104,
         RC_4 = 105,
         C18_PLUS_RH = 106,
@@ -73,7 +78,7 @@ namespace tempbase2.Consts
         C20_F = 123,
         C20_PLUS = 124,
         C20_F_PLUS = 125,
-        C30 = 126,
+        C30 = 53256,
         C18_NAMED = 127,
         C20_LT85 = 128,
         C20_V2 = 129,
@@ -90,11 +95,11 @@ namespace tempbase2.Consts
         C40_F_PLUS = 140,
         C50 = 141,
         C21 = 21,
-        C21_V2 = 142,
+        C21_V2 = 267,
         C22 = 22,
         C23 = 23,
-        RC_5 = 143,
-        RC_5_PLUS = 144,
-        C11M_PLUS = 267,
+        RC_5 = 45057,
+        RC_5_PLUS = 45313,
+        C11M_PLUS = 8449,
     }
 }

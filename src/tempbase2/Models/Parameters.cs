@@ -165,7 +165,7 @@ namespace tempbase2.Models
             // Six dynamic alarm slots per sensor; the loops below assume exactly this count.
             DynamicAlarmCheckT = new bool[6];
             DynamicAlarmLimitValueT = new float[6];
-            DynamicAlarmLimitValueTemplateT = new string[6];
+            DynamicAlarmLimitValueTemplateT = Enumerable.Repeat("", 6).ToArray();
             DynamicAlarmLimitValueDescT = new string[6];
             DynamicAlarmDirectionT = new int[6];
             DynamicAlarmDirectionDescT = new string[6];
@@ -176,7 +176,7 @@ namespace tempbase2.Models
             
             DynamicAlarmCheckH = new bool[6];
             DynamicAlarmLimitValueH = new float[6];
-            DynamicAlarmLimitValueTemplateH = new string[6];
+            DynamicAlarmLimitValueTemplateH = Enumerable.Repeat("", 6).ToArray();
             DynamicAlarmLimitValueDescH = new string[6];
             DynamicAlarmDirectionH = new int[6];
             DynamicAlarmDirectionDescH = new string[6];
@@ -796,6 +796,11 @@ namespace tempbase2.Models
                     return  LoggerStartTimeValue.ToString("dd-MMM-yy HH:mm:ss", Default.FormatProvider);
             }
         }
+        /// <summary>IMEC 报表用名：即 FENDELIO 报表的同一组说明</summary>
+        public string FirstRecordTimeDSCForImecReport { get { return FirstRecordTimeDSCForFendelioReport; } }
+        public string LastRecordTIimeDSCForImecReport { get { return LastRecordTIimeDSCForFendelioReport; } }
+        public string LoggerStartTimeDSCForIMECReport { get { return LoggerStartTimeDSCForFENDELIOReport; } }
+        public string FirstTiggeredHumiDSCForIMECReport { get { return FirstTiggeredHumiDSCForFENDELIOReport; } }
         /// <summary>温度上限报警次数</summary>
         public int[] AlarmEventUpTemp { get; set; }
         /// <summary>温度上限报警次数是否可设  0否 1是可设</summary>

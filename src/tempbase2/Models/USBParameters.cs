@@ -35,6 +35,8 @@ namespace tempbase2.Models
                 // the switch, which reads the code back through the getter. Placed after the
                 // switch, it would make the switch apply the previous model's profile.
                 base.ModelValue = value;
+                // 每个 USB 型号都统计 MKT、读出实际停止模式（报表按这两项显示）
+                MKTAvailable = StopModeActualAvailable = true;
 
                 // These bounds are used only by the cases that take the protocol-dependent limits.
                 // ProtocolVersion 35 or higher gives 400 and -400; ProtocolVersion 34 or lower
