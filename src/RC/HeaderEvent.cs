@@ -4,6 +4,7 @@ using System.Text;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using tempbase2;
+using Consts = tempbase2.Consts;
 using System.IO;
 using System.Data;
 using tempbase2.Models;
@@ -30,7 +31,7 @@ namespace RC
         private string websiteURL;
         private DataTable RC12DT;
         private Font fontSimHeiS8Black;
-        private Font fontArialBS8Black = FontFactory.GetFont("Arial", 8, Font.BOLD, iTextSharp.text.BaseColor.BLACK);
+        private Font fontArialBS8Black = FontFactory.GetFont("Arial", 8, Font.BOLD, iTextSharp.text.BaseColor.Black);
         private Font FileReportFont;
         private Font FileTimeFont;
         private BaseFont basefontArialBS8Black = BaseFont.CreateFont(fontPath, BaseFont.IDENTITY_H, false);
@@ -41,10 +42,11 @@ namespace RC
 
         private int exportType = ExportReport.ExportTypePDFSummary;
         private string timezone = "";
-        private USBParameters parameters = null;
+        private Parameters parameters = null;
 
-        public HeaderEvent(BaseFont F, string fileName, DataTable DT, string websiteURL)
+        public HeaderEvent(BaseFont F, string fileName, DataTable DT, string websiteURL, Parameters p)
         {
+            this.parameters = p;
             bf = F;
             font = new Font(bf, 7);
             this.fileNameStr = fileName;
@@ -52,36 +54,36 @@ namespace RC
             this.websiteURL = websiteURL;
             this.fontSimHeiS8Black = new Font(bf, 8);
 
-            this.FileReportFont = new Font(bf, 24, iTextSharp.text.pdf.PdfContentByte.TEXT_RENDER_MODE_FILL, BaseColor.BLACK);
+            this.FileReportFont = new Font(bf, 24, iTextSharp.text.pdf.PdfContentByte.TEXT_RENDER_MODE_FILL, BaseColor.Black);
             this.FileTimeFont = new iTextSharp.text.Font(bf, 11, iTextSharp.text.Font.NORMAL, new iTextSharp.text.BaseColor(0, 0, 0));
 
             this.FileTimeFontArialFont = FontFactory.GetFont("Arial", 11, Font.BOLD, new iTextSharp.text.BaseColor(0, 0, 0));
             this.dataFileTimeFontArialFont = FontFactory.GetFont("Arial", 8, Font.BOLD, new iTextSharp.text.BaseColor(0, 0, 0));
 
-            this.baseTimeFont = new Font(bf, 10, iTextSharp.text.Font.NORMAL, BaseColor.RED);
+            this.baseTimeFont = new Font(bf, 10, iTextSharp.text.Font.NORMAL, BaseColor.Red);
             // The two language branches differ only in the 11-point time fonts, which use a CJK
             // font for the Chinese UI.
             if (T.IsZhUI())
             {
-                this.fontSimHeiS8Black = FontFactory.GetFont("Arial", 8, Font.NORMAL, BaseColor.BLACK);
-                this.FileReportFont = FontFactory.GetFont("Arial", 24, Font.BOLD, BaseColor.BLACK);
-                this.FileTimeFont = FontFactory.GetFont("宋体", 11, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
+                this.fontSimHeiS8Black = FontFactory.GetFont("Arial", 8, Font.NORMAL, BaseColor.Black);
+                this.FileReportFont = FontFactory.GetFont("Arial", 24, Font.BOLD, BaseColor.Black);
+                this.FileTimeFont = FontFactory.GetFont("宋体", 11, iTextSharp.text.Font.NORMAL, BaseColor.Black);
 
-                this.FileTimeFontArialFont = FontFactory.GetFont("宋体", 11, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
-                this.dataFileTimeFontArialFont = FontFactory.GetFont("Arial", 8, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
+                this.FileTimeFontArialFont = FontFactory.GetFont("宋体", 11, iTextSharp.text.Font.NORMAL, BaseColor.Black);
+                this.dataFileTimeFontArialFont = FontFactory.GetFont("Arial", 8, iTextSharp.text.Font.NORMAL, BaseColor.Black);
 
-                this.baseTimeFont = FontFactory.GetFont("Arial", 8, iTextSharp.text.Font.NORMAL, BaseColor.RED);
+                this.baseTimeFont = FontFactory.GetFont("Arial", 8, iTextSharp.text.Font.NORMAL, BaseColor.Red);
             }
             else
             {
-                this.fontSimHeiS8Black = FontFactory.GetFont("Arial", 8, Font.NORMAL, BaseColor.BLACK);
-                this.FileReportFont = FontFactory.GetFont("Arial", 24, Font.BOLD, BaseColor.BLACK);
-                this.FileTimeFont = FontFactory.GetFont("Arial", 11, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
+                this.fontSimHeiS8Black = FontFactory.GetFont("Arial", 8, Font.NORMAL, BaseColor.Black);
+                this.FileReportFont = FontFactory.GetFont("Arial", 24, Font.BOLD, BaseColor.Black);
+                this.FileTimeFont = FontFactory.GetFont("Arial", 11, iTextSharp.text.Font.NORMAL, BaseColor.Black);
 
-                this.FileTimeFontArialFont = FontFactory.GetFont("Arial", 11, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
-                this.dataFileTimeFontArialFont = FontFactory.GetFont("Arial", 8, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
+                this.FileTimeFontArialFont = FontFactory.GetFont("Arial", 11, iTextSharp.text.Font.NORMAL, BaseColor.Black);
+                this.dataFileTimeFontArialFont = FontFactory.GetFont("Arial", 8, iTextSharp.text.Font.NORMAL, BaseColor.Black);
 
-                this.baseTimeFont = FontFactory.GetFont("Arial", 8, iTextSharp.text.Font.NORMAL, BaseColor.RED);
+                this.baseTimeFont = FontFactory.GetFont("Arial", 8, iTextSharp.text.Font.NORMAL, BaseColor.Red);
             }
         }
 
@@ -103,20 +105,20 @@ namespace RC
             // This overwrites the static font file name and path, so any HeaderEvent created
             // afterwards also loads "Arial.ttf".
             fontName = "Arial.ttf";
-            this.fontSimHeiS8Black = new iTextSharp.text.Font(bf, 8, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
+            this.fontSimHeiS8Black = new iTextSharp.text.Font(bf, 8, iTextSharp.text.Font.NORMAL, BaseColor.Black);
             FontFactory.Register(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pdfa", "Helvetica.ttf"));
             fontPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Fonts), fontName);
             // The embed flag is true here, unlike the field initialiser, because PDF/A output
             // requires embedded fonts.
             this.basefontArialBS8Black = BaseFont.CreateFont(fontPath, BaseFont.IDENTITY_H, true);
-            this.fontArialBS8Black = new Font(bf, 8, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
-            this.FileReportFont = new Font(bf, 24, iTextSharp.text.Font.BOLD, BaseColor.BLACK);
-            this.FileTimeFont = new iTextSharp.text.Font(bf, 11, iTextSharp.text.Font.BOLD, BaseColor.BLACK);
+            this.fontArialBS8Black = new Font(bf, 8, iTextSharp.text.Font.NORMAL, BaseColor.Black);
+            this.FileReportFont = new Font(bf, 24, iTextSharp.text.Font.BOLD, BaseColor.Black);
+            this.FileTimeFont = new iTextSharp.text.Font(bf, 11, iTextSharp.text.Font.BOLD, BaseColor.Black);
 
-            this.FileTimeFontArialFont = new Font(bf, 11, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
-            this.dataFileTimeFontArialFont = new Font(bf, 8, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
+            this.FileTimeFontArialFont = new Font(bf, 11, iTextSharp.text.Font.NORMAL, BaseColor.Black);
+            this.dataFileTimeFontArialFont = new Font(bf, 8, iTextSharp.text.Font.NORMAL, BaseColor.Black);
 
-            this.baseTimeFont = new Font(bf, 8, iTextSharp.text.Font.NORMAL, BaseColor.RED);
+            this.baseTimeFont = new Font(bf, 8, iTextSharp.text.Font.NORMAL, BaseColor.Red);
         }
 
         public override void OnEndPage(PdfWriter writer, Document document)
@@ -125,7 +127,7 @@ namespace RC
             #region Draw the Header
             PdfContentByte cbHead = writer.DirectContent;
             cbHead.SaveState();
-            cbHead.SetLineWidth(1.5);
+            cbHead.SetLineWidth(1.5f);
             // Pages after the first get a ruled header with serial number, model and time range;
             // the first page gets the title block and logo.
             if (writer.PageNumber > 1)
@@ -154,9 +156,9 @@ namespace RC
                 Paragraph FirstColumnText = new Paragraph("");
 
                 FirstColumnText.Add(new Chunk(T._("开始时间") + ":", fontSimHeiS8Black));
-                FirstColumnText.Add(new Chunk(parameters.FirstRecordTimeDSCForImecReport, dataFileTimeFontArialFont));
+                FirstColumnText.Add(new Chunk(parameters.FirstRecordTimeDSCForFendelioReport, dataFileTimeFontArialFont));
                 FirstColumnText.Add(new Chunk(" " + T._("结束时间") + ":", fontSimHeiS8Black));
-                FirstColumnText.Add(new Chunk(parameters.LastRecordTIimeDSCForImecReport, dataFileTimeFontArialFont));
+                FirstColumnText.Add(new Chunk(parameters.LastRecordTIimeDSCForFendelioReport, dataFileTimeFontArialFont));
 
                 // Character count of the chunks is used as a rough width in points, shifting the
                 // right-aligned time range left as the text grows.
@@ -201,7 +203,7 @@ namespace RC
                 DateTime sTime = DateTime.Now;
                 // Creation time is the current UTC time converted with the report's own time-zone
                 // setting, not the machine's local zone, so it agrees with the notice below.
-                object obj=parameters.GetTimeZoneValueOrDSC(0,parameters.TimeZoneDesc);
+                object obj = parameters is USBParameters usb ? usb.GetTimeZoneValueOrDSC(0, parameters.TimeZoneDesc) : 0;
                 parameters.UTCToLocalTime(Convert.ToInt32(obj), DateTime.Now.ToUniversalTime(), ref sTime);
                 createdTimeST.Add(new Chunk(T._("文件创建于:")+"  ", FileTimeFontArialFont));
                 createdTimeST.Add(new Chunk(sTime.ToString("dd-MMM-yy HH:mm:ss", Consts.Default.FormatProvider), FileTimeFontArialFont));
@@ -261,7 +263,7 @@ namespace RC
                         t7 = new Font(basefont_Arial, 12, Font.NORMAL,
                              new iTextSharp.text.BaseColor(0, 112, 165));
 
-                        this.fontArialBS8Black = new Font(basefont_Arial, 8, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
+                        this.fontArialBS8Black = new Font(basefont_Arial, 8, iTextSharp.text.Font.NORMAL, BaseColor.Black);
                     }
                     cconSTOIL1.Add(new Chunk(T._("temp"), t4));
                     cconSTOIL1.Add(new Chunk(T._("mate"), t5));
@@ -287,7 +289,7 @@ namespace RC
             #region Draw the Footer
             PdfContentByte cbFoot = writer.DirectContent;
             cbFoot.SaveState();
-            cbFoot.SetLineWidth(1.5);
+            cbFoot.SetLineWidth(1.5f);
 
             //draw footer line
             cbFoot.MoveTo(50, 45);

@@ -110,7 +110,7 @@ namespace tempbase2.Consts
     /// <summary>
     /// Shared application-wide settings. The static fields are mutable and global to the process.
     /// </summary>
-    public class Default
+    public partial class Default
     {
         /// <summary>
         /// 文件夹

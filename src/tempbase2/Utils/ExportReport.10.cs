@@ -31,11 +31,11 @@ namespace tempbase2.Utils
 
             // Without PDF/A these Arial fonts come from FontFactory and are not embedded; the
             // block below replaces them with embedded fonts built from the system font file.
-            Font fontPDFANormal = FontFactory.GetFont("Arial", fontSizeTemp, Font.NORMAL, BaseColor.BLACK);
-            Font fontPDFAPause = FontFactory.GetFont("Arial", fontSizeTemp, Font.NORMAL, BaseColor.GRAY);
-            Font fontPDFAMark = FontFactory.GetFont("Arial", fontSizeTemp, Font.NORMAL, BaseColor.GREEN);
-            Font fontPDFADown = FontFactory.GetFont("Arial", fontSizeTemp, Font.NORMAL, BaseColor.BLUE);
-            Font fontPDFAUp = FontFactory.GetFont("Arial", fontSizeTemp, Font.NORMAL, BaseColor.RED);
+            Font fontPDFANormal = FontFactory.GetFont("Arial", fontSizeTemp, Font.NORMAL, BaseColor.Black);
+            Font fontPDFAPause = FontFactory.GetFont("Arial", fontSizeTemp, Font.NORMAL, BaseColor.Gray);
+            Font fontPDFAMark = FontFactory.GetFont("Arial", fontSizeTemp, Font.NORMAL, BaseColor.Green);
+            Font fontPDFADown = FontFactory.GetFont("Arial", fontSizeTemp, Font.NORMAL, BaseColor.Blue);
+            Font fontPDFAUp = FontFactory.GetFont("Arial", fontSizeTemp, Font.NORMAL, BaseColor.Red);
 
             if (PDFAFlag)
             {
@@ -44,11 +44,11 @@ namespace tempbase2.Utils
                 string fontFolder = Environment.GetFolderPath(Environment.SpecialFolder.Fonts);
                 FontFactory.Register(Path.Combine(fontFolder, "Arial.ttf"));
                 BaseFont pdfaBaseFont = BaseFont.CreateFont(Path.Combine(fontFolder, "Arial.ttf"), BaseFont.IDENTITY_H, BaseFont.EMBEDDED);
-                fontPDFANormal = new Font(pdfaBaseFont, fontSizeTemp, Font.NORMAL, BaseColor.BLACK);
-                fontPDFAPause = new Font(pdfaBaseFont, fontSizeTemp, Font.NORMAL, BaseColor.GRAY);
-                fontPDFAMark = new Font(pdfaBaseFont, fontSizeTemp, Font.NORMAL, BaseColor.GREEN);
-                fontPDFADown = new Font(pdfaBaseFont, fontSizeTemp, Font.NORMAL, BaseColor.BLUE);
-                fontPDFAUp = new Font(pdfaBaseFont, fontSizeTemp, Font.NORMAL, BaseColor.RED);
+                fontPDFANormal = new Font(pdfaBaseFont, fontSizeTemp, Font.NORMAL, BaseColor.Black);
+                fontPDFAPause = new Font(pdfaBaseFont, fontSizeTemp, Font.NORMAL, BaseColor.Gray);
+                fontPDFAMark = new Font(pdfaBaseFont, fontSizeTemp, Font.NORMAL, BaseColor.Green);
+                fontPDFADown = new Font(pdfaBaseFont, fontSizeTemp, Font.NORMAL, BaseColor.Blue);
+                fontPDFAUp = new Font(pdfaBaseFont, fontSizeTemp, Font.NORMAL, BaseColor.Red);
             }
             // The font parameters are reassigned so all later code uses the Arial set. fontNormal
             // and fontPDFANormal become the same instance, and the reference comparison in the
@@ -333,7 +333,7 @@ namespace tempbase2.Utils
                             {
                                 time = T._("低电压");
                                 fontPDFATime = new Font(fontPDFATime);
-                                fontPDFATime.Color = BaseColor.RED;
+                                fontPDFATime.Color = BaseColor.Red;
                             }
 
                             // Record 0 has no predecessor, so its own time is passed as the

@@ -11,7 +11,6 @@ using NPOI.HSSF.UserModel;
 using tempbase2.Consts;
 using tempbase2.Models;
 using System.Drawing.Printing;
-using tempbase2.View1;
 
 namespace tempbase2.Utils
 {
@@ -24,11 +23,11 @@ namespace tempbase2.Utils
         /// </summary>
         private PdfPTable DataTablePDF4Post(Font fontNormal, Font fontPause, Font fontUp, Font fontDown, Font fontMark, Font fontBatter, Parameters loggerPar)
         {
-            fontNormal = iTextSharp.text.FontFactory.GetFont("Arial", 5f, 0, BaseColor.BLACK);
-            fontPause = iTextSharp.text.FontFactory.GetFont("Arial", 5f, 0, BaseColor.GRAY);
-            fontUp = iTextSharp.text.FontFactory.GetFont("Arial", 5f, 0, BaseColor.RED);
-            fontDown = iTextSharp.text.FontFactory.GetFont("Arial", 5f, 0, BaseColor.BLUE);
-            fontMark = iTextSharp.text.FontFactory.GetFont("Arial", 5f, 0, BaseColor.GREEN);
+            fontNormal = iTextSharp.text.FontFactory.GetFont("Arial", 5f, 0, BaseColor.Black);
+            fontPause = iTextSharp.text.FontFactory.GetFont("Arial", 5f, 0, BaseColor.Gray);
+            fontUp = iTextSharp.text.FontFactory.GetFont("Arial", 5f, 0, BaseColor.Red);
+            fontDown = iTextSharp.text.FontFactory.GetFont("Arial", 5f, 0, BaseColor.Blue);
+            fontMark = iTextSharp.text.FontFactory.GetFont("Arial", 5f, 0, BaseColor.Green);
             fontBatter = fontUp;
 
             string str = string.Empty;
@@ -551,7 +550,7 @@ namespace tempbase2.Utils
                                 cellNull = new PdfPCell(new Paragraph(string.Empty, fontNormal));
                                 cellNull.BorderWidth = 1.2f;
 
-                                cellNull.BackgroundColor = lc == 0 ? new BaseColor(230, 230, 230) : BaseColor.WHITE;
+                                cellNull.BackgroundColor = lc == 0 ? new BaseColor(230, 230, 230) : BaseColor.White;
                                 cellNull.FixedHeight = rowHeight;
                                 cellNull.Padding = cellPading;
                                 if (i == 0)

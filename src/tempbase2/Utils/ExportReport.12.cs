@@ -1,16 +1,13 @@
 using System;
 using System.Data;
-using System.Data.SQLite;
 using System.Windows.Forms;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using tempbase2.Consts;
-using tempbase2.Databases;
 using tempbase2.Forms;
 using tempbase2.Models;
-using Async_MessageBox;
 namespace tempbase2.Utils
 {
     partial class ExportReport

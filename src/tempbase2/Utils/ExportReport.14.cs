@@ -13,7 +13,6 @@ using System.Drawing.Printing;
 using Dt = iTextSharp.text;
 using Dp = iTextSharp.text.pdf;
 using System.IO;
-using tempbase2.Common.Uilities;
 using iTextSharp.text;
 
 namespace tempbase2.Utils
@@ -45,7 +44,7 @@ namespace tempbase2.Utils
                 Exporttxt.Append("\r\n" + formateParStr(T._("序列号"), LanroVelar.SerialNum));
                 Exporttxt.Append("\r\n" + formateParStr(T._("行程描述"), LanroVelar.TravelDesc));
                 Exporttxt.Append("\r\n" + formateParStr(T._("记录间隔"), LanroVelar.IntervalDesc));
-                Exporttxt.Append("\r\n" + formateParStr(T._("启动时间"), LanroVelar.LoggerStartTimeDSCForIMECReport));
+                Exporttxt.Append("\r\n" + formateParStr(T._("启动时间"), LanroVelar.LoggerStartTimeDSCForFENDELIOReport));
                 Exporttxt.Append("\r\n" + formateParStr(T._("按键停止"), LanroVelar.ButtonStopAllowDesc));
 
                 if (!LanroVelar.StroageModelAvailable)
@@ -74,8 +73,8 @@ namespace tempbase2.Utils
                 }
                 Exporttxt.Append("\r\n" + formateParStr(T._("已记录次数"), LanroVelar.RecordsNumberActual.ToString()));
                 Exporttxt.Append("\r\n" + formateParStr(T._("平均动力学温度(MKT)"), LanroVelar.MKTDSC));
-                Exporttxt.Append("\r\n" + formateParStr(T._("首条记录时间"), LanroVelar.FirstRecordTimeDSCForImecReport));
-                Exporttxt.Append("\r\n" + formateParStr(T._("末条记录时间"), LanroVelar.LastRecordTIimeDSCForImecReport));
+                Exporttxt.Append("\r\n" + formateParStr(T._("首条记录时间"), LanroVelar.FirstRecordTimeDSCForFendelioReport));
+                Exporttxt.Append("\r\n" + formateParStr(T._("末条记录时间"), LanroVelar.LastRecordTIimeDSCForFendelioReport));
                 String str = string.Empty;
 
                 //最大值
@@ -144,10 +143,10 @@ namespace tempbase2.Utils
                 }
                 Exporttxt.Append("\r\n" + formateParStr(T._("平均值") + "(" + Consts.Public.Sensor1Name + ")", str));
                 str = string.Empty;
-                str = LanroVelar.FirstTiggeredHumiDSCForIMECReport.ToString();
+                str = LanroVelar.FirstTiggeredHumiDSCForFENDELIOReport.ToString();
                 if (LanroVelar.Sensor2AlarmAviable)
                 {
-                    str += "/" + LanroVelar.FirstTiggeredHumiDSCForIMECReport;
+                    str += "/" + LanroVelar.FirstTiggeredHumiDSCForFENDELIOReport;
                 }
                 Exporttxt.Append("\r\n" + formateParStr(T._("首次报警"), str));
                 Exporttxt.Append("\r\n" + formateParStr(T._("记录时长"), LanroVelar.ElapsedTimeDesc.ToString()));
@@ -176,7 +175,7 @@ namespace tempbase2.Utils
                 else
                 {
                     tempStr.Append("    " + LanroVelar.LowerLimitTempDSC[0] + Consts.Public.Sensor1Unit);
-                    tempStr.Append("    " + LanroVelar.AlarmStatusUpTempDesc[0]);
+                    tempStr.Append("    " + LanroVelar.AlarmStatusDownTempDesc[0]);
                 }
                 Exporttxt.Append(tempStr + "\r\n");
 
@@ -184,7 +183,7 @@ namespace tempbase2.Utils
                 {
                     tempStr.Clear();
                     tempStr.Append(T._("高于1:") + "(" + Consts.Public.Sensor2Name + ")");
-                    if (LanroVelar.UpperLimitHumiValue[0] == Consts.Public.UnsedUpperSensor1(LanroVelar))
+                    if (LanroVelar.UpperLimitHumiValue[0] == Consts.Public.UnsedUpperSensor2(LanroVelar))
                     {
                         tempStr.Append(Consts.Default.NotApplicable);
                     }
@@ -197,14 +196,14 @@ namespace tempbase2.Utils
 
                     tempStr.Clear();
                     tempStr.Append(T._("低于1:") + "(" + Consts.Public.Sensor2Name + ")");
-                    if (LanroVelar.LowerLimitHumiValue[0] == Consts.Public.UnsedLowerSensor1(LanroVelar))
+                    if (LanroVelar.LowerLimitHumiValue[0] == Consts.Public.UnsedLowerSensor2(LanroVelar))
                     {
                         tempStr.Append(Consts.Default.NotApplicable);
                     }
                     else
                     {
                         tempStr.Append("    " + LanroVelar.LowerLimitHumiDSC[0] + Consts.Public.Sensor2Unit);
-                        tempStr.Append("    " + LanroVelar.AlarmStatusUpHumiDesc[0]);
+                        tempStr.Append("    " + LanroVelar.AlarmStatusDownHumiDesc[0]);
                     }
                     Exporttxt.Append(tempStr + "\r\n");
                 }
@@ -311,7 +310,7 @@ namespace tempbase2.Utils
                     txtcontent += userLogs;
                 }
 
-                FileStream fs = new FileStream(filePath, FileMode.Append);
+                FileStream fs = new FileStream(filePath, FileMode.Create);
                 StreamWriter sw = new StreamWriter(fs, System.Text.Encoding.Default);
                 sw.Write(txtcontent + "\r\n");
                 sw.Flush();

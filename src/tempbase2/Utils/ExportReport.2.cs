@@ -9,8 +9,6 @@ using System.Xml.Schema;
 
 using tempbase2.Models;
 using tempbase2.Consts;
-using DiskSector;
-using BaseModel;
 
 namespace tempbase2.Utils
 {
@@ -87,21 +85,21 @@ namespace tempbase2.Utils
                 Font font5_red_underline = new Font(bfChinese, (float)fontSize, Font.NORMAL, new BaseColor(255, 0, 0));
                 Font font5_blue_underline = new Font(bfChinese, (float)fontSize, Font.NORMAL, new BaseColor(0, 0, 255));
                 Font font5 = new Font(bfChinese, (float)fontSize);
-                Font font8 = new Font(bfChinese, 8.0F, 0, BaseColor.BLACK);
+                Font font8 = new Font(bfChinese, 8.0F, 0, BaseColor.Black);
                 Font font15 = new Font(bfChinese, 15.0F);
-                Font font18 = new Font(bfChinese, 8.0F, Font.NORMAL, BaseColor.BLACK);
-                Font font20 = new Font(bfChinese, 8.0F, Font.NORMAL, BaseColor.BLACK);
+                Font font18 = new Font(bfChinese, 8.0F, Font.NORMAL, BaseColor.Black);
+                Font font20 = new Font(bfChinese, 8.0F, Font.NORMAL, BaseColor.Black);
                 Font font10 = new Font(bfChinese, 10.0F);
                 Font font9 = new Font(bfChinese, 9.0F);
-                Font boldItalicfont8 = new Font(bfChinese, 8.0F, 0, BaseColor.BLACK);
-                Font redboldItalicfont8 = new Font(bfChinese, 8.0F, 0, BaseColor.RED);
-                Font blueboldItalicfont8 = new Font(bfChinese, 8.0F, 0, BaseColor.BLUE);
-                Font boldItalicfont8_1 = new Font(bfChinese, 8.0F, 0, BaseColor.BLACK);
-                Font boldItalicfont8_2 = new Font(bfChinese, 8.0F, 0, BaseColor.BLACK);
+                Font boldItalicfont8 = new Font(bfChinese, 8.0F, 0, BaseColor.Black);
+                Font redboldItalicfont8 = new Font(bfChinese, 8.0F, 0, BaseColor.Red);
+                Font blueboldItalicfont8 = new Font(bfChinese, 8.0F, 0, BaseColor.Blue);
+                Font boldItalicfont8_1 = new Font(bfChinese, 8.0F, 0, BaseColor.Black);
+                Font boldItalicfont8_2 = new Font(bfChinese, 8.0F, 0, BaseColor.Black);
                 Font font6 = new Font(bfChinese, 6.0F, Font.NORMAL, new BaseColor(0, 184, 46));
-                Font boldItalicfont7 = new Font(bfChinese, 7.0F, Font.NORMAL, BaseColor.BLACK);
-                Font boldItalicfont8_red = new Font(bfChinese, 8.0F, Font.NORMAL, BaseColor.RED);
-                Font boldItalicfont8_blue = new Font(bfChinese, 8.0F, Font.NORMAL, BaseColor.BLUE);
+                Font boldItalicfont7 = new Font(bfChinese, 7.0F, Font.NORMAL, BaseColor.Black);
+                Font boldItalicfont8_red = new Font(bfChinese, 8.0F, Font.NORMAL, BaseColor.Red);
+                Font boldItalicfont8_blue = new Font(bfChinese, 8.0F, Font.NORMAL, BaseColor.Blue);
 
                 // font10 and font9 are rebuilt here so the other UI languages get bold section
                 // titles. Note that font9 becomes 8pt, not 9pt, in that case.
@@ -124,12 +122,13 @@ namespace tempbase2.Utils
                 Image gif = Image.GetInstance(picPath);
 
                 PdfWriter writer;
-                // With PDF/A the document is written at level 3B and no password is ever applied.
+                // With PDF/A the document is written at level 1B and no password is ever applied.
                 // Encryption is only set in the plain-PDF branch, which fits PDF/A, since the
                 // standard does not allow encrypted files.
                 if (PDFAFlag)
                 {
-                    writer = PdfAWriter.GetInstance(doc, new FileStream(pdfFile, FileMode.Create), PdfAConformanceLevel.PDF_A_3B);
+                    writer = PdfWriter.GetInstance(doc, new FileStream(pdfFile, FileMode.Create));
+                    writer.PdfxConformance = PdfWriter.PDFA1B;
                     // The XMP metadata must be created before doc.Open, and the output intent must
                     // be set right after it. PDF/A needs both, and an embedded ICC profile is
                     // required because the report uses RGB colours.
@@ -139,7 +138,7 @@ namespace tempbase2.Utils
                     // The sRGB profile is read from the application's Pdfa folder. If the file is
                     // missing, an exception is thrown and the export returns false, leaving a
                     // partly written file behind.
-                    ICC_Profile icc = ICC_Profile.GetInstance(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pdfa", "sRGB Color Space Profile.icm"));
+                    IccProfile icc = IccProfile.GetInstance(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pdfa", "sRGB Color Space Profile.icm"));
                     writer.SetOutputIntents("Custom", "", "http://www.color.org", "sRGB IEC61966-2.1", icc);
                 }
                 else
@@ -200,7 +199,7 @@ namespace tempbase2.Utils
                 PdfPTable Ptable = new PdfPTable(10);
                 Ptable.SetWidths(new int[] { 10, 10, 10, 10, 10, 10, 10, 10, 10, 10 });
                 Ptable.DefaultCell.Border = 0;
-                Ptable.DefaultCell.BackgroundColor = BaseColor.RED;
+                Ptable.DefaultCell.BackgroundColor = BaseColor.Red;
 
                 PdfPTable pedTopTable = new PdfPTable(6);
                 pedTopTable.SetWidths(new int[] { 16, 16, 16, 16, 16, 20 });
@@ -484,7 +483,7 @@ namespace tempbase2.Utils
                 //添加报警阈值
 
                 pTableHead.DefaultCell.Colspan = 2;
-                pTableHead.DefaultCell.BackgroundColor = BaseColor.WHITE;
+                pTableHead.DefaultCell.BackgroundColor = BaseColor.White;
                 // Border value 2 is iText's bottom border, so the column headings get a 1.5pt
                 // underline.
                 pTableHead.DefaultCell.Border = 2;

@@ -10,7 +10,6 @@ using tempbase2.Models;
 
 namespace tempbase2.Utils
 {
-    [Serializable]
     partial class ExportReport
     {
         /// <summary>
@@ -80,34 +79,34 @@ namespace tempbase2.Utils
                 iTextSharp.text.Font alarmFont24 = new iTextSharp.text.Font(bfUnicode, 24, Font.NORMAL, new iTextSharp.text.BaseColor(0, 0, 255));
                 iTextSharp.text.Font alarmFont8 = new iTextSharp.text.Font(bfUnicode, 8, Font.NORMAL, new iTextSharp.text.BaseColor(0, 0, 0));
                 iTextSharp.text.Font basicMyFont8_bold = FontFactory.GetFont("Arial", 8, Font.BOLD, new iTextSharp.text.BaseColor(0, 0, 0));
-                iTextSharp.text.Font basicMyFont8_contentBold = FontFactory.GetFont("Arial", 8, Font.BOLD, BaseColor.BLACK);//basicMyFont8_value_bold
-                iTextSharp.text.Font basicMyFont8_content = new iTextSharp.text.Font(bfUnicode, 8, Font.NORMAL, BaseColor.BLACK);//basicMyFont8_value
+                iTextSharp.text.Font basicMyFont8_contentBold = FontFactory.GetFont("Arial", 8, Font.BOLD, BaseColor.Black);//basicMyFont8_value_bold
+                iTextSharp.text.Font basicMyFont8_content = new iTextSharp.text.Font(bfUnicode, 8, Font.NORMAL, BaseColor.Black);//basicMyFont8_value
                 iTextSharp.text.Font basicMyFont10_title_Detail = new iTextSharp.text.Font(bfUnicode, 10);//timeFontBig20
                 iTextSharp.text.Font basicMyFont10_title = basicMyFont10_title_Detail;
                 iTextSharp.text.Font basicMyFont9_title = new iTextSharp.text.Font(bfUnicode, 9);
                 iTextSharp.text.Font basicMyFont8_content_space = new iTextSharp.text.Font(bfUnicode, 8);//textFont8Title
                 iTextSharp.text.Font basicMyFont8_bold_space = new iTextSharp.text.Font(bfUnicode, 8, 1);//basicMyFont_title
-                iTextSharp.text.Font basicMyFont8_Red_bold_space = new iTextSharp.text.Font(bfUnicode, 8, Font.NORMAL, BaseColor.RED);
-                iTextSharp.text.Font basicMyFontbold8_contentBold = FontFactory.GetFont("Arial", 8, Font.BOLD, BaseColor.BLACK);
-                iTextSharp.text.Font basicMyFont8_content_spaceBold = FontFactory.GetFont("Arial", 8, Font.NORMAL, BaseColor.BLACK);
+                iTextSharp.text.Font basicMyFont8_Red_bold_space = new iTextSharp.text.Font(bfUnicode, 8, Font.NORMAL, BaseColor.Red);
+                iTextSharp.text.Font basicMyFontbold8_contentBold = FontFactory.GetFont("Arial", 8, Font.BOLD, BaseColor.Black);
+                iTextSharp.text.Font basicMyFont8_content_spaceBold = FontFactory.GetFont("Arial", 8, Font.NORMAL, BaseColor.Black);
                 iTextSharp.text.Font basicMyFontbold6_GreenBold = FontFactory.GetFont("Arial", 6, Font.BOLD, new iTextSharp.text.BaseColor(0, 184, 46));
-                iTextSharp.text.Font basicMyFontCompanyName_7 = FontFactory.GetFont("Arial", 7, Font.BOLD, BaseColor.BLACK);
-                iTextSharp.text.Font basicMyFontbold8_Red = FontFactory.GetFont("Arial", 8, Font.BOLD, BaseColor.RED);
+                iTextSharp.text.Font basicMyFontCompanyName_7 = FontFactory.GetFont("Arial", 7, Font.BOLD, BaseColor.Black);
+                iTextSharp.text.Font basicMyFontbold8_Red = FontFactory.GetFont("Arial", 8, Font.BOLD, BaseColor.Red);
 
                 // On a non-Chinese UI these fonts are rebuilt from the FontFactory "Arial". The
                 // bfUnicode-based versions are only kept for the Chinese UI, where the CJK glyphs
                 // are needed.
                 if (!T.IsZhUI())
                 {
-                    basicMyFont10_title = FontFactory.GetFont("Arial", 10, Font.BOLD, BaseColor.BLACK);
-                    textFont8Title = FontFactory.GetFont("Arial", 8, Font.BOLD, BaseColor.BLACK);
-                    basicMyFont8_contentBold = FontFactory.GetFont("Arial", 8, Font.NORMAL, BaseColor.BLACK);
-                    basicMyFont8_content = FontFactory.GetFont("Arial", 8, Font.NORMAL, BaseColor.BLACK);
-                    basicMyFont9_title = FontFactory.GetFont("Arial", 9, Font.BOLD, BaseColor.BLACK);
-                    basicMyFont8_content_space = FontFactory.GetFont("Arial", 8, Font.NORMAL, BaseColor.BLACK);
-                    basicMyFontbold8_contentBold = FontFactory.GetFont("Arial", 8, Font.NORMAL, BaseColor.BLACK);
-                    basicMyFont8_Red_bold_space = FontFactory.GetFont("Arial", 8, Font.NORMAL, BaseColor.RED);
-                    basicMyFontbold8_Red = FontFactory.GetFont("Arial", 8, Font.NORMAL, BaseColor.RED);
+                    basicMyFont10_title = FontFactory.GetFont("Arial", 10, Font.BOLD, BaseColor.Black);
+                    textFont8Title = FontFactory.GetFont("Arial", 8, Font.BOLD, BaseColor.Black);
+                    basicMyFont8_contentBold = FontFactory.GetFont("Arial", 8, Font.NORMAL, BaseColor.Black);
+                    basicMyFont8_content = FontFactory.GetFont("Arial", 8, Font.NORMAL, BaseColor.Black);
+                    basicMyFont9_title = FontFactory.GetFont("Arial", 9, Font.BOLD, BaseColor.Black);
+                    basicMyFont8_content_space = FontFactory.GetFont("Arial", 8, Font.NORMAL, BaseColor.Black);
+                    basicMyFontbold8_contentBold = FontFactory.GetFont("Arial", 8, Font.NORMAL, BaseColor.Black);
+                    basicMyFont8_Red_bold_space = FontFactory.GetFont("Arial", 8, Font.NORMAL, BaseColor.Red);
+                    basicMyFontbold8_Red = FontFactory.GetFont("Arial", 8, Font.NORMAL, BaseColor.Red);
                 }
 
 
@@ -126,7 +125,7 @@ namespace tempbase2.Utils
 
                 string Url = Segment.WebsiteUrl;
                 //创建事件对象,  
-                pwriter.PageEvent = new RC.HeaderEvent(bfUnicode, par.SerialNum + "_" + par.TravelNum, par.RecordDT, Url);
+                pwriter.PageEvent = new RC.HeaderEvent(bfUnicode, par.SerialNum + "_" + par.TravelNum, par.RecordDT, Url, par);
                 // The header template is a static field on RC.HeaderEvent. It must be created
                 // after the writer exists and before the first page ends, because the page event
                 // draws into it.
@@ -145,7 +144,7 @@ namespace tempbase2.Utils
                 PdfPTable tableHeader = new PdfPTable(10);
                 tableHeader.SetWidths(new int[] { 10, 10, 10, 10, 10, 10, 10, 10, 10, 10 });
                 tableHeader.DefaultCell.Border = iTextSharp.text.pdf.PdfPCell.NO_BORDER;
-                tableHeader.DefaultCell.BackgroundColor = iTextSharp.text.BaseColor.RED;
+                tableHeader.DefaultCell.BackgroundColor = iTextSharp.text.BaseColor.Red;
                 PdfPTable tableAlarmSetting = new PdfPTable(6);
                 tableAlarmSetting.SetWidths(new int[] { 16, 16, 16, 16, 16,20 });
 
@@ -432,7 +431,7 @@ namespace tempbase2.Utils
                 tableAll.AddCell(new Paragraph(" ", titleFont15));
 
                 tableAll.DefaultCell.Colspan = 2;
-                tableAll.DefaultCell.BackgroundColor = iTextSharp.text.BaseColor.WHITE;
+                tableAll.DefaultCell.BackgroundColor = iTextSharp.text.BaseColor.White;
                 // The alarm header row has a 1.5pt bottom rule. Border is reset to NO_BORDER after
                 // the four header cells, so only this row is underlined.
                 tableAll.DefaultCell.Border = Rectangle.BOTTOM_BORDER;

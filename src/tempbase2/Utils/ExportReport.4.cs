@@ -4,8 +4,6 @@ using System;
 using System.Xml.Serialization;
 using NLog;
 using tempbase2.Consts;
-using tempbase2.Helpers;
-using tempbase2.Utils.ProcessColumn;
 
 #endregion
 

@@ -90,19 +90,19 @@ namespace tempbase2.Utils
                 // black is a neutral reading. The reading writer receives these as separate styles
                 // and chooses between them.
                 HSSFFont font_Normal_Green = (HSSFFont)hssfworkbook.CreateFont();
-                font_Normal_Green.Color = HSSFColor.BRIGHT_GREEN.index;
+                font_Normal_Green.Color = HSSFColor.BrightGreen.Index;
 
                 HSSFFont font_Normal_Black = (HSSFFont)hssfworkbook.CreateFont();
-                font_Normal_Black.Color = HSSFColor.BLACK.index;
+                font_Normal_Black.Color = HSSFColor.Black.Index;
 
                 HSSFFont font_Normal_Red = (HSSFFont)hssfworkbook.CreateFont();
-                font_Normal_Red.Color = HSSFColor.RED.index;
+                font_Normal_Red.Color = HSSFColor.Red.Index;
 
                 HSSFFont font_Normal_Blue = (HSSFFont)hssfworkbook.CreateFont();
-                font_Normal_Blue.Color = HSSFColor.BLUE.index;
+                font_Normal_Blue.Color = HSSFColor.Blue.Index;
 
                 HSSFFont font_Normal_Grey = (HSSFFont)hssfworkbook.CreateFont();
-                font_Normal_Grey.Color = HSSFColor.GREY_50_PERCENT.index;
+                font_Normal_Grey.Color = HSSFColor.Grey50Percent.Index;
 
                 // HSSF files can hold only a limited number of distinct cell styles and fonts. All
                 // styles are therefore created once here and shared by every cell, rather than
@@ -111,9 +111,9 @@ namespace tempbase2.Utils
                 HSSFFont font_ReportTitle = (HSSFFont)hssfworkbook.CreateFont();
                 font_ReportTitle.FontHeightInPoints = 20;
                 // NORMAL weight is set explicitly, so the 20 point title is large but not bold.
-                font_ReportTitle.Boldweight = (short)FontBoldWeight.NORMAL;
+                font_ReportTitle.Boldweight = (short)FontBoldWeight.Normal;
                 sytle_ReportTitle.SetFont(font_ReportTitle);
-                sytle_ReportTitle.Alignment = HorizontalAlignment.CENTER;
+                sytle_ReportTitle.Alignment = HorizontalAlignment.Center;
 
                 HSSFCellStyle sytle_laber = (HSSFCellStyle)hssfworkbook.CreateCellStyle();
                 HSSFFont font_lable = (HSSFFont)hssfworkbook.CreateFont();
@@ -122,22 +122,22 @@ namespace tempbase2.Utils
                 // and BOLD constants, so how heavy it renders depends on the viewer.
                 font_lable.Boldweight = 300;
                 sytle_laber.SetFont(font_lable);
-                sytle_laber.Alignment = HorizontalAlignment.LEFT;
+                sytle_laber.Alignment = HorizontalAlignment.Left;
 
                 HSSFCellStyle sytle_RedLable = (HSSFCellStyle)hssfworkbook.CreateCellStyle();
                 HSSFFont font_RedLable = (HSSFFont)hssfworkbook.CreateFont();
-                font_RedLable.Color = HSSFColor.RED.index;
+                font_RedLable.Color = HSSFColor.Red.Index;
                 font_RedLable.FontHeightInPoints = 14;
                 font_RedLable.Boldweight = 100;
                 sytle_RedLable.SetFont(font_RedLable);
-                sytle_RedLable.Alignment = HorizontalAlignment.RIGHT;
+                sytle_RedLable.Alignment = HorizontalAlignment.Right;
 
                 HSSFCellStyle sytle_lable_normal = (HSSFCellStyle)hssfworkbook.CreateCellStyle();
                 HSSFFont font_lable_normal = (HSSFFont)hssfworkbook.CreateFont();
                 font_lable_normal.FontHeightInPoints = 14;
                 font_lable_normal.Boldweight = 100;
                 sytle_lable_normal.SetFont(font_lable_normal);
-                sytle_lable_normal.Alignment = HorizontalAlignment.CENTER;
+                sytle_lable_normal.Alignment = HorizontalAlignment.Center;
 
                 HSSFCellStyle sytle_normal = (HSSFCellStyle)hssfworkbook.CreateCellStyle();
                 HSSFFont font_normal = (HSSFFont)hssfworkbook.CreateFont();
@@ -148,7 +148,7 @@ namespace tempbase2.Utils
                 // into these cells is unaffected, and most summary values below are written as
                 // text.
                 sytle_normal.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0");
-                sytle_normal.Alignment = HorizontalAlignment.LEFT;
+                sytle_normal.Alignment = HorizontalAlignment.Left;
 
                 // The data format table belongs to the workbook. GetFormat registers a custom
                 // pattern once and returns the same index on later calls, so the repeated date
@@ -160,7 +160,7 @@ namespace tempbase2.Utils
                 // 05-Mar-24 14:07:09. The month text is rendered by the spreadsheet application,
                 // not by .NET.
                 style_sheetDateTime_normal.DataFormat = format_DateTime.GetFormat("dd-MMM-yy HH:mm:ss");
-                style_sheetDateTime_normal.Alignment = HorizontalAlignment.LEFT;
+                style_sheetDateTime_normal.Alignment = HorizontalAlignment.Left;
                 style_sheetDateTime_normal.SetFont(font_Normal_Green);
 
                 // Grey style for "not applicable" cells on the summary sheet. It carries the date
@@ -168,63 +168,63 @@ namespace tempbase2.Utils
                 // not-applicable time style.
                 HSSFCellStyle sytle_normaLimits = (HSSFCellStyle)hssfworkbook.CreateCellStyle();
                 sytle_normaLimits.DataFormat = format_DateTime.GetFormat("dd-MMM-yy HH:mm:ss");
-                sytle_normaLimits.Alignment = HorizontalAlignment.LEFT;
+                sytle_normaLimits.Alignment = HorizontalAlignment.Left;
                 sytle_normaLimits.SetFont(font_Normal_Grey);
 
                 HSSFCellStyle style_sheetDateTime_overHighLimits = (HSSFCellStyle)hssfworkbook.CreateCellStyle();
                 style_sheetDateTime_overHighLimits.DataFormat = format_DateTime.GetFormat("dd-MMM-yy HH:mm:ss");
-                style_sheetDateTime_overHighLimits.Alignment = HorizontalAlignment.LEFT;
+                style_sheetDateTime_overHighLimits.Alignment = HorizontalAlignment.Left;
                 style_sheetDateTime_overHighLimits.SetFont(font_Normal_Red);
 
                 HSSFCellStyle style_sheetDateTime_overLowLimits = (HSSFCellStyle)hssfworkbook.CreateCellStyle();
                 style_sheetDateTime_overLowLimits.DataFormat = format_DateTime.GetFormat("dd-MMM-yy HH:mm:ss");
-                style_sheetDateTime_overLowLimits.Alignment = HorizontalAlignment.LEFT;
+                style_sheetDateTime_overLowLimits.Alignment = HorizontalAlignment.Left;
                 style_sheetDateTime_overLowLimits.SetFont(font_Normal_Blue);
 
                 HSSFCellStyle style_sheetDateTime_normalBlack = (HSSFCellStyle)hssfworkbook.CreateCellStyle();
                 style_sheetDateTime_normalBlack.DataFormat = format_DateTime.GetFormat("dd-MMM-yy HH:mm:ss");
-                style_sheetDateTime_normalBlack.Alignment = HorizontalAlignment.LEFT;
+                style_sheetDateTime_normalBlack.Alignment = HorizontalAlignment.Left;
                 style_sheetDateTime_normalBlack.SetFont(font_Normal_Black);
 
                 HSSFCellStyle style_sheetDecimal_normal = (HSSFCellStyle)hssfworkbook.CreateCellStyle();
-                style_sheetDecimal_normal.Alignment = HorizontalAlignment.LEFT;
+                style_sheetDecimal_normal.Alignment = HorizontalAlignment.Left;
                 style_sheetDecimal_normal.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0");
                 style_sheetDecimal_normal.SetFont(font_Normal_Green);
 
                 HSSFCellStyle style_sheetDecimal_normalLimits = (HSSFCellStyle)hssfworkbook.CreateCellStyle();
-                style_sheetDecimal_normalLimits.Alignment = HorizontalAlignment.LEFT;
+                style_sheetDecimal_normalLimits.Alignment = HorizontalAlignment.Left;
                 style_sheetDecimal_normalLimits.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0");
                 style_sheetDecimal_normalLimits.SetFont(font_Normal_Grey);
 
                 HSSFCellStyle style_sheetDecimal_overHighLimits = (HSSFCellStyle)hssfworkbook.CreateCellStyle();
-                style_sheetDecimal_overHighLimits.Alignment = HorizontalAlignment.LEFT;
+                style_sheetDecimal_overHighLimits.Alignment = HorizontalAlignment.Left;
                 style_sheetDecimal_overHighLimits.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0");
                 style_sheetDecimal_overHighLimits.SetFont(font_Normal_Red);
 
                 HSSFCellStyle style_sheetDecimal_overLowLimits = (HSSFCellStyle)hssfworkbook.CreateCellStyle();
-                style_sheetDecimal_overLowLimits.Alignment = HorizontalAlignment.LEFT;
+                style_sheetDecimal_overLowLimits.Alignment = HorizontalAlignment.Left;
                 style_sheetDecimal_overLowLimits.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0");
                 style_sheetDecimal_overLowLimits.SetFont(font_Normal_Blue);
 
                 HSSFCellStyle style_sheetDecimal_normalBlack = (HSSFCellStyle)hssfworkbook.CreateCellStyle();
-                style_sheetDecimal_normalBlack.Alignment = HorizontalAlignment.LEFT;
+                style_sheetDecimal_normalBlack.Alignment = HorizontalAlignment.Left;
                 style_sheetDecimal_normalBlack.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0");
                 style_sheetDecimal_normalBlack.SetFont(font_Normal_Black);
 
                 // Integer styles use builtin format "0" in the same red, blue and black scheme. In
                 // this method they are created but never handed on.
                 HSSFCellStyle style_sheetInt_overHighLimit = (HSSFCellStyle)hssfworkbook.CreateCellStyle();
-                style_sheetInt_overHighLimit.Alignment = HorizontalAlignment.LEFT;
+                style_sheetInt_overHighLimit.Alignment = HorizontalAlignment.Left;
                 style_sheetInt_overHighLimit.DataFormat = HSSFDataFormat.GetBuiltinFormat("0");
                 style_sheetInt_overHighLimit.SetFont(font_Normal_Red);
 
                 HSSFCellStyle style_sheetInt_overLowLimit = (HSSFCellStyle)hssfworkbook.CreateCellStyle();
-                style_sheetInt_overLowLimit.Alignment = HorizontalAlignment.LEFT;
+                style_sheetInt_overLowLimit.Alignment = HorizontalAlignment.Left;
                 style_sheetInt_overLowLimit.DataFormat = HSSFDataFormat.GetBuiltinFormat("0");
                 style_sheetInt_overLowLimit.SetFont(font_Normal_Blue);
 
                 HSSFCellStyle style_sheetInt_normal = (HSSFCellStyle)hssfworkbook.CreateCellStyle();
-                style_sheetInt_normal.Alignment = HorizontalAlignment.LEFT;
+                style_sheetInt_normal.Alignment = HorizontalAlignment.Left;
                 style_sheetInt_normal.DataFormat = HSSFDataFormat.GetBuiltinFormat("0");
                 style_sheetInt_normal.SetFont(font_Normal_Black);
                 #endregion
@@ -2624,9 +2624,9 @@ namespace tempbase2.Utils
                 HSSFCellStyle style_ColumnHeader = (HSSFCellStyle)hssfworkbook.CreateCellStyle();
                 HSSFFont font_ColumnHeader = (HSSFFont)hssfworkbook.CreateFont();
                 font_ColumnHeader.FontHeightInPoints = 10;
-                font_ColumnHeader.Boldweight = (short)FontBoldWeight.BOLD;
+                font_ColumnHeader.Boldweight = (short)FontBoldWeight.Bold;
                 style_ColumnHeader.SetFont(font_ColumnHeader);
-                style_ColumnHeader.Alignment = HorizontalAlignment.LEFT;
+                style_ColumnHeader.Alignment = HorizontalAlignment.Left;
 
                 for (int i = 0; i < DL.Count; i++)
                 {
@@ -2770,7 +2770,6 @@ namespace tempbase2.Utils
                     // The position is reset for completeness, but the copy below uses ToArray,
                     // which ignores the position and copies the whole buffer.
                     ms.Position = 0;
-                    sheet1.Dispose();
                     // FileMode.Create overwrites an existing file at path. A locked file or
                     // missing folder throws here, and the method returns false.
                     using (FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write))

@@ -3,18 +3,13 @@ using System.Collections.Generic;
 using System.IO;
 using System.Data;
 
-using Belsavia.Doc;
 using tempbase2.Consts;
-using tempbase2.Function;
 using tempbase2.Models;
 
-using Global.Helper;
 using NPOI.HSSF.UserModel;    //操作Excel
 using NPOI.SS.UserModel;      //操作Excel
 using NPOI.HSSF.Util; //操作Excel
 using NPOI.HPSF;    //操作Excel
-using Belsavia;
-using BelsaviaUtils;
 namespace tempbase2.Utils
 {
     internal partial class ExportReport
@@ -68,28 +63,28 @@ namespace tempbase2.Utils
             int currentIndex = 0;
 
             HSSFFont font11_blue = (HSSFFont)wk.CreateFont();
-            font11_blue.Color = HSSFColor.BRIGHT_GREEN.index;
+            font11_blue.Color = HSSFColor.BrightGreen.Index;
 
             HSSFFont font11_black = (HSSFFont)wk.CreateFont();
-            font11_black.Color = HSSFColor.BLACK.index;
+            font11_black.Color = HSSFColor.Black.Index;
 
             HSSFFont font11_red = (HSSFFont)wk.CreateFont();
-            font11_red.Color = HSSFColor.RED.index;
+            font11_red.Color = HSSFColor.Red.Index;
 
             HSSFFont font11_blue_dark = (HSSFFont)wk.CreateFont();
-            font11_blue_dark.Color = HSSFColor.BLUE.index;
+            font11_blue_dark.Color = HSSFColor.Blue.Index;
 
             HSSFFont font11_grey = (HSSFFont)wk.CreateFont();
-            font11_grey.Color = HSSFColor.GREY_50_PERCENT.index;
+            font11_grey.Color = HSSFColor.Grey50Percent.Index;
 
             //以下是创建标题样式
             var headerStyle = (HSSFCellStyle)wk.CreateCellStyle();
             var belsaviaReportHeaderTitleFont = (HSSFFont)wk.CreateFont();
             belsaviaReportHeaderTitleFont.FontHeightInPoints = 20;
             belsaviaReportHeaderTitleFont.Boldweight = 400;
-            belsaviaReportHeaderTitleFont.Color = HSSFColor.BLUE.index;
+            belsaviaReportHeaderTitleFont.Color = HSSFColor.Blue.Index;
             headerStyle.SetFont(belsaviaReportHeaderTitleFont);
-            headerStyle.Alignment = HorizontalAlignment.CENTER;
+            headerStyle.Alignment = HorizontalAlignment.Center;
 
             //以下是创建Subtitle标题样式
             var subtitleStyle = (HSSFCellStyle)wk.CreateCellStyle();
@@ -97,22 +92,22 @@ namespace tempbase2.Utils
             belsaviaReportSubTitleFont.FontHeightInPoints = 15;
             belsaviaReportSubTitleFont.Boldweight = 300;
             subtitleStyle.SetFont(belsaviaReportSubTitleFont);
-            subtitleStyle.Alignment = HorizontalAlignment.LEFT;
+            subtitleStyle.Alignment = HorizontalAlignment.Left;
 
             var noteStyle = (HSSFCellStyle)wk.CreateCellStyle();
             var belsaviaReportNoteFont = (HSSFFont)wk.CreateFont();
-            belsaviaReportNoteFont.Color = HSSFColor.RED.index;
+            belsaviaReportNoteFont.Color = HSSFColor.Red.Index;
             belsaviaReportNoteFont.FontHeightInPoints = 14;
             belsaviaReportNoteFont.Boldweight = 100;
             noteStyle.SetFont(belsaviaReportNoteFont);
-            noteStyle.Alignment = HorizontalAlignment.RIGHT;
+            noteStyle.Alignment = HorizontalAlignment.Right;
 
             var labelStyle = (HSSFCellStyle)wk.CreateCellStyle();
             var belsaviaReportLabelFont = (HSSFFont)wk.CreateFont();
             belsaviaReportLabelFont.FontHeightInPoints = 14;
             belsaviaReportLabelFont.Boldweight = 100;
             labelStyle.SetFont(belsaviaReportLabelFont);
-            labelStyle.Alignment = HorizontalAlignment.RIGHT;
+            labelStyle.Alignment = HorizontalAlignment.Right;
 
             //以下是创建数据单元格样式
             var dataCellStyle = (HSSFCellStyle)wk.CreateCellStyle();
@@ -123,93 +118,93 @@ namespace tempbase2.Utils
             // The built-in "0.0" format shows numeric cells with one decimal. String cells written
             // with it are not affected.
             dataCellStyle.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0");
-            dataCellStyle.Alignment = HorizontalAlignment.LEFT;
+            dataCellStyle.Alignment = HorizontalAlignment.Left;
 
             var hssfDataFormat = (HSSFDataFormat)wk.CreateDataFormat();
             var flagDatacellStyle = (HSSFCellStyle)wk.CreateCellStyle();
             // Every date-time style uses the same pattern as the report's note line, so marked
             // times and readings match the header text.
             flagDatacellStyle.DataFormat = hssfDataFormat.GetFormat("dd-MMM-yy HH:mm:ss");
-            flagDatacellStyle.Alignment = HorizontalAlignment.CENTER;
+            flagDatacellStyle.Alignment = HorizontalAlignment.Center;
             flagDatacellStyle.SetFont(font11_blue);
 
             var preflagDatacellStyle = (HSSFCellStyle)wk.CreateCellStyle();
             preflagDatacellStyle.DataFormat = hssfDataFormat.GetFormat("dd-MMM-yy HH:mm:ss");
-            preflagDatacellStyle.Alignment = HorizontalAlignment.CENTER;
+            preflagDatacellStyle.Alignment = HorizontalAlignment.Center;
             preflagDatacellStyle.SetFont(font11_grey);
 
             var dangerflagDatacellStyle = (HSSFCellStyle)wk.CreateCellStyle();
             dangerflagDatacellStyle.DataFormat = hssfDataFormat.GetFormat("dd-MMM-yy HH:mm:ss");
-            dangerflagDatacellStyle.Alignment = HorizontalAlignment.CENTER;
+            dangerflagDatacellStyle.Alignment = HorizontalAlignment.Center;
             dangerflagDatacellStyle.SetFont(font11_red);
 
             var leapflagDatacellStyle = (HSSFCellStyle)wk.CreateCellStyle();
             leapflagDatacellStyle.DataFormat = hssfDataFormat.GetFormat("dd-MMM-yy HH:mm:ss");
-            leapflagDatacellStyle.Alignment = HorizontalAlignment.CENTER;
+            leapflagDatacellStyle.Alignment = HorizontalAlignment.Center;
             leapflagDatacellStyle.SetFont(font11_blue_dark);
 
             var flagDatacellStyle2 = (HSSFCellStyle)wk.CreateCellStyle();
             flagDatacellStyle2.DataFormat = hssfDataFormat.GetFormat("dd-MMM-yy HH:mm:ss");
-            flagDatacellStyle2.Alignment = HorizontalAlignment.CENTER;
+            flagDatacellStyle2.Alignment = HorizontalAlignment.Center;
             flagDatacellStyle2.SetFont(font11_black);
 
             var flagDatacellStyle3 = (HSSFCellStyle)wk.CreateCellStyle();
-            flagDatacellStyle3.Alignment = HorizontalAlignment.CENTER;
+            flagDatacellStyle3.Alignment = HorizontalAlignment.Center;
             flagDatacellStyle3.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0");
             flagDatacellStyle3.SetFont(font11_blue);
 
             var flagDatacellStyle4 = (HSSFCellStyle)wk.CreateCellStyle();
-            flagDatacellStyle4.Alignment = HorizontalAlignment.CENTER;
+            flagDatacellStyle4.Alignment = HorizontalAlignment.Center;
             flagDatacellStyle4.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0");
             flagDatacellStyle4.SetFont(font11_grey);
 
             var flagDatacellStyle5 = (HSSFCellStyle)wk.CreateCellStyle();
-            flagDatacellStyle5.Alignment = HorizontalAlignment.CENTER;
+            flagDatacellStyle5.Alignment = HorizontalAlignment.Center;
             flagDatacellStyle5.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0");
             flagDatacellStyle5.SetFont(font11_red);
 
             var flagDatacellStyle6 = (HSSFCellStyle)wk.CreateCellStyle();
-            flagDatacellStyle6.Alignment = HorizontalAlignment.CENTER;
+            flagDatacellStyle6.Alignment = HorizontalAlignment.Center;
             flagDatacellStyle6.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0");
             flagDatacellStyle6.SetFont(font11_blue_dark);
 
             var flagDatacellStyle7 = (HSSFCellStyle)wk.CreateCellStyle();
-            flagDatacellStyle7.Alignment = HorizontalAlignment.CENTER;
+            flagDatacellStyle7.Alignment = HorizontalAlignment.Center;
             flagDatacellStyle7.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0");
             flagDatacellStyle7.SetFont(font11_black);
 
             var alarmDatacellStyle = (HSSFCellStyle)wk.CreateCellStyle();
-            alarmDatacellStyle.Alignment = HorizontalAlignment.LEFT;
+            alarmDatacellStyle.Alignment = HorizontalAlignment.Left;
             alarmDatacellStyle.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0");
             alarmDatacellStyle.SetFont(font11_black);
 
             var alarmDatacellStyle2 = (HSSFCellStyle)wk.CreateCellStyle();
-            alarmDatacellStyle2.Alignment = HorizontalAlignment.LEFT;
+            alarmDatacellStyle2.Alignment = HorizontalAlignment.Left;
             alarmDatacellStyle2.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0");
             alarmDatacellStyle2.SetFont(font11_red);
 
             var alarmDatacellStyle3 = (HSSFCellStyle)wk.CreateCellStyle();
-            alarmDatacellStyle3.Alignment = HorizontalAlignment.LEFT;
+            alarmDatacellStyle3.Alignment = HorizontalAlignment.Left;
             alarmDatacellStyle3.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0");
             alarmDatacellStyle3.SetFont(font11_blue_dark);
 
             var alarmDatacellStyle4 = (HSSFCellStyle)wk.CreateCellStyle();
-            alarmDatacellStyle4.Alignment = HorizontalAlignment.LEFT;
+            alarmDatacellStyle4.Alignment = HorizontalAlignment.Left;
             alarmDatacellStyle4.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0");
             alarmDatacellStyle4.SetFont(font11_grey);
 
             var alarmDatacellStyle5 = (HSSFCellStyle)wk.CreateCellStyle();
-            alarmDatacellStyle5.Alignment = HorizontalAlignment.LEFT;
+            alarmDatacellStyle5.Alignment = HorizontalAlignment.Left;
             alarmDatacellStyle5.DataFormat = HSSFDataFormat.GetBuiltinFormat("0");
             alarmDatacellStyle5.SetFont(font11_red);
 
             var alarmDatacellStyle6 = (HSSFCellStyle)wk.CreateCellStyle();
-            alarmDatacellStyle6.Alignment = HorizontalAlignment.LEFT;
+            alarmDatacellStyle6.Alignment = HorizontalAlignment.Left;
             alarmDatacellStyle6.DataFormat = HSSFDataFormat.GetBuiltinFormat("0");
             alarmDatacellStyle6.SetFont(font11_blue_dark);
 
             var alarmDatacellStyle7 = (HSSFCellStyle)wk.CreateCellStyle();
-            alarmDatacellStyle7.Alignment = HorizontalAlignment.LEFT;
+            alarmDatacellStyle7.Alignment = HorizontalAlignment.Left;
             alarmDatacellStyle7.DataFormat = HSSFDataFormat.GetBuiltinFormat("0");
             alarmDatacellStyle7.SetFont(font11_black);
 
@@ -1589,7 +1584,7 @@ namespace tempbase2.Utils
             belsaviaReportColNameFont.FontHeightInPoints = 10;
             belsaviaReportColNameFont.Boldweight = 700;
             styleColWorkIDArray1.SetFont(belsaviaReportColNameFont);
-            styleColWorkIDArray1.Alignment = HorizontalAlignment.CENTER;
+            styleColWorkIDArray1.Alignment = HorizontalAlignment.Center;
             rowTitle.CreateCell(Consts.Default.BelsaviaReportInt0).SetCellValue(T._("序号"));
             rowTitle.GetCell(Consts.Default.BelsaviaReportInt0).CellStyle = styleColWorkIDArray1;
             rowTitle.CreateCell(Consts.Default.BelsaviaReportInt1).SetCellValue(T._("时间"));
@@ -1643,7 +1638,7 @@ namespace tempbase2.Utils
                         belsaviaReportTitleFont.FontHeightInPoints = 10;
                         belsaviaReportTitleFont.Boldweight = 700;
                         styleSecondTitle.SetFont(belsaviaReportTitleFont);
-                        styleSecondTitle.Alignment = HorizontalAlignment.CENTER;
+                        styleSecondTitle.Alignment = HorizontalAlignment.Center;
 
                         rowSecondTitle.CreateCell(Consts.Default.BelsaviaReportInt0).SetCellValue(T._("序号"));
                         rowSecondTitle.GetCell(Consts.Default.BelsaviaReportInt0).CellStyle = styleSecondTitle;
@@ -1728,13 +1723,7 @@ namespace tempbase2.Utils
                 wk.Write(ms);
                 ms.Flush();
                 ms.Position = 0;
-                sheet1.Dispose();
-                if (sheet2 != null)
-                {
-                    sheet2.Dispose();
-                }
-
-                return ms;
+                return new MemoryStream(ms.ToArray());
             }
         } // ExportExcelSingleusb end
     }

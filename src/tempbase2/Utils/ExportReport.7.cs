@@ -1,7 +1,6 @@
 using System;
 using System.Drawing.Imaging;
 using System.Collections.Generic;
-using System.Data.SQLite;
 using System.Windows.Forms;
 using iTextSharp.text;
 using iTextSharp.text.pdf;

@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Security.Permissions;
-using System.Windows.Forms;
 
 namespace tempbase2.Utils
 {
@@ -39,15 +38,15 @@ namespace tempbase2.Utils
             objReportSheet.SetColumnWidth(5, 0x1900);
             int rowIndex = 0;
             HSSFFont font1 = (HSSFFont)workbook.CreateFont();
-            font1.Color = HSSFColor.BRIGHT_GREEN.index;
+            font1.Color = HSSFColor.BrightGreen.Index;
             HSSFFont font = (HSSFFont)workbook.CreateFont();
-            font.Color = HSSFColor.BLACK.index;
+            font.Color = HSSFColor.Black.Index;
             HSSFFont font2 = (HSSFFont)workbook.CreateFont();
-            font2.Color = HSSFColor.RED.index;
+            font2.Color = HSSFColor.Red.Index;
             HSSFFont font3 = (HSSFFont)workbook.CreateFont();
-            font3.Color = HSSFColor.BLUE.index;
+            font3.Color = HSSFColor.Blue.Index;
             HSSFFont font4 = (HSSFFont)workbook.CreateFont();
-            font4.Color = HSSFColor.GREY_50_PERCENT.index;
+            font4.Color = HSSFColor.Grey50Percent.Index;
             // The fonts and styles are all created once, up front, and shared by every cell. HSSF
             // workbooks have a limited number of cell styles, so creating styles per row would
             // fail on long recordings.
@@ -57,50 +56,50 @@ namespace tempbase2.Utils
             font5.FontHeightInPoints = 0x14;
             font5.Boldweight = 400;
             style.SetFont(font5);
-            style.Alignment = HorizontalAlignment.CENTER;
+            style.Alignment = HorizontalAlignment.Center;
             HSSFCellStyle style2 = (HSSFCellStyle)workbook.CreateCellStyle();
             HSSFFont font6 = (HSSFFont)workbook.CreateFont();
             font6.FontHeightInPoints = 0xf;
             font6.Boldweight = 300;
             style2.SetFont(font6);
-            style2.Alignment = HorizontalAlignment.LEFT;
+            style2.Alignment = HorizontalAlignment.Left;
             HSSFCellStyle style3 = (HSSFCellStyle)workbook.CreateCellStyle();
             HSSFFont font7 = (HSSFFont)workbook.CreateFont();
-            font7.Color = HSSFColor.RED.index;
+            font7.Color = HSSFColor.Red.Index;
             font7.FontHeightInPoints = 14;
             font7.Boldweight = 100;
             style3.SetFont(font7);
-            style3.Alignment = HorizontalAlignment.RIGHT;
+            style3.Alignment = HorizontalAlignment.Right;
             HSSFCellStyle style4 = (HSSFCellStyle)workbook.CreateCellStyle();
             HSSFFont font8 = (HSSFFont)workbook.CreateFont();
             font8.FontHeightInPoints = 14;
             font8.Boldweight = 100;
             style4.SetFont(font8);
-            style4.Alignment = HorizontalAlignment.RIGHT;
+            style4.Alignment = HorizontalAlignment.Right;
             HSSFCellStyle style5 = (HSSFCellStyle)workbook.CreateCellStyle();
             HSSFFont font9 = (HSSFFont)workbook.CreateFont();
             font9.FontHeightInPoints = 10;
             font9.Boldweight = 200;
             style5.SetFont(font9);
             style5.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0");
-            style5.Alignment = HorizontalAlignment.LEFT;
+            style5.Alignment = HorizontalAlignment.Left;
             // style6 takes its font from font4, which is grey. It greys out the humidity
             // statistics when the second sensor has no alarm data.
             HSSFCellStyle style6 = (HSSFCellStyle)workbook.CreateCellStyle();
             font9.Boldweight = 200;
             style6.SetFont(font4);
             style6.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0");
-            style6.Alignment = HorizontalAlignment.LEFT;
+            style6.Alignment = HorizontalAlignment.Left;
             // style7 is the grey variant of style5, with the same 10 point size and one decimal
             // format. It marks device settings that are shown but greyed out.
             HSSFCellStyle style7 = (HSSFCellStyle)workbook.CreateCellStyle();
             HSSFFont font10 = (HSSFFont)workbook.CreateFont();
-            font10.Color = HSSFColor.GREY_50_PERCENT.index;
+            font10.Color = HSSFColor.Grey50Percent.Index;
             font10.FontHeightInPoints = 10;
             font10.Boldweight = 200;
             style7.SetFont(font10);
             style7.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0");
-            style7.Alignment = HorizontalAlignment.LEFT;
+            style7.Alignment = HorizontalAlignment.Left;
             // One data format object is shared by every date style, so the "dd-MMM-yy HH:mm:ss"
             // pattern is registered once in the workbook.
             HSSFDataFormat format = (HSSFDataFormat)workbook.CreateDataFormat();
@@ -109,23 +108,23 @@ namespace tempbase2.Utils
             // upper limit, blue for below the lower limit, black for normal.
             HSSFCellStyle style8 = (HSSFCellStyle)workbook.CreateCellStyle();
             style8.DataFormat = format.GetFormat("dd-MMM-yy HH:mm:ss");
-            style8.Alignment = HorizontalAlignment.CENTER;
+            style8.Alignment = HorizontalAlignment.Center;
             style8.SetFont(font1);
             HSSFCellStyle style9 = (HSSFCellStyle)workbook.CreateCellStyle();
             style9.DataFormat = format.GetFormat("dd-MMM-yy HH:mm:ss");
-            style9.Alignment = HorizontalAlignment.CENTER;
+            style9.Alignment = HorizontalAlignment.Center;
             style9.SetFont(font4);
             HSSFCellStyle style10 = (HSSFCellStyle)workbook.CreateCellStyle();
             style10.DataFormat = format.GetFormat("dd-MMM-yy HH:mm:ss");
-            style10.Alignment = HorizontalAlignment.CENTER;
+            style10.Alignment = HorizontalAlignment.Center;
             style10.SetFont(font2);
             HSSFCellStyle style11 = (HSSFCellStyle)workbook.CreateCellStyle();
             style11.DataFormat = format.GetFormat("dd-MMM-yy HH:mm:ss");
-            style11.Alignment = HorizontalAlignment.CENTER;
+            style11.Alignment = HorizontalAlignment.Center;
             style11.SetFont(font3);
             HSSFCellStyle style12 = (HSSFCellStyle)workbook.CreateCellStyle();
             style12.DataFormat = format.GetFormat("dd-MMM-yy HH:mm:ss");
-            style12.Alignment = HorizontalAlignment.CENTER;
+            style12.Alignment = HorizontalAlignment.Center;
             style12.SetFont(font);
             // font11 is configured but style13 uses font9, so time cells in the header area share
             // the 10 point font of style5.
@@ -135,51 +134,51 @@ namespace tempbase2.Utils
             font11.Boldweight = 200;
             style13.SetFont(font9);
             style13.DataFormat = format.GetFormat("dd-MMM-yy HH:mm:ss");
-            style13.Alignment = HorizontalAlignment.LEFT;
+            style13.Alignment = HorizontalAlignment.Left;
             HSSFCellStyle style14 = (HSSFCellStyle)workbook.CreateCellStyle();
-            style14.Alignment = HorizontalAlignment.LEFT;
+            style14.Alignment = HorizontalAlignment.Left;
             style14.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0");
             style14.SetFont(font);
             HSSFCellStyle style15 = (HSSFCellStyle)workbook.CreateCellStyle();
-            style15.Alignment = HorizontalAlignment.LEFT;
+            style15.Alignment = HorizontalAlignment.Left;
             style15.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0");
             style15.SetFont(font2);
             HSSFCellStyle style16 = (HSSFCellStyle)workbook.CreateCellStyle();
-            style16.Alignment = HorizontalAlignment.LEFT;
+            style16.Alignment = HorizontalAlignment.Left;
             style16.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0");
             style16.SetFont(font4);
             // styles 17 to 21 are the centred value-column counterparts of styles 8 to 12, with
             // the same colour meaning: green, grey, red, blue, black.
             HSSFCellStyle style17 = (HSSFCellStyle)workbook.CreateCellStyle();
-            style17.Alignment = HorizontalAlignment.CENTER;
+            style17.Alignment = HorizontalAlignment.Center;
             style17.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0");
             style17.SetFont(font1);
             HSSFCellStyle style18 = (HSSFCellStyle)workbook.CreateCellStyle();
-            style18.Alignment = HorizontalAlignment.CENTER;
+            style18.Alignment = HorizontalAlignment.Center;
             style18.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0");
             style18.SetFont(font4);
             HSSFCellStyle style19 = (HSSFCellStyle)workbook.CreateCellStyle();
-            style19.Alignment = HorizontalAlignment.CENTER;
+            style19.Alignment = HorizontalAlignment.Center;
             style19.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0");
             style19.SetFont(font2);
             HSSFCellStyle style20 = (HSSFCellStyle)workbook.CreateCellStyle();
-            style20.Alignment = HorizontalAlignment.CENTER;
+            style20.Alignment = HorizontalAlignment.Center;
             style20.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0");
             style20.SetFont(font3);
             HSSFCellStyle style21 = (HSSFCellStyle)workbook.CreateCellStyle();
-            style21.Alignment = HorizontalAlignment.CENTER;
+            style21.Alignment = HorizontalAlignment.Center;
             style21.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0");
             style21.SetFont(font);
             HSSFCellStyle style22 = (HSSFCellStyle)workbook.CreateCellStyle();
-            style22.Alignment = HorizontalAlignment.LEFT;
+            style22.Alignment = HorizontalAlignment.Left;
             style22.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0");
             style22.SetFont(font2);
             HSSFCellStyle style23 = (HSSFCellStyle)workbook.CreateCellStyle();
-            style23.Alignment = HorizontalAlignment.LEFT;
+            style23.Alignment = HorizontalAlignment.Left;
             style23.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0");
             style23.SetFont(font3);
             HSSFCellStyle style24 = (HSSFCellStyle)workbook.CreateCellStyle();
-            style24.Alignment = HorizontalAlignment.LEFT;
+            style24.Alignment = HorizontalAlignment.Left;
             style24.DataFormat = HSSFDataFormat.GetBuiltinFormat("0.0");
             style24.SetFont(font);
             byte[] bytes = File.ReadAllBytes(picPath);
@@ -755,7 +754,7 @@ namespace tempbase2.Utils
             font29_.FontHeightInPoints = (short)10;
             font29_.Boldweight = 700;
             style29_.SetFont(font29_);
-            style29_.Alignment = HorizontalAlignment.CENTER;
+            style29_.Alignment = HorizontalAlignment.Center;
             row29.CreateCell(0).SetCellValue(T._("序号"));
             row29.GetCell(0).CellStyle = style29_;
             row29.CreateCell(1).SetCellValue(T._("时间"));
@@ -931,8 +930,7 @@ namespace tempbase2.Utils
                 workbook.Write(file);
                 file.Flush();
                 file.Position = 0;
-                objReportSheet.Dispose();
-                return file;
+                return new MemoryStream(file.ToArray());
             }
         }     
     }

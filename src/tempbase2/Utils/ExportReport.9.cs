@@ -435,7 +435,7 @@ namespace tempbase2.Utils
                             if ((float)loggerPar.RecordDT.Rows[offset + i + super * (j - 1)]["Value1"] == -1002)
                             {
                                 text = "  " + T._("低电压");
-                                normalfont.Color = iTextSharp.text.BaseColor.RED;
+                                normalfont.Color = iTextSharp.text.BaseColor.Red;
                             }
                             // cellTimeFormate receives the previous record's time for comparison.
                             // The first record has no predecessor, so its own time is passed

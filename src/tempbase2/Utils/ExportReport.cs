@@ -1,4 +1,3 @@
-using LumiSoft.Net.Mime;
 using NLog;
 using System;
 using System.Collections.Generic;
@@ -13,14 +12,8 @@ using NPOI.HSSF.UserModel;
 using NPOI.HSSF.Util;
 using NPOI.SS.Util;
 using tempbase2.Forms.Misc;
-using tempbase2.LitjSQLite;
 using tempbase2.Models;
-using tempbase2.Properties;
 using tempbase2.Utils;
-using tempbase2.Utils.DiskUtils;
-using tempbase2.Utils.PdfUtils;
-using Attribute = tempbase2.Analysis.Count.Attribute;
-using T = tempbase2.Utils.T;
 // ReSharper disable CollectionNeverQueried.Local
 
 
@@ -182,8 +175,11 @@ namespace tempbase2.Utils
                 if( ExportType == 1 )
                 {
                     // ExportType 1 selects PDF; every other value produces Excel.
-                    ExportSuccess = ExportPdfaSingleUsb( ExportltEvents, ExporFileName, "C:\\WINDOWS\\FONTS\\SIMSUN.TTC,1", 5.5f,
-                        ConvertUtil.FormatDatetimeForFendelioReport( DateTime.Now ), Application.StartupPath + "\\tmp.bmp", ExportTypePDFFull );
+                    ExportSuccess = ExportltEvents[0].DeviceProtocolMode == 0
+                        ? ExportPdfaSingleUsb( ExportltEvents, ExporFileName, "C:\\WINDOWS\\FONTS\\SIMSUN.TTC,1", 5.5f,
+                            ConvertUtil.FormatDatetimeForFendelioReport( DateTime.Now ), Application.StartupPath + "\\tmp.bmp", ExportTypePDFFull )
+                        : ExportPdfSingleCom( ExportltEvents, ExporFileName, "C:\\WINDOWS\\FONTS\\SIMSUN.TTC,1", 5.5f,
+                            ConvertUtil.FormatDatetimeForFendelioReport( DateTime.Now ), Application.StartupPath + "\\tmp.bmp" );
                 }
                 else
                 {
