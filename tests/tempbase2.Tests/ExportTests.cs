@@ -1,0 +1,197 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Windows.Forms;
+using iTextSharp.text.pdf;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using tempbase2.Consts;
+using tempbase2.Models;
+using tempbase2.Utils;
+using Xunit;
+
+namespace tempbase2.Tests
+{
+    public class ExportTests
+    {
+        private static readonly float[] Values = { 20.5f, 22f, 30.5f, 31.5f, 24f };
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "tempbase2-export-" + Guid.NewGuid().ToString("N"));
+        private readonly string picPath = Path.Combine(Application.StartupPath, "tmp.bmp");
+        private readonly ExportReport report = new ExportReport(0);
+
+        public ExportTests()
+        {
+            Directory.CreateDirectory(dir);
+            Segment.DBPath = dir;
+            Db.GetDb().CreateSchema();
+        }
+
+        // A download as the USB/COM code leaves it: records in RecordDT, statistics calculated.
+        private static T Download<T>(T p, string serial) where T : Parameters
+        {
+            p.ModelValue = (int)ModelNo.C21;
+            p.SerialNum = serial;
+            p.TravelNum = "1";
+            p.IntervalValue = 60;
+            p.DelayTimeDSC = Public.TimeToString(0, true);
+            p.ElapsedTimeDesc = Public.TimeToString(240, false);
+            var start = new DateTime(2026, 1, 1, 8, 0, 0);
+            for (int i = 0; i < Values.Length; i++)
+            {
+                var row = p.RecordDT.NewRow();
+                row["Id"] = i + 1;
+                row["num"] = i + 1;
+                row["Time"] = start.AddMinutes(i);
+                row["Value1"] = Values[i];
+                row["Value2"] = 0f;
+                row["Mark"] = false;
+                row["Pause"] = false;
+                row["Stop"] = false;
+                p.RecordDT.Rows.Add(row);
+            }
+            p.CalculateParameters();
+            return p;
+        }
+
+        private static string PdfText(string pdf)
+        {
+            Assert.True(new PdfReader(pdf).NumberOfPages >= 1);
+            var psi = new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false };
+            using (var proc = Process.Start(psi))
+            {
+                return proc.StandardOutput.ReadToEnd();
+            }
+        }
+
+        [Fact]
+        public void UsbPdfHoldsSerialAndMaxMin()
+        {
+            var list = new List<Parameters> { Download(new USBParameters(), "U1234567") };
+            string pdf = Path.Combine(dir, "usb.pdf");
+            Assert.True(Public.drawCurveAndSave(list));
+
+            Assert.True(report.ExportPdfaSingleUsb(list, pdf, "", 5.5f, "", picPath, ExportReport.ExportTypePDFFull));
+
+            string text = PdfText(pdf);
+            Assert.Contains("U1234567", text);
+            Assert.Contains(list[0].MaxTemDSC, text);
+            Assert.Contains(list[0].MinTemDSC, text);
+        }
+
+        [Fact]
+        public void ComPdfHoldsSerial()
+        {
+            var list = new List<Parameters> { Download(new COMParameters { DeviceProtocolMode = 1 }, "C7654321") };
+            string pdf = Path.Combine(dir, "com.pdf");
+            Assert.True(Public.drawCurveAndSave(list));
+
+            Assert.True(report.ExportPdfSingleCom(list, pdf, "", 5.5f, "", picPath));
+
+            Assert.Contains("C7654321", PdfText(pdf));
+        }
+
+        [Fact]
+        public void UsbExcelCellsHoldRecords()
+        {
+            var list = new List<Parameters> { Download(new USBParameters(), "U1234567") };
+            string xls = Path.Combine(dir, "usb.xls");
+            Assert.True(Public.drawCurveAndSave(list));
+
+            Assert.True(report.ExportExcel(list, xls, "", picPath));
+
+            var numbers = Numbers(xls);
+            Assert.All(Values, v => Assert.Contains((double)v, numbers));
+        }
+
+        [Fact]
+        public void TwoDeviceExcelHoldsBothDevices()
+        {
+            var list = new List<Parameters> { Download(new USBParameters(), "U1111111"), Download(new USBParameters(), "U2222222") };
+            list[1].RecordDT.Rows[0]["Value1"] = 11.5f;
+            string xls = Path.Combine(dir, "two.xls");
+            Assert.True(Public.drawCurveAndSave(list));
+
+            Assert.True(report.ExportExcel(list, xls, "", picPath));
+
+            Assert.Contains(11.5, Numbers(xls));
+            Assert.Contains(20.5, Numbers(xls));
+            string strings = string.Join(" ", Cells(xls).Where(c => c.CellType == CellType.String).Select(c => c.StringCellValue));
+            Assert.Contains("U1111111", strings);
+            Assert.Contains("U2222222", strings);
+        }
+
+        private static IEnumerable<ICell> Cells(string xls)
+        {
+            using (var fs = File.OpenRead(xls))
+            {
+                var wb = new HSSFWorkbook(fs);
+                for (int s = 0; s < wb.NumberOfSheets; s++)
+                {
+                    foreach (IRow row in wb.GetSheetAt(s))
+                    {
+                        foreach (ICell cell in row.Cells)
+                        {
+                            yield return cell;
+                        }
+                    }
+                }
+            }
+        }
+
+        private static List<double> Numbers(string xls)
+        {
+            var numbers = new List<double>();
+            foreach (ICell c in Cells(xls))
+            {
+                double d;
+                if (c.CellType == CellType.Numeric)
+                {
+                    numbers.Add(c.NumericCellValue);
+                }
+                else if (c.CellType == CellType.String && double.TryParse(c.StringCellValue, out d))
+                {
+                    numbers.Add(d);
+                }
+            }
+            return numbers;
+        }
+
+        [Fact]
+        public void TxtHoldsHeaderOnceOnRepeatedExport()
+        {
+            var list = new List<Parameters> { Download(new USBParameters(), "U1234567") };
+            string txt = Path.Combine(dir, "usb.txt");
+
+            Assert.True(report.ExportTxt(list, txt));
+            Assert.True(report.ExportTxt(list, txt));
+
+            string text = File.ReadAllText(txt);
+            Assert.Contains("U1234567", text);
+            Assert.Equal(1, text.Split(new[] { "U1234567" }, StringSplitOptions.None).Length - 1);
+        }
+
+        [Fact]
+        public void ImeExportImportsBackTheRecords()
+        {
+            var p = Download(new USBParameters(), "U1234567");
+            string ime = Path.Combine(dir, "usb.ime");
+            using (Stream stream = new FileStream(ime, FileMode.Create))
+            {
+                new BinaryFormatter().Serialize(stream, (object)p);
+            }
+
+            Parameters back;
+            using (Stream stream = File.OpenRead(ime))
+            {
+                back = (Parameters)new BinaryFormatter().Deserialize(stream);
+            }
+
+            Assert.Equal(p.SerialNum, back.SerialNum);
+            Assert.Equal(p.RecordDT.Rows.Cast<System.Data.DataRow>().Select(r => (float)r["Value1"]),
+                back.RecordDT.Rows.Cast<System.Data.DataRow>().Select(r => (float)r["Value1"]));
+        }
+    }
+}
