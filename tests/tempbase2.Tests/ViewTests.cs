@@ -21,8 +21,8 @@ namespace tempbase2.Tests
             p.SerialNum = "V0001";
             p.IntervalValue = 60;
             p.AlarmModeTempValue = 1;
-            p.UpperLimitTempValue[0] = 25f;
-            p.LowerLimitTempValue[0] = p.UnsedLowerSensor1;
+            p.UpperLimitTempValue = new[] { 25f, p.UnsedUpperSensor1, p.UnsedUpperSensor1 };
+            p.LowerLimitTempValue = new[] { p.UnsedLowerSensor1, p.UnsedLowerSensor1, p.UnsedLowerSensor1 };
             p.RecordDT = Public.CreateTable();
             var start = new DateTime(2026, 1, 1, 8, 0, 0);
             for (int i = 0; i < values.Length; i++)
