@@ -25,6 +25,8 @@ namespace tempbase2
             InitCom();
             InitSystem();
             InitExport();
+            InitSetting();
+            InitFda();
         }
 
         // 各部分在自己的 MainForm.*.cs 里加入导航和事件
@@ -34,6 +36,8 @@ namespace tempbase2
         partial void InitCom();
         partial void InitSystem();
         partial void InitExport();
+        partial void InitSetting();
+        partial void InitFda();
 
         /// <summary>
         /// 在导航栏加一个按钮
