@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
-namespace LanroVel.Utils
+namespace tempbase2.Utils
 {
     class RegistryHelper
     {

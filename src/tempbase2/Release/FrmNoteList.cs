@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO;
-using tempbase2.Classes;
 using Newtonsoft.Json;
 
 namespace tempbase2.Release

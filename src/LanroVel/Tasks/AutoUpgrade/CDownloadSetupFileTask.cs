@@ -2,9 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Net;
 using System.Threading;
-using LanroVel.Consts;
+using tempbase2.Consts;
 
-namespace LanroVel.Tasks.AutoUpgrade
+namespace tempbase2.Tasks.AutoUpgrade
 {
     class CDownloadSetupFileTask
     {
@@ -68,13 +68,5 @@ namespace LanroVel.Tasks.AutoUpgrade
             Public.IsUpdating = false;
             EDownloadReportCompleted?.Invoke(e.Error, e.UserState, e.Cancelled);
         }
-    }
-
-    public class ServerUpdate
-    {
-        public string AppName { get; set; }
-        public string ReleaseVersion { get; set; }
-        public string ReleaseUrl { get; set; }
-        public string ChangeLog { get; set; }
     }
 }

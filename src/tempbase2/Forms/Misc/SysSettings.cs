@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Newtonsoft.Json;
 using tempbase2.Conf;
 using tempbase2.Consts;
-using tempbase2.Properties;
 using tempbase2.Utils;
 using Message = tempbase2.Utils.Message;
 
@@ -133,6 +132,7 @@ namespace tempbase2.Forms.Misc
                     HttpHelper.LoginCloud(String.Format("http://{0}/apiLoginAction.do", txtID.Text.Trim()), txtUser.Text.Trim(), txtCloudPassword.Text.Trim());
                 }
                 );
+            t.Start();
 
             DialogResult dr = Message.ShowWarningQuestion(Translator._("必须重启以使新的设置生效，是否立即重启"));
             if (dr == DialogResult.Yes)
