@@ -28,6 +28,12 @@ namespace tempbase2
                 var settings = new SysSettings(Public.generalEmail);
                 settings.CloseApp += Close;
                 settings.ShowDialog();
+                // After a restart asked for in the dialog (Application.Restart has started the new
+                // process) Mono's main message loop keeps running without its forms: end it here.
+                if (Default.ExitAppNoConfirm)
+                {
+                    Environment.Exit(0);
+                }
             });
             AddNavButton(T._("发布说明"), (s, e) => new FrmNoteList().ShowDialog());
 

@@ -8,8 +8,9 @@ namespace tempbase2.Conf
     public class General
     {
         public string UILanguage { get; set; }
-        public string DateFormat { get; set; }
-        public string TimeFormat { get; set; }
+        // Until a setting is saved, the formats the program starts with (SysSettings lists them by these).
+        public string DateFormat { get; set; } = Consts.Default.DateType;
+        public string TimeFormat { get; set; } = Consts.Default.TimeType;
     }
 
     /// <summary>
