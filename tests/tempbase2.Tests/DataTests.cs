@@ -18,6 +18,7 @@ namespace tempbase2.Tests
 
         public DataTests()
         {
+            TestLogger.Init();
             Segment.DBPath = Path.Combine(Path.GetTempPath(), "tempbase2-data-" + Guid.NewGuid().ToString("N"));
             db = Db.GetDb();
             db.CreateSchema();

@@ -24,6 +24,7 @@ namespace tempbase2.Tests
 
         public ExportTests()
         {
+            TestLogger.Init();
             Directory.CreateDirectory(dir);
             Segment.DBPath = dir;
             Db.GetDb().CreateSchema();

@@ -7,6 +7,26 @@ using Xunit;
 
 namespace tempbase2.Tests
 {
+    /// <summary>
+    /// logger 只在第一次 GetLogger 时设定数据库，所有测试共用这一个日志库
+    /// </summary>
+    internal static class TestLogger
+    {
+        public static readonly string DbFile;
+
+        static TestLogger()
+        {
+            Segment.DBPath = Path.Combine(Path.GetTempPath(), "tempbase2-log-" + Guid.NewGuid().ToString("N"));
+            Db.GetDb().CreateSchema();
+            logger.GetLogger(Db.Password);
+            DbFile = Public.DBFilePath;
+        }
+
+        public static void Init()
+        {
+        }
+    }
+
     public class StartTests
     {
         [Fact]
@@ -47,13 +67,11 @@ namespace tempbase2.Tests
         [Fact]
         public void LogLineLandsInEncryptedDatabase()
         {
-            Segment.DBPath = Path.Combine(Path.GetTempPath(), "tempbase2-start-" + Guid.NewGuid().ToString("N"));
-            Db.GetDb().CreateSchema();
-            logger.GetLogger(Db.Password);
+            TestLogger.Init();
             logger.Info(Actions.SYSTEM_EVENT, "start-test-line");
             NLog.LogManager.Flush();
 
-            using (var conn = new SqliteConnection("Data Source=" + Public.DBFilePath + ";Password=" + Db.Password))
+            using (var conn = new SqliteConnection("Data Source=" + TestLogger.DbFile + ";Password=" + Db.Password))
             {
                 conn.Open();
                 var cmd = new SqliteCommand("SELECT action, type FROM logs WHERE details LIKE 'start-test-line%'", conn);
@@ -64,7 +82,7 @@ namespace tempbase2.Tests
                     Assert.Equal("1", r.GetString(1));
                 }
             }
-            using (var conn = new SqliteConnection("Data Source=" + Public.DBFilePath))
+            using (var conn = new SqliteConnection("Data Source=" + TestLogger.DbFile))
             {
                 Assert.ThrowsAny<Exception>(() =>
                 {
