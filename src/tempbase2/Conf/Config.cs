@@ -19,7 +19,10 @@ namespace tempbase2.Conf
     public class UploadConf
     {
         public string IPAdd { get; set; }
-        public string Port { get; set; }
+        /// <summary>
+        /// 端口框不可编辑，默认 8080
+        /// </summary>
+        public string Port { get; set; } = "8080";
         public string UserName { get; set; }
         public string Password { get; set; }
         public bool AutoUpload { get; set; }
