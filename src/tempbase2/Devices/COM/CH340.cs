@@ -4,6 +4,12 @@ using System.Runtime.InteropServices;
 namespace tempbase2.Devices.COM
 {
     /// <summary>
+    /// CH341PT.DLL 的设备插拔通知回调
+    /// </summary>
+    [UnmanagedFunctionPointer(CallingConvention.StdCall)]
+    public delegate void CH341PT_NOTIFY_ROUTINE(int iDevIndexAndEvent);
+
+    /// <summary>
     /// CH341PtSetDevNotify and CH341PtNameIsCH341 resolve from CH341PT.DLL on first call, so that
     /// file must be loadable then or the call throws DllNotFoundException.
     /// </summary>

@@ -7,8 +7,6 @@ using System.Timers;
 using System.Data;
 using tempbase2.Models;
 using Microsoft.Win32;
-using DiskSector;
-using CH341_PT;
 using tempbase2.Consts;
 using tempbase2.Utils;
 using System.Runtime.InteropServices;
@@ -459,9 +457,9 @@ namespace tempbase2.Devices.COM
                 int buffCheckSum;
                 buffCheckSum = 0;
                 buffinit[0] = 51; buffinit[1] = (byte)ComItem.OldDeviceAddress; buffinit[2] = 11; buffinit[3] = 0;
-                // The system default code page is used. The encoded bytes must fit in the 10
+                // The GBK code page (936) is used. The encoded bytes must fit in the 10
                 // slots, or the write past byte 13 throws.
-                byte[] str = Encoding.GetEncoding(0).GetBytes(temp);
+                byte[] str = Encoding.GetEncoding(936).GetBytes(temp);
                 for (int j = 0; j < str.Length; j++)
                     buffinit[j + 4] = str[j];
                 //串口复位，为了解决PT40M不连接设备的问题
@@ -544,7 +542,7 @@ namespace tempbase2.Devices.COM
                 buffend[0] = 0x33; buffend[1] = (byte)ComItem.OldDeviceAddress; buffend[2] = 9; buffend[3] = 0;
                 // The description goes into bytes 4 to 103. Encoded text longer than 100 bytes
                 // overruns into the checksum slot, or past the end of the array.
-                byte[] temp = Encoding.GetEncoding(0).GetBytes(strUser);
+                byte[] temp = Encoding.GetEncoding(936).GetBytes(strUser);
                 for (int j = 0; j < temp.Length; j++)
                     buffend[j + 4] = temp[j];
 
@@ -1395,10 +1393,10 @@ namespace tempbase2.Devices.COM
                 {
                     temp1[i - 38] = buffer[i];
                 }
-                ComItem.TravelDesc = Encoding.GetEncoding(0).GetString(temp1).Replace("\0", "");//目的地描述
+                ComItem.TravelDesc = Encoding.GetEncoding(936).GetString(temp1).Replace("\0", "");//目的地描述
                 byte[] temp2 = new byte[10];
                 for (int i = 138; i <= 147; i++) temp2[i - 138] = buffer[i];
-                ComItem.SerialNum = funSerialNumberFormate(Encoding.GetEncoding(0).GetString(temp2)).Replace("\0", "");
+                ComItem.SerialNum = funSerialNumberFormate(Encoding.GetEncoding(936).GetString(temp2)).Replace("\0", "");
                 ComItem.DisplayTimeValue = buffer[148];
                 ComItem.KeyToneAllowValue = buffer[149];//0不允许：1允许
                 ComItem.AlarmToneAllowValue = buffer[150];//0不允许：1允许
