@@ -78,10 +78,17 @@ namespace tempbase2.Monitor
         {
             while (true)
             {
-                connect();
-                setParameters();
-                download();
-                setStop();
+                try
+                {
+                    connect();
+                    setParameters();
+                    download();
+                    setStop();
+                }
+                catch (Exception ex)
+                {
+                    logger.Debug(Actions.SYSTEM_EVENT, ex.ToString());
+                }
                 Thread.Sleep(MONITOR_SLEEP_TIME);
             }
         }

@@ -876,6 +876,7 @@ namespace tempbase2.Devices.COM
                     t.Start(uploadSpeed);
                 }
             }
+            else DownLoadFinishFlag = true;
         }
 
         private void downloadRecords(object uploadSpeed)
