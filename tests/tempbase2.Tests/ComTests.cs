@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Data;
+using System.Linq;
 using System.Threading;
 using tempbase2.Devices.COM;
 using tempbase2.Models;
@@ -78,6 +79,7 @@ namespace tempbase2.Tests
             Assert.InRange(dt.Rows.Count, p.RecordsNumberActual, p.RecordsNumberActual + 1);
             Assert.Equal(p.LoggerStartTimeValue.AddMinutes(200), (DateTime)dt.Rows[200]["Time"]);
             Assert.InRange((float)dt.Rows[200]["Value1"], 15f, 25f);
+            Assert.Equal(dt.Rows.Cast<DataRow>().Max(r => (float)r["Value1"]), p.MaxTemValue);
             if (model == 41) Assert.InRange((float)dt.Rows[200]["Value2"], 40f, 70f);
             else Assert.Equal(DBNull.Value, dt.Rows[200]["Value2"]);
         }

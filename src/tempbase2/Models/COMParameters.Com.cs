@@ -1,3 +1,5 @@
+using System;
+using System.Data;
 using tempbase2.Consts;
 
 namespace tempbase2.Models
@@ -21,6 +23,51 @@ namespace tempbase2.Models
                 RecordLength = Sensor2AlarmAviable ? 4 : 2;
                 ParByteLen = gsp ? 30 : 25;
             }
+        }
+
+        /// <summary>
+        /// 由下载的记录（RecordDT）算出统计值：最高、最低、平均值及其时间，MKT，首末记录时间
+        /// </summary>
+        public override bool CalculateParameters()
+        {
+            if (RecordDT == null || RecordDT.Rows.Count == 0) return false;
+            float maxT = -800, minT = 800, maxH = -800, minH = 800;
+            double sumT = 0, sumH = 0, mkt = 0;
+            int countT = 0, countH = 0;
+            foreach (DataRow row in RecordDT.Rows)
+            {
+                DateTime time = (DateTime)row["Time"];
+                float t = (float)row["Value1"];
+                if (t != Default.ErrorValueSoftware)
+                {
+                    if (t > maxT) { maxT = t; MaxTemTime = time; }
+                    if (t < minT) { minT = t; MinTemTime = time; }
+                    sumT += t;
+                    mkt += Math.Exp(-10000.0 / (Public.TempValueFToC(t, SensorTempUnitVAL) + 273.1));
+                    countT++;
+                }
+                if (!Sensor2AlarmAviable || row["Value2"] is DBNull) continue;
+                float h = (float)row["Value2"];
+                if (h == Default.ErrorValueSoftware) continue;
+                if (h > maxH) { maxH = h; MaxHumiTime = time; }
+                if (h < minH) { minH = h; MinHumiTime = time; }
+                sumH += h;
+                countH++;
+            }
+            MaxTemValue = maxT;
+            MinTemValue = minT;
+            if (countT > 0)
+            {
+                AverageTemValue = Public.Round((float)(sumT / countT), 1);
+                MKTValue = Public.TempValueCToF(Public.Round(10000.0 / -Math.Log(mkt / countT) - 273.1, 1), SensorTempUnitVAL);
+            }
+            MaxHumiValue = maxH;
+            MinHumiValue = minH;
+            if (countH > 0) AverageHumiValue = Public.Round((float)(sumH / countH), 1);
+            RecordsNumberActual = RecordDT.Rows.Count;
+            FirstRecordTimeValue = (DateTime)RecordDT.Rows[0]["Time"];
+            LastRecordTimeValue = (DateTime)RecordDT.Rows[RecordDT.Rows.Count - 1]["Time"];
+            return true;
         }
     }
 }
