@@ -1159,9 +1159,11 @@ namespace tempbase2.Devices.Usb
                 tb2[25] = 0x01;
                 tb2[26] = 0x00;
 
-                // Delay is big-endian in 27-28, capacity big-endian in 29-32.
-                tb2[27] = (byte)(item.DelayTimeValue >> 8);
-                tb2[28] = (byte)(item.DelayTimeValue);
+                // Delay is big-endian in 27-28, capacity big-endian in 29-32. Devices that
+                // ParseParameter reads in minutes (times 6) get minutes back.
+                int delayTime = item.IsRC11plusAndRC21Fixed() ? item.DelayTimeValue / 6 : item.DelayTimeValue;
+                tb2[27] = (byte)(delayTime >> 8);
+                tb2[28] = (byte)(delayTime);
 
                 tb2[29] = (byte)((item.DeviceCapacityActual) >> 24);
                 tb2[30] = (byte)((item.DeviceCapacityActual) >> 16);
@@ -1241,7 +1243,7 @@ namespace tempbase2.Devices.Usb
                 tb3[7] = 0x00;
                 tb3[8] = 0x60;
                 tb3[9] = 0x00;
-                tb3[10] = 0x30;
+                tb3[10] = 0x2F;
 
                 // Alarm delays are big-endian, from upper [2] at 11-12 through lower [1] at 19-20.
                 // Convert.ToByte throws for a delay above 65535, which ends the call with code 1.
