@@ -3,7 +3,6 @@ using System.CodeDom.Compiler;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using tempbase2.Classes.Events;
 using tempbase2.Models;
 using tempbase2.Monitor;
 using tempbase2.Utils;
@@ -175,6 +174,7 @@ namespace tempbase2.Forms.Summary.USB
 
     private void btnStop_Click(object sender, EventArgs e)
     {
+      this.ESetStop?.Invoke(this.parameters);
     }
 
     private void Base_Load(object sender, EventArgs e)
@@ -188,10 +188,12 @@ namespace tempbase2.Forms.Summary.USB
 
     private void btnParameter_Click(object sender, EventArgs e)
     {
+      this.QuickFormat?.Invoke(this.parameters, 1);
     }
 
     private void btnDownShadowData_Click(object sender, EventArgs e)
     {
+      this.EDownloadShadowData?.Invoke(this.parameters);
     }
 
     /// <summary>
@@ -245,7 +247,7 @@ namespace tempbase2.Forms.Summary.USB
           {
             // The log records the device's model value next to the value read from the file.
             string str = string.Format("ModelValue : {0}:{1}", this.parameters.ModelValue, modelValue);
-            this.logger.Info(Actions.FIRMWAREUPGRADE, str);
+            logger.Info(Actions.FIRMWAREUPGRADE, str);
             Message.ShowError(Translator._("设备型号不一致，无法升级"));
           }
           else

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using tempbase2.Consts;
 using tempbase2.Models;
 using tempbase2.Utils;
-using T = tempbase2.Utils.LocalizationHelper;
 
 namespace tempbase2.Forms.Summary.USB
 {

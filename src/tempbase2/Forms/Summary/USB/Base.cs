@@ -5,14 +5,7 @@ using NPOI.SS.Formula.Functions;
 using NPOI.Util;
 using NPOI.Util.Collections;
 using tempbase2.Controls;
-using tempbase2.Forms.b_Generic;
 using tempbase2.Models;
-using tempbase2.Properties;
-using AlarmTools = tempbase2.Tools.AlarmTools;
-using MainForm = tempbase2.Forms.UsbDevice.MainForm;
-using Version = tempbase2.Tools.Version;
-using tempbase2.Tools;
-using tempbase2.Tools.Help;
 
 
 
