@@ -28,16 +28,16 @@ namespace tempbase2.Controls
             this.lblCaption.ForeColor = System.Drawing.Color.DimGray;
             this.lblCaption.Location = new System.Drawing.Point(0, 0);
             this.lblCaption.Name = "lblCaption";
-            this.lblCaption.Size = new System.Drawing.Size(150, 15);
+            this.lblCaption.Size = new System.Drawing.Size(150, 16);
             this.lblCaption.TabIndex = 0;
             // 
             // lblValue
             // 
             this.lblValue.AutoEllipsis = true;
             this.lblValue.Dock = System.Windows.Forms.DockStyle.Top;
-            this.lblValue.Location = new System.Drawing.Point(0, 15);
+            this.lblValue.Location = new System.Drawing.Point(0, 16);
             this.lblValue.Name = "lblValue";
-            this.lblValue.Size = new System.Drawing.Size(150, 15);
+            this.lblValue.Size = new System.Drawing.Size(150, 16);
             this.lblValue.TabIndex = 1;
             // 
             // LabelText

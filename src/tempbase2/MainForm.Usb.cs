@@ -1,0 +1,99 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using tempbase2.Models;
+using tempbase2.Monitor;
+using Message = tempbase2.Utils.Message;
+
+namespace tempbase2
+{
+    /// <summary>
+    /// 主窗口的 USB 部分：连接的记录仪显示摘要页，下载的数据存库后在数据视图打开
+    /// </summary>
+    public partial class MainForm
+    {
+        private Forms.Summary.USB.Base usbSummary;
+        private USBParameters usbParameters;
+        // 设备时钟与电脑时钟之差
+        private TimeSpan usbClockOffset;
+        private Timer usbClock;
+        private ToolStripProgressBar usbProgress;
+
+        partial void InitUsb()
+        {
+            AddNavButton(T._("下载"), (s, e) => downloadUsb());
+            usbProgress = new ToolStripProgressBar { Visible = false };
+            tsMain.Items.Add(usbProgress);
+            usbClock = new Timer { Interval = 1000 };
+            usbClock.Tick += (s, e) => DeviceTime = DateTime.Now + usbClockOffset;
+
+            CUSB.EParametersLoaded += (p, dsn) => BeginInvoke(new Action(() => showUsbSummary(p)));
+            CUSB.EDeviceDisconnected += dsn => BeginInvoke(new Action(clearUsbSummary));
+            CUSB.EDownloadProgress += (current, total, msg) => BeginInvoke(new Action(() => showUsbProgress(current, total)));
+            CUSB.ENotify += (isError, msg) => BeginInvoke(new Action(() =>
+            {
+                usbProgress.Visible = false;
+                if (isError) Message.ShowError(msg); else Message.ShowInfo(msg);
+            }));
+            CUSB.EDownloadComplete += p => BeginInvoke(new Action(() => saveUsbData(p)));
+            Shown += (s, e) => CUSB.Run();
+        }
+
+        private void showUsbSummary(USBParameters p)
+        {
+            usbParameters = p;
+            usbClockOffset = p.DeviceTime - DateTime.Now;
+            DeviceTime = p.DeviceTime;
+            usbClock.Start();
+
+            usbSummary = new Forms.Summary.USB.Base();
+            usbSummary.ESetStop += CUSB.SetStop;
+            usbSummary.QuickFormat += CUSB.SetParameters;
+            usbSummary.EDownloadShadowData += CUSB.DownloadShadowData;
+            usbSummary.EUpdateFirmware += CUSB.UpdateFirmware;
+            usbSummary.ECanUpdateFirmware += () => usbParameters != null && usbParameters.CanUpdateFirmware();
+            ShowPage(usbSummary);
+            usbSummary.LoadParameters(p);
+        }
+
+        private void clearUsbSummary()
+        {
+            usbParameters = null;
+            usbClock.Stop();
+            if (usbSummary != null && !usbSummary.IsDisposed)
+            {
+                usbSummary.Dispose();
+            }
+            usbSummary = null;
+        }
+
+        private void downloadUsb()
+        {
+            if (usbParameters == null)
+            {
+                Message.ShowWarning(T._("未连接设备"));
+                return;
+            }
+            CUSB.Download(usbParameters);
+        }
+
+        private void showUsbProgress(int current, int total)
+        {
+            usbProgress.Visible = current < total;
+            usbProgress.Maximum = Math.Max(total, 1);
+            usbProgress.Value = Math.Min(current, usbProgress.Maximum);
+        }
+
+        /// <summary>
+        /// 下载完成：存库、记日志，在数据视图中打开
+        /// </summary>
+        private void saveUsbData(USBParameters p)
+        {
+            usbProgress.Visible = false;
+            p.DataName = p.SerialNum + "_" + DateTime.Now.ToString("yyyyMMddHHmmss");
+            int id = Db.GetDb().SaveData(p);
+            logger.Info(Actions.DOWNLOAD_DATA, p.SerialNum + " " + p.RecordDT.Rows.Count, id);
+            ShowDataView(new List<Parameters> { p }, id);
+        }
+    }
+}
