@@ -28,7 +28,7 @@ namespace tempbase2.Tests
             var p = new USBParameters { ModelValue = (int)ModelNo.C21 };
             p.DataName = name;
             p.SerialNum = name;
-            p.DeviceAlarmStatusValue = alarm;
+            p.AlarmStatusUpTempValue[0] = alarm;
             p.RecordsNumberActual = values.Length;
             var start = new DateTime(2026, 1, 1, 8, 0, 0);
             for (int i = 0; i < values.Length; i++)

@@ -37,11 +37,6 @@ namespace tempbase2.Tests
                 h => CUSB.EParametersLoaded -= wrapper, request ?? (() => { CUSB.deviceConnected = false; CUSB.Run(); }));
         }
 
-        static UsbTests()
-        {
-            logger.GetLogger(Db.Password);
-        }
-
         [Fact]
         public void ParametersReadMatchTheLogger()
         {
@@ -83,11 +78,7 @@ namespace tempbase2.Tests
         public void StopLeavesTheLoggerStopped()
         {
             USBParameters p = loaded(null);
-            if (p.DeviceStateValue != SimulatedLogger.STATE_RECORDING)
-            {
-                p = loaded(() => CUSB.SetParameters(p, 1));
-                Assert.Equal(SimulatedLogger.STATE_RECORDING, p.DeviceStateValue);
-            }
+            Assert.Equal(SimulatedLogger.STATE_RECORDING, p.DeviceStateValue);
 
             USBParameters stopped = loaded(() => CUSB.SetStop(p));
 
