@@ -44,8 +44,11 @@ namespace tempbase2.Devices.Usb
             config[34] = 0x0C;                 // 上限[0]、下限[0]
             SetUInt(0x030 + 18, 32000, 4);      // 容量
             SetUInt(0x030 + 28, 6, 2);          // 间隔 60 秒
+            SetUInt(0x030 + 32, 4000, 2);       // 上限[2]、[1]、下限[1] 不用：400.0 / -400.0
+            SetUInt(0x030 + 34, 4000, 2);
             SetUInt(0x030 + 36, 270, 2);        // 上限 27.0
             SetUInt(0x030 + 38, 180, 2);        // 下限 18.0
+            SetUInt(0x030 + 40, 4000 + 0x8000, 2);
             Encoding.ASCII.GetBytes("Simulated logger", 0, 16, config, 0x098);
             Encoding.ASCII.GetBytes("SIM-21", 0, 6, config, 0x0FD);
             State = STATE_RECORDING;
