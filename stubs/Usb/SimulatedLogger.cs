@@ -337,7 +337,7 @@ namespace tempbase2.Devices.Usb
                 SetUInt(s, statusAt[k] + 13, events, 2);
             }
             foreach (bool b in anyOut) if (b) outside++;
-            SetUInt(s, 0x0E0 + 41, (n - outside) * interval, 4);
+            SetUInt(s, 0x0E0 + 41, Math.Max(0, (n - 1 - outside) * interval), 4);
             if (firstAlarm >= 0)
             {
                 byte[] rec = new byte[64];
