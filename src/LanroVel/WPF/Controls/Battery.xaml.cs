@@ -1,10 +1,10 @@
 using System.Windows;
 using System.Windows.Controls;
 
-namespace LanroVel.WPF.Controls
+namespace tempbase2.WPF.Controls
 {
     /// <summary>
-    /// 此自定义控件使用方式: xmlns:mc="clr-namespace:LanroVel.WPF.Controls"
+    /// 此自定义控件使用方式: xmlns:mc="clr-namespace:tempbase2.WPF.Controls"
     /// </summary>
     public partial class Battery : UserControl
     {

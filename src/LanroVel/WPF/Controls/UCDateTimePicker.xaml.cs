@@ -7,7 +7,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 
-namespace LanroVel.WPF.Controls
+namespace tempbase2.WPF.Controls
 {
     /// <summary>
     /// UCDateTimePicker.xaml 的交互逻辑
@@ -37,7 +37,7 @@ namespace LanroVel.WPF.Controls
 
             // This must run before InitParameters, because YearLength decides how many leading
             // digits are cut from the year text.
-            this.ResetDateTimeFormat(LanroVel.Consts.Default.DateType);
+            this.ResetDateTimeFormat(tempbase2.Consts.Default.DateType);
 
             this.InitParameters();
 

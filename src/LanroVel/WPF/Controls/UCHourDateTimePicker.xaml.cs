@@ -1,11 +1,11 @@
-using LanroVel.Consts;
-using LanroVel.WPF.Data.ComBoxItemSource;
+using tempbase2.Consts;
+using static tempbase2.WPF.Data.ComBoxItemSource;
 using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 
-namespace LanroVel.WPF.Controls
+namespace tempbase2.WPF.Controls
 {
     /// <summary>
     /// UCHourDateTimePicker.xaml 的交互逻辑
@@ -178,7 +178,7 @@ namespace LanroVel.WPF.Controls
             }
             catch (Exception ex)
             {
-                LanroVel.Utils.Message.ShowError(ex.Message);
+                tempbase2.Utils.Message.ShowError(ex.Message);
             }
         }
     }

@@ -1,4 +1,4 @@
-using LanroVel.WPF.Data;
+using tempbase2.WPF.Data;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -7,7 +7,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Text.RegularExpressions;
 
-namespace LanroVel.WPF.Controls
+namespace tempbase2.WPF.Controls
 {
     /// <summary>
     /// UCNumericUpDown.xaml 的交互逻辑

@@ -7,7 +7,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Text.RegularExpressions;
 
-namespace LanroVel.WPF.Controls
+namespace tempbase2.WPF.Controls
 {
     /// <summary>
     /// UCTimeNumericUpDown.xaml 的交互逻辑

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Data;
 
-namespace LanroVel.WPF.Data
+namespace tempbase2.WPF.Data
 {
     /// <summary>
     /// Visible only when the bound list contains the number given as the converter parameter; any

@@ -1,4 +1,4 @@
-namespace LanroVel.WPF.Data
+namespace tempbase2.WPF.Data
 {
     /// <summary>
     /// Container for the option types offered to combo boxes; it holds no members of its own.

@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using System.Text;
 using System.IO;
 using System.Windows.Controls;
-using LanroVel.Utils;
+using tempbase2.Utils;
 using System.Xml;
-using LanroVel.Models;
-using ComBoxItemSource;
+using tempbase2.Models;
+using static tempbase2.WPF.Data.ComBoxItemSource;
 
-namespace LanroVel.WPF.Data
+namespace tempbase2.WPF.Data
 {
     public static class DataProvider
     {
@@ -51,7 +51,7 @@ namespace LanroVel.WPF.Data
         /// Builds today's date with the time of day taken from a count of seconds since midnight.
         /// 3725 seconds gives 01:02:05 today.
         /// </summary>
-        public static DateTime SecondsToDateTime(int seconds)
+        public static DateTime SecondsToDateTime(this int seconds)
         {
             try
             {

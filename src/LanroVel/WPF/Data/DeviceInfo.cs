@@ -1,10 +1,10 @@
-using LanroVel.Consts;
-using LanroVel.Models;
+using tempbase2.Consts;
+using tempbase2.Models;
 using System;
 using System.Collections.Generic;
 using System.Windows.Data;
 
-namespace LanroVel.WPF.Data
+namespace tempbase2.WPF.Data
 {
     /// <summary>
     /// 设备信息

@@ -1,4 +1,4 @@
-namespace LanroVel.WPF.Data
+namespace tempbase2.WPF.Data
 {
     /// <summary>
     /// 开始模式

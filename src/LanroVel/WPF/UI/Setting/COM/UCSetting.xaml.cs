@@ -5,18 +5,16 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
-using LanroVel.WPF.Data;
+using tempbase2.WPF.Data;
 using System.IO;
-using System.Data.SQLite;
-using LanroVel.Consts;
+using tempbase2.Consts;
 using System.Text.RegularExpressions;
 using System.Windows.Threading;
-using LanroVel.Utils;
-using LanroVel.Models;
-using LumiSoft.Net;
-using LanroVel.Forms.Setting.COM;
+using tempbase2.Utils;
+using tempbase2.Models;
+using tempbase2.Forms.Setting.COM;
 
-namespace LanroVel.WPF.UI.Setting.COM
+namespace tempbase2.WPF.UI.Setting.COM
 {
     /// <summary>
     /// UCSetting.xaml 的交互逻辑
@@ -75,8 +73,8 @@ namespace LanroVel.WPF.UI.Setting.COM
         /// Shared device parameters for the current device. The constructor, Layout and several
         /// handlers read them, so they must be set before the control is created.
         /// </summary>
-        public static LanroVel.Models.COMParameters GetParameters;
-        public event Action<LanroVel.Models.COMParameters, int> EShowSetParameters;
+        public static tempbase2.Models.COMParameters GetParameters;
+        public event Action<tempbase2.Models.COMParameters, int> EShowSetParameters;
 
         //多语言资源实例
         LangsRes LangsRes = new LangsRes();
@@ -84,7 +82,7 @@ namespace LanroVel.WPF.UI.Setting.COM
         /// The field initializer copies the static reference at construction time. Parameters and
         /// GetParameters point to the same object unless GetParameters is reassigned later.
         /// </summary>
-        LanroVel.Models.COMParameters Parameters = GetParameters;
+        tempbase2.Models.COMParameters Parameters = GetParameters;
 
         DeviceInfo DeviceInfo;
 
@@ -110,7 +108,7 @@ namespace LanroVel.WPF.UI.Setting.COM
         /// description is not in its collection, IndexOf returns -1, so that combo box shows no
         /// selection.
         /// </summary>
-        private void LoadParameters(LanroVel.Models.COMParameters p)
+        private void LoadParameters(tempbase2.Models.COMParameters p)
         {
 
             Func<List<string>, string, int> getIndexf = (lst, s) =>
@@ -128,6 +126,7 @@ namespace LanroVel.WPF.UI.Setting.COM
             tbSerialNumber.DataContext = DeviceInfo;
             tbTravelDesc.DataContext = DeviceInfo;
             ucInterval.DataContext = DeviceInfo;
+            ucInterval.DateTimeValue = p.IntervalValue.SecondsToDateTime();
             probModeImage.DataContext = DeviceInfo;
             ucTempCailp.DataContext = DeviceInfo;
             ucHumiCailp.DataContext = DeviceInfo;
@@ -494,10 +493,10 @@ namespace LanroVel.WPF.UI.Setting.COM
         public bool ValidateParameters()
         {
             string sError = "";
-            // The result and sError are not acted on, so a rejected serial number does not stop
-            // validation.
-            if (!DataProvider.SetCOMSerialNum(tbSerialNumber.Text, ModelValue, out sError))
+            // A rejected serial number does not stop validation; only a valid edit is saved.
+            if (DataProvider.SetCOMSerialNum(tbSerialNumber.Text, ModelValue, out sError))
             {
+                Parameters.SerialNum = sError;
             }
             if (this.tbTravelDesc.Text.Length > 100)
             {
@@ -506,13 +505,13 @@ namespace LanroVel.WPF.UI.Setting.COM
             Parameters.TravelDesc = tbTravelDesc.Text.Trim();
             if (tbTempUpper.Text == string.Empty)
             {
-                LanroVel.Utils.Message.ShowInfo(T._("报警值不可为空"));
+                tempbase2.Utils.Message.ShowInfo(T._("报警值不可为空"));
                 tbTempUpper.Focus();
                 return false;
             }
             else if (tbTempLower.Text == string.Empty)
             {
-                LanroVel.Utils.Message.ShowInfo(T._("报警值不可为空"));
+                tempbase2.Utils.Message.ShowInfo(T._("报警值不可为空"));
                 tbTempLower.Focus();
                 return false;
             }
@@ -520,7 +519,7 @@ namespace LanroVel.WPF.UI.Setting.COM
             // text such as "-" or "0.", and BtnSave_Click turns that into an error message.
             if ((Convert.ToSingle(tbTempUpper.Text) - Convert.ToSingle(tbTempLower.Text)) < 0.5)
             {
-                LanroVel.Utils.Message.ShowInfo(LangsRes.sTempUpper + T._("必须高于") + LangsRes.sTempLower);
+                tempbase2.Utils.Message.ShowInfo(LangsRes.sTempUpper + T._("必须高于") + LangsRes.sTempLower);
                 tbTempUpper.Focus();
                 return false;
             }
@@ -529,13 +528,13 @@ namespace LanroVel.WPF.UI.Setting.COM
             // shows as max - 1 / min + 1. Humidity below uses an inclusive comparison instead.
             if (Convert.ToSingle(tbTempUpper.Text) >= Parameters.AlarmRangeMaxTemp)
             {
-                LanroVel.Utils.Message.ShowInfo(T._("温度上限值不能超过") + (Parameters.AlarmRangeMaxTemp - 1).ToString() + Public.Sensor1Unit);
+                tempbase2.Utils.Message.ShowInfo(T._("温度上限值不能超过") + (Parameters.AlarmRangeMaxTemp - 1).ToString() + Public.Sensor1Unit);
                 tbTempUpper.Focus();
                 return false;
             }
             else if (Convert.ToSingle(tbTempLower.Text) <= Parameters.AlarmRangeMinTemp)
             {
-                LanroVel.Utils.Message.ShowInfo(T._("温度下限值不能低于") + (Parameters.AlarmRangeMinTemp + 1).ToString() + Public.Sensor1Unit);
+                tempbase2.Utils.Message.ShowInfo(T._("温度下限值不能低于") + (Parameters.AlarmRangeMinTemp + 1).ToString() + Public.Sensor1Unit);
                 tbTempLower.Focus();
                 return false;
             }
@@ -544,32 +543,32 @@ namespace LanroVel.WPF.UI.Setting.COM
             {
                 if (tbHumiUpper.Text == string.Empty)
                 {
-                    LanroVel.Utils.Message.ShowInfo(T._("报警值不可为空"));
+                    tempbase2.Utils.Message.ShowInfo(T._("报警值不可为空"));
                     tbHumiUpper.Focus();
                     return false;
                 }
                 else if (tbHumiLower.Text == string.Empty)
                 {
-                    LanroVel.Utils.Message.ShowInfo(T._("报警值不可为空"));
+                    tempbase2.Utils.Message.ShowInfo(T._("报警值不可为空"));
                     tbHumiLower.Focus();
                     return false;
                 }
                 if ((Convert.ToSingle(tbHumiUpper.Text) - Convert.ToSingle(tbHumiLower.Text)) < 0.5)
                 {
-                    LanroVel.Utils.Message.ShowInfo(LangsRes.sHumiUpper + T._("必须高于") + LangsRes.sHumiLower);
+                    tempbase2.Utils.Message.ShowInfo(LangsRes.sHumiUpper + T._("必须高于") + LangsRes.sHumiLower);
                     tbHumiUpper.Focus();
                     return false;
                 }
 
                 if (Convert.ToSingle(tbHumiUpper.Text) > Parameters.AlarmRangeMaxHumi)
                 {
-                    LanroVel.Utils.Message.ShowInfo(T._("湿度上限值不能超过") + Parameters.AlarmRangeMaxHumi.ToString() + Public.Sensor2Unit);
+                    tempbase2.Utils.Message.ShowInfo(T._("湿度上限值不能超过") + Parameters.AlarmRangeMaxHumi.ToString() + Public.Sensor2Unit);
                     tbHumiUpper.Focus();
                     return false;
                 }
                 else if (Convert.ToSingle(tbHumiLower.Text) < Parameters.AlarmRangeMinHumi)
                 {
-                    LanroVel.Utils.Message.ShowInfo(T._("湿度下限值不能低于") + Parameters.AlarmRangeMinHumi.ToString() + Public.Sensor2Unit);
+                    tempbase2.Utils.Message.ShowInfo(T._("湿度下限值不能低于") + Parameters.AlarmRangeMinHumi.ToString() + Public.Sensor2Unit);
                     tbHumiLower.Focus();
                     return false;
                 }
@@ -610,7 +609,7 @@ namespace LanroVel.WPF.UI.Setting.COM
         /// box is stored as the model's unused sentinel, and non-empty text is stored as entered,
         /// with no unit conversion.
         /// </summary>
-        private bool SaveTemplate(ref LanroVel.Models.COMParameters comTemplate)
+        private bool SaveTemplate(ref tempbase2.Models.COMParameters comTemplate)
         {
             comTemplate.DeviceProtocolMode = 0;
             comTemplate.IntervalType = 1;
@@ -665,7 +664,7 @@ namespace LanroVel.WPF.UI.Setting.COM
         /// box. Any exception, such as an empty limit array, reports failure, but fields already
         /// set are left changed.
         /// </summary>
-        private bool AssignmentFromTemplate(LanroVel.Models.COMParameters comTemplate)
+        private bool AssignmentFromTemplate(tempbase2.Models.COMParameters comTemplate)
         {
             try
             {
@@ -756,7 +755,7 @@ namespace LanroVel.WPF.UI.Setting.COM
             }
             catch (Exception ex)
             {
-                LanroVel.Utils.Message.ShowError(ex.Message);
+                tempbase2.Utils.Message.ShowError(ex.Message);
             }
         }
 
@@ -764,8 +763,8 @@ namespace LanroVel.WPF.UI.Setting.COM
         {
             // ParameterTemplate supplies the XML building and encryption. The file holds the
             // encrypted XML text, and import decodes it through DataProvider.COMDecodeEcfg.
-            var cfg = new LanroVel.Utils.ParameterTemplate();
-            LanroVel.Models.COMParameters comTemplate = new LanroVel.Models.COMParameters();
+            var cfg = new tempbase2.Utils.ParameterTemplate();
+            tempbase2.Models.COMParameters comTemplate = new tempbase2.Models.COMParameters();
             this.SaveTemplate(ref comTemplate);
             var fbd = new System.Windows.Forms.SaveFileDialog();
             fbd.Filter = "File(*.ecfg)|*.ecfg";
@@ -779,7 +778,7 @@ namespace LanroVel.WPF.UI.Setting.COM
                 sw.Write(encStr);
                 sw.Flush();
                 sw.Close();
-                LanroVel.Utils.Message.ShowInfo(T._("导出成功"));
+                tempbase2.Utils.Message.ShowInfo(T._("导出成功"));
                 logger.Info(Actions.CONFIGURE_DEVICE, "导出模板成功");
             }
         }
@@ -789,7 +788,7 @@ namespace LanroVel.WPF.UI.Setting.COM
 
             var fbd = new System.Windows.Forms.OpenFileDialog();
             fbd.Filter = "File(*.ecfg)|*.ecfg";
-            LanroVel.Models.COMParameters comTemplate = new LanroVel.Models.COMParameters();
+            tempbase2.Models.COMParameters comTemplate = new tempbase2.Models.COMParameters();
             if (fbd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 comTemplate = DataProvider.COMDecodeEcfg(fbd.FileName);
@@ -800,24 +799,24 @@ namespace LanroVel.WPF.UI.Setting.COM
                     {
                         if (this.AssignmentFromTemplate(comTemplate))
                         {
-                            LanroVel.Utils.Message.ShowInfo(T._("导入模板成功"));
+                            tempbase2.Utils.Message.ShowInfo(T._("导入模板成功"));
                             logger.Info(Actions.CONFIGURE_DEVICE, "导入模板成功");
                         }
                         else
                         {
-                            LanroVel.Utils.Message.ShowInfo(T._("导入模板失败"));
+                            tempbase2.Utils.Message.ShowInfo(T._("导入模板失败"));
                             logger.Info(Actions.CONFIGURE_DEVICE, "导入模板失败");
                         }
                     }
                     else
                     {
-                        LanroVel.Utils.Message.ShowInfo(T._("导入模板失败"));
+                        tempbase2.Utils.Message.ShowInfo(T._("导入模板失败"));
                         logger.Info(Actions.CONFIGURE_DEVICE, "导入模板失败");
                     }
                 }
                 else
                 {
-                    LanroVel.Utils.Message.ShowInfo(T._("导入模板失败"));
+                    tempbase2.Utils.Message.ShowInfo(T._("导入模板失败"));
                     logger.Info(Actions.CONFIGURE_DEVICE, "导入模板失败");
                 }
             }
@@ -832,7 +831,7 @@ namespace LanroVel.WPF.UI.Setting.COM
         /// </summary>
         private void CmbTempUnit_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            var item = cmbTempUnit.SelectedItem as LanroVel.WPF.Data.ComBoxItemSource.ComboxItem;
+            var item = cmbTempUnit.SelectedItem as tempbase2.WPF.Data.ComBoxItemSource.ComboxItem;
             if (item == null) Parameters.SetTempUnit(cmbTempUnit.Text);
             else
             {
@@ -860,7 +859,7 @@ namespace LanroVel.WPF.UI.Setting.COM
             try
             {
                 int imgSpaceWidth = 0;
-                var item = cmbProbeMode.SelectedItem as LanroVel.WPF.Data.ComBoxItemSource.ComboxItem;
+                var item = cmbProbeMode.SelectedItem as tempbase2.WPF.Data.ComBoxItemSource.ComboxItem;
                 if (item == null) return;
                 if (UCSetting.GetParameters.ModelValue == 62 || UCSetting.GetParameters.ModelValue == 61 || UCSetting.GetParameters.ModelValue == 63)
                 {
@@ -973,7 +972,7 @@ namespace LanroVel.WPF.UI.Setting.COM
             }
             catch (Exception ex)
             {
-                LanroVel.Utils.Message.ShowError(ex.Message);
+                tempbase2.Utils.Message.ShowError(ex.Message);
             }
         }
 
@@ -1235,7 +1234,7 @@ namespace LanroVel.WPF.UI.Setting.COM
                 }
 
             }
-            else if (sender is LanroVel.WPF.Controls.UCNumericUpDown)
+            else if (sender is tempbase2.WPF.Controls.UCNumericUpDown)
             {
             }
         }

@@ -7,18 +7,18 @@ using System.Text.RegularExpressions;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using LanroVel.WPF.Controls;
-using LanroVel.WPF.Data;
-using LanroVel.WPF.Data.ComBoxItemSource;
-using LanroVel.Models;
-using LanroVel.Utils;
-using LanroVel.WPF.UI;
+using tempbase2.WPF.Controls;
+using tempbase2.WPF.Data;
+using static tempbase2.WPF.Data.ComBoxItemSource;
+using tempbase2.Models;
+using tempbase2.Utils;
+using tempbase2.WPF.UI;
 using NGettext;
 using Catalog = NGettext.Catalog;
-using DataProvider = LanroVel.WPF.Data.DataProvider;
-using LanroVel.Consts;
+using DataProvider = tempbase2.WPF.Data.DataProvider;
+using tempbase2.Consts;
 
-namespace LanroVel.WPF.UI.Setting.USB
+namespace tempbase2.WPF.UI.Setting.USB
 {
     /// <summary>
     /// UCSetting.xaml 的交互逻辑
@@ -393,6 +393,17 @@ namespace LanroVel.WPF.UI.Setting.USB
 
             #region 调控直赋值
             ucStartDelayTime.Value = p.DelayTimeValue;
+            // 间隔和报警延时的控件取 DateTime，不能直接绑定 DeviceInfo 的秒数
+            ucInterval.DateTimeValue = p.IntervalValue.SecondsToDateTime();
+            rbtnInterval.IsChecked = p.IntervalType == 1;
+            rbtnCycle.IsChecked = p.IntervalType != 1;
+            dtTempH3.DateTimeValue = Convert.ToInt32(DeviceInfo.HeightTemp3AlarmDelayTime).SecondsToDateTime();
+            dtTempH2.DateTimeValue = Convert.ToInt32(DeviceInfo.HeightTemp2AlarmDelayTime).SecondsToDateTime();
+            dtTempH1.DateTimeValue = Convert.ToInt32(DeviceInfo.HeightTemp1AlarmDelayTime).SecondsToDateTime();
+            dtTempL1.DateTimeValue = Convert.ToInt32(DeviceInfo.LowerTemp1AlarmDelayTime).SecondsToDateTime();
+            dtTempL2.DateTimeValue = Convert.ToInt32(DeviceInfo.LowerTemp2AlarmDelayTime).SecondsToDateTime();
+            dtHumiH1.DateTimeValue = Convert.ToInt32(DeviceInfo.HeightHumi1AlarmDelayTime).SecondsToDateTime();
+            dtHumiL1.DateTimeValue = Convert.ToInt32(DeviceInfo.LowerHumi1AlarmDelayTime).SecondsToDateTime();
 
             // Temperature calibration ranges from -5 to 5 in steps of 0.1. Humidity calibration
             // below ranges from -20 to 20 in steps of 1.
@@ -1016,7 +1027,7 @@ namespace LanroVel.WPF.UI.Setting.USB
                 cmbATempL1.Text = usbTemplate.AlarmTypeLowerTempDesc[0];
                 cmbATempL2.Text = usbTemplate.AlarmTypeLowerTempDesc[1];
 
-                cmbAHumiH1.Text = usbTemplate.AlarmTypeLowerHumiDesc[0];
+                cmbAHumiH1.Text = usbTemplate.AlarmTypeUpperHumiDesc[0];
                 cmbAHumiL1.Text = usbTemplate.AlarmTypeLowerHumiDesc[0];
 
                 dtTempH3.SetDateTime = DataProvider.SecondsToDateTime(usbTemplate.AlarmDelayUpperTempValue[2]);
@@ -1091,7 +1102,7 @@ namespace LanroVel.WPF.UI.Setting.USB
             p.LowerLimitTempValue[0] = Public.LowerTempToSingle(tbVTempL1.Text, p);
             p.LowerLimitTempValue[1] = Public.LowerTempToSingle(tbVTempL2.Text, p);
             p.UpperLimitHumiValue[0] = Public.UpperHumiToSingle(tbVHumiH1.Text, p);
-            p.LowerLimitHumiValue[0] = Public.UpperHumiToSingle(tbVHumiL1.Text, p);
+            p.LowerLimitHumiValue[0] = Public.LowerHumiToSingle(tbVHumiL1.Text, p);
             p.SetAlarmType(p.AlarmTypeUpperTempValue, 0, cmbATempH1.Text);
             p.SetAlarmType(p.AlarmTypeUpperTempValue, 1, cmbATempH2.Text);
             p.SetAlarmType(p.AlarmTypeUpperTempValue, 2, cmbATempH3.Text);
@@ -1801,7 +1812,7 @@ namespace LanroVel.WPF.UI.Setting.USB
                         int row = Grid.GetRow(tb);
                         // The label is looked up one column to the left of the control and hidden
                         // along with it.
-                        TextBlock tbk = LanroVel.WPF.Data.DataProvider.GetTextBlock(gridControl, clm - 1, row);
+                        TextBlock tbk = tempbase2.WPF.Data.DataProvider.GetTextBlock(gridControl, clm - 1, row);
                         if (tbk != null)
                         {
                             tbk.Visibility = Visibility.Collapsed;
@@ -1820,7 +1831,7 @@ namespace LanroVel.WPF.UI.Setting.USB
                         cb.Visibility = Visibility.Collapsed;
                         int clm = Grid.GetColumn(cb);
                         int row = Grid.GetRow(cb);
-                        TextBlock tbk = LanroVel.WPF.Data.DataProvider.GetTextBlock(gridControl, clm - 1, row);
+                        TextBlock tbk = tempbase2.WPF.Data.DataProvider.GetTextBlock(gridControl, clm - 1, row);
                         if (tbk != null)
                         {
                             tbk.Visibility = Visibility.Collapsed;
@@ -1843,7 +1854,7 @@ namespace LanroVel.WPF.UI.Setting.USB
                             num.Visibility = Visibility.Collapsed;
                             int clm = Grid.GetColumn(num);
                             int row = Grid.GetRow(num);
-                            TextBlock tbk = LanroVel.WPF.Data.DataProvider.GetTextBlock(gridControl, clm - 1, row);
+                            TextBlock tbk = tempbase2.WPF.Data.DataProvider.GetTextBlock(gridControl, clm - 1, row);
                             if (tbk != null)
                             {
                                 tbk.Visibility = Visibility.Collapsed;
