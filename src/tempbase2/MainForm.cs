@@ -27,6 +27,7 @@ namespace tempbase2
             InitExport();
             InitSetting();
             InitFda();
+            InitComSetting();
         }
 
         // 各部分在自己的 MainForm.*.cs 里加入导航和事件
@@ -38,6 +39,7 @@ namespace tempbase2
         partial void InitExport();
         partial void InitSetting();
         partial void InitFda();
+        partial void InitComSetting();
 
         /// <summary>
         /// 在导航栏加一个按钮
