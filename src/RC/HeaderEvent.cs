@@ -336,9 +336,9 @@ namespace RC
             // The template font comes from a file under the system Fonts folder; the long
             // constructor swaps the file name and embeds the font, which PDF/A output requires.
             tpl.SetFontAndSize(basefontArialBS8Black, 8);
-            // By the time the document closes, writer.PageNumber equals the total page count, so a
+            // By the time the document closes, writer.PageNumber is one past the last page, so a
             // ten-page report shows "3/10" on page three.
-            tpl.ShowText(writer.PageNumber.ToString());
+            tpl.ShowText((writer.PageNumber - 1).ToString());
             tpl.EndText();
             tpl.ClosePath();
         }

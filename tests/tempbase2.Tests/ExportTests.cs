@@ -79,6 +79,7 @@ namespace tempbase2.Tests
             Assert.Contains("U1234567", text);
             Assert.Contains(list[0].MaxTemDSC, text);
             Assert.Contains(list[0].MinTemDSC, text);
+            Assert.Contains("1/" + new PdfReader(pdf).NumberOfPages, text);
         }
 
         [Fact]

@@ -165,8 +165,8 @@ namespace tempbase2.Controls
                 return;
             }
             Parameters p = parameters[0];
-            string text = T._("最高") + ": " + p.MaxTemDSC + " " + Public.Sensor1Unit + " (" + p.MaxRecordTime.ToString(Default.DateTimeFormat) + ")   "
-                + T._("最低") + ": " + p.MinTemDSC + " " + Public.Sensor1Unit + " (" + p.MinRecordTime.ToString(Default.DateTimeFormat) + ")";
+            string text = T._("最高") + ": " + p.MaxTemDSC + " " + Public.Sensor1Unit + " (" + p.MaxTemTime.ToString(Default.DateTimeFormat) + ")   "
+                + T._("最低") + ": " + p.MinTemDSC + " " + Public.Sensor1Unit + " (" + p.MinTemTime.ToString(Default.DateTimeFormat) + ")";
             using (Bitmap bmp = new Bitmap(saveGraph.Picture))
             using (Graphics g = Graphics.FromImage(bmp))
             using (Font font = new Font("Arial", 9))
