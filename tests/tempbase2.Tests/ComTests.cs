@@ -80,6 +80,7 @@ namespace tempbase2.Tests
             Assert.Equal(p.LoggerStartTimeValue.AddMinutes(200), (DateTime)dt.Rows[200]["Time"]);
             Assert.InRange((float)dt.Rows[200]["Value1"], 15f, 25f);
             Assert.Equal(dt.Rows.Cast<DataRow>().Max(r => (float)r["Value1"]), p.MaxTemValue);
+            Assert.Equal(p.MaxTemValue, (float)dt.Select("Time = #" + p.MaxTemTime.ToString("MM/dd/yyyy HH:mm:ss") + "#")[0]["Value1"]);
             if (model == 41) Assert.InRange((float)dt.Rows[200]["Value2"], 40f, 70f);
             else Assert.Equal(DBNull.Value, dt.Rows[200]["Value2"]);
         }

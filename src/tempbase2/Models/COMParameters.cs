@@ -284,7 +284,7 @@ namespace tempbase2.Models
         public override string[] AlarmStatusDownHumiDesc { get { return StatusDescs(AlarmStatusDownHumiValue); } }
 
         /// <summary>
-        /// 由下载的记录计算最高/最低/平均值、MKT、记录时段和单级上下限的报警状态与首次报警时间；错误值不参与。
+        /// 由下载的记录计算最高/最低值及其时间、平均值、MKT、记录时段和单级上下限的报警状态与首次报警时间；错误值不参与。
         /// </summary>
         public override bool CalculateParameters()
         {
@@ -303,6 +303,8 @@ namespace tempbase2.Models
                 List<float> t = temps.Select(r => (float)r["Value1"]).ToList();
                 MaxTemValue = t.Max();
                 MinTemValue = t.Min();
+                MaxTemTime = (DateTime)temps.First(r => (float)r["Value1"] == MaxTemValue)["Time"];
+                MinTemTime = (DateTime)temps.First(r => (float)r["Value1"] == MinTemValue)["Time"];
                 AverageTemValue = Public.Round(t.Average(), 1);
                 MKTValue = Public.Round(10000.0 / -Math.Log(t.Average(v => Math.Exp(-10000.0 / (v + 273.1)))) - 273.1, 1);
                 AlarmStatusUpTempValue[0] = t.Any(v => v > UpperLimitTempValue[0]) ? 1 : 0;
@@ -316,6 +318,8 @@ namespace tempbase2.Models
                 List<float> h = humis.Select(r => (float)r["Value2"]).ToList();
                 MaxHumiValue = h.Max();
                 MinHumiValue = h.Min();
+                MaxHumiTime = (DateTime)humis.First(r => (float)r["Value2"] == MaxHumiValue)["Time"];
+                MinHumiTime = (DateTime)humis.First(r => (float)r["Value2"] == MinHumiValue)["Time"];
                 AverageHumiValue = Public.Round(h.Average(), 1);
                 AlarmStatusUpHumiValue[0] = h.Any(v => v > UpperLimitHumiValue[0]) ? 1 : 0;
                 AlarmStatusDownHumiValue[0] = h.Any(v => v < LowerLimitHumiValue[0]) ? 1 : 0;
