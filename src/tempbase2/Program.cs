@@ -25,6 +25,7 @@ namespace tempbase2
             logger.GetLogger(Db.Password);
             Public.EnableFDAModule = Segment.Read("System", "FDAEnable") == "true";
             Public.EnableUploadCloud = Segment.Read("System", "UploadCloud") == "true";
+            if (Public.EnableFDAModule && !Forms.FDA.Login.Run()) return;
 
             Application.Run(new MainForm());
         }

@@ -71,6 +71,7 @@ namespace tempbase2.Tests
             row["Value1"] = 21.5f;
             p.RecordDT.Rows.Add(row);
             var conf = new UploadConf { IPAdd = "127.0.0.1", Port = port.ToString(), UserName = "demo", Password = "demo123" };
+            using var log = new NullLog();
 
             Assert.True(HttpHelper.AutoUploadFile(new List<Parameters> { p }, conf, 7, "download-7"));
             var device = JObject.Parse(server.Uploads.Last())["Devices"][0];

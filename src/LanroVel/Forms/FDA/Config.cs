@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace LanroVel.Forms.FDA
+namespace tempbase2.Forms.FDA
 {
     public partial class Config : Form
     {

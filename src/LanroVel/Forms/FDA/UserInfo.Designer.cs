@@ -1,4 +1,4 @@
-namespace LanroVel.Forms.FDA
+namespace tempbase2.Forms.FDA
 {
     partial class UserInfo
     {

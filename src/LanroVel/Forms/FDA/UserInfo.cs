@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace LanroVel.Forms.FDA
+namespace tempbase2.Forms.FDA
 {
     public partial class UserInfo : Form
     {
@@ -103,12 +103,13 @@ namespace LanroVel.Forms.FDA
                 return false;
             }
 
-            // The minimum length is 6 characters. For example, "abc12" (5) is rejected and
-            // "abc123" (6) passes.
-            if (txtNewPwd.Text.Length < 6)
+            // The minimum length is the security policy's (6 by default): "abc12" (5) is then
+            // rejected and "abc123" (6) passes.
+            int minLength = Consts.Default.SecurityPolicy.PasswordMinLength;
+            if (txtNewPwd.Text.Length < minLength)
             {
                 txtNewPwd.Focus();
-                Utils.Message.ShowInfo(T._("密码长度至少 {0} 位", 6));
+                Utils.Message.ShowInfo(T._("密码长度至少 {0} 位", minLength));
                 return false;
             }
 
@@ -121,10 +122,10 @@ namespace LanroVel.Forms.FDA
 
             // The confirmation is length-checked on its own, so a short confirmation gets the
             // length message rather than the mismatch message.
-            if (txtConfirmPwd.Text.Length < 6)
+            if (txtConfirmPwd.Text.Length < minLength)
             {
                 txtConfirmPwd.Focus();
-                Utils.Message.ShowInfo(T._("密码长度至少 {0} 位", 6));
+                Utils.Message.ShowInfo(T._("密码长度至少 {0} 位", minLength));
                 return false;
             }
 

@@ -17,7 +17,7 @@ namespace tempbase2.Forms.FDA
         int oldMeaningID;
         bool addMode;
 
-        User currUser;
+        Models.User currUser;
         bool canUpdateUserMeaning;
 
         /// <summary>
@@ -123,7 +123,7 @@ namespace tempbase2.Forms.FDA
         }
 
 
-        private void userChanged(User user)
+        private void userChanged(Models.User user)
         {
             currUser = user;
             currMeaningIDS = db.GetUserMeaningIDs(user.ID);

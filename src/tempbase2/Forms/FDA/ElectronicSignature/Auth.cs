@@ -15,7 +15,7 @@ namespace tempbase2.Forms.FDA.ElectronicSignature
 
         private int failures = 0;
 
-        public User AuthUser { get; private set; }
+        public Models.User AuthUser { get; private set; }
 
         public Auth()
         {
@@ -32,7 +32,7 @@ namespace tempbase2.Forms.FDA.ElectronicSignature
         private void btnOK_Click(object sender, EventArgs e)
         {
             Db db = Db.GetDb();
-            User? user = db.GetUser(txtUsername.Text.Trim());
+            Models.User? user = db.GetUser(txtUsername.Text.Trim());
             if (user != null && user.Value.CanLogin() && db.CheckUserPassword(user.Value.Username, txtPassword.Text))
             {
                 AuthUser = user.Value;

@@ -11,10 +11,10 @@ namespace tempbase2.Forms.FDA.ElectronicSignature
     /// </summary>
     public partial class SignData : Form
     {
-        private User user;
+        private Models.User user;
         private int parametersId;
 
-        public SignData(User user, int parametersId, Parameters p)
+        public SignData(Models.User user, int parametersId, Parameters p)
         {
             InitializeComponent();
             this.user = user;
@@ -32,7 +32,7 @@ namespace tempbase2.Forms.FDA.ElectronicSignature
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            Meaning meaning = cbxMeanings.SelectedItem as Meaning;
+            Models.Meaning meaning = cbxMeanings.SelectedItem as Models.Meaning;
             if (meaning == null)
             {
                 Message.ShowWarning(T._("请选择签注"));

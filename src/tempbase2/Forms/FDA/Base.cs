@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+
+namespace tempbase2.Forms.FDA
+{
+    /// <summary>
+    /// FDA 配置里的页面：嵌入 Config 的标签页，不是顶层窗口
+    /// </summary>
+    public class Base : Form
+    {
+        public Base()
+        {
+            TopLevel = false;
+            FormBorderStyle = FormBorderStyle.None;
+        }
+    }
+}

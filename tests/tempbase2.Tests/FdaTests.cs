@@ -1,0 +1,271 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Mono.Data.Sqlite;
+using tempbase2.Consts;
+using tempbase2.Forms.FDA;
+using tempbase2.Forms.FDA.ElectronicSignature;
+using tempbase2.Models;
+using Xunit;
+
+namespace tempbase2.Tests
+{
+    /// <summary>
+    /// FDA 模块：登录、须改密码、签名权限、用户的签注
+    /// </summary>
+    public class FdaTests : IDisposable
+    {
+        private readonly Db db;
+        private readonly NullLog log;
+
+        public FdaTests()
+        {
+            Segment.DBPath = Path.Combine(Path.GetTempPath(), "tempbase2-fda-" + Guid.NewGuid().ToString("N"));
+            db = Db.GetDb();
+            db.CreateSchema();
+            log = new NullLog();
+            Public.EnableFDAModule = true;
+        }
+
+        public void Dispose()
+        {
+            log.Dispose();
+            Public.EnableFDAModule = false;
+            Public.LoginUser = default(User);
+        }
+
+        /// <summary>
+        /// 用户 name，密码 pwd，已改过密码
+        /// </summary>
+        private User AddUser(string name, string pwd)
+        {
+            db.AddUser(new User { Username = name, Fullname = name.ToUpper(), Type = "user" }, pwd);
+            db.ChangeUserPassword(name, pwd);
+            return db.GetUser(name).Value;
+        }
+
+        /// <summary>
+        /// run 运行时应答弹出的窗口：提示框关掉并计数，其他新窗口各交给 onForm 一次（出错时关掉该窗口，错误抛给测试）
+        /// </summary>
+        private static int Drive(Action run, Action<Form> onForm)
+        {
+            int messages = 0;
+            Exception error = null;
+            var seen = new HashSet<Form>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        messages++;
+                        f.Close();
+                    }
+                    else if (f.Visible && seen.Add(f))
+                    {
+                        // 在 Tick 之外应答，它打开的提示框还能被下一次 Tick 关掉
+                        f.BeginInvoke(new Action(() =>
+                        {
+                            try
+                            {
+                                onForm(f);
+                            }
+                            catch (Exception ex)
+                            {
+                                error = ex;
+                                f.Dispose();
+                            }
+                        }));
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                run();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            if (error != null)
+            {
+                throw error;
+            }
+            return messages;
+        }
+
+        private static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        private static void Type(Form form, string name, string text)
+        {
+            Find<Control>(form, name).Text = text;
+        }
+
+        private static void Call(object target, string method, params object[] args)
+        {
+            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+        }
+
+        [Fact]
+        public void LoginRefusesWrongPasswordAndAllowsRight()
+        {
+            AddUser("li", "secret1");
+            bool refused = false;
+            bool ok = false;
+            int messages = Drive(() => ok = Login.Run(), f =>
+            {
+                if (f is Login)
+                {
+                    Type(f, "txtUsername", "li");
+                    Type(f, "txtPassword", "wrong1");
+                    Find<Button>(f, "btnOK").PerformClick();
+                    refused = f.Visible && Public.LoginUser.Username == null;
+                    Type(f, "txtPassword", "secret1");
+                    Find<Button>(f, "btnOK").PerformClick();
+                }
+            });
+
+            Assert.True(refused);
+            Assert.Equal(1, messages);
+            Assert.True(ok);
+            Assert.Equal("li", Public.LoginUser.Username);
+        }
+
+        [Fact]
+        public void ExpiredPasswordMustBeChanged()
+        {
+            AddUser("li", "secret1");
+            using (var conn = new SqliteConnection("Data Source=" + Public.DBFilePath + ";Password=" + Db.Password))
+            {
+                conn.Open();
+                new SqliteCommand("UPDATE users SET change_pwd_time = '2020-01-01 00:00:00'", conn).ExecuteNonQuery();
+            }
+            bool forced = false;
+            bool closeRefused = false;
+            Drive(() => Login.Run(), f =>
+            {
+                if (f is Login)
+                {
+                    Type(f, "txtUsername", "li");
+                    Type(f, "txtPassword", "secret1");
+                    Find<Button>(f, "btnOK").PerformClick();
+                }
+                else if (f is UserInfo)
+                {
+                    forced = Find<TabControl>(f, "tabcUser").SelectedIndex == 1;
+                    f.Close();
+                    closeRefused = f.Visible;
+                    Type(f, "txtOldPwd", "secret1");
+                    Type(f, "txtNewPwd", "secret2");
+                    Type(f, "txtConfirmPwd", "secret2");
+                    Find<Button>(f, "btnSavePwd").PerformClick();
+                }
+            });
+
+            Assert.True(forced);
+            Assert.True(closeRefused);
+            Assert.True(db.CheckUserPassword("li", "secret2"));
+            Assert.False(Public.LoginUser.PwdExpired());
+        }
+
+        private int StoreStoppedDownload()
+        {
+            var p = new USBParameters { ModelValue = (int)ModelNo.C21, DeviceStateValue = 9 };
+            p.DataName = "V0001";
+            p.SerialNum = "V0001";
+            p.RecordDT = Public.CreateTable();
+            return db.SaveData(p);
+        }
+
+        [Fact]
+        public void OnlyUserWithSignPermissionSigns()
+        {
+            int id = StoreStoppedDownload();
+            db.AddMeaning("审核");
+            User wang = AddUser("wang", "secret1");
+            User li = AddUser("li", "secret1");
+            db.AddUserPermission(li.ID, Permissions.SIGN_DATA.ToString());
+            db.AddUserMeaning(li.ID, db.LoadAllMeanings()[0].ID);
+
+            var view = new Forms.DataView.Base(db.GetParametersByIds(new List<int> { id }), id);
+            var host = new Form();
+            host.Controls.Add(view);
+            host.Show();
+            view.Show();
+
+            Public.LoginUser = wang;
+            bool authAsked = false;
+            int messages = Drive(() => Call(view, "btnSignData_Click", null, EventArgs.Empty), f => authAsked |= f is Auth);
+            Assert.Equal(1, messages);
+            Assert.False(authAsked);
+
+            Public.LoginUser = li;
+            Drive(() => Call(view, "btnSignData_Click", null, EventArgs.Empty), f =>
+            {
+                if (f is Auth)
+                {
+                    Type(f, "txtPassword", "secret1");
+                    Find<Button>(f, "btnOK").PerformClick();
+                }
+                else if (f is SignData)
+                {
+                    Find<Button>(f, "btnOK").PerformClick();
+                }
+            });
+            host.Close();
+
+            SignInfo sign = Assert.Single(db.GetAllSignInfos(id));
+            Assert.Equal("li", sign.Username);
+            Assert.Equal("审核", sign.Meaning);
+        }
+
+        [Fact]
+        public void MeaningTickedForUserIsOfferedInSignData()
+        {
+            User li = AddUser("li", "secret1");
+            db.AddMeaning("审核");
+            db.AddMeaning("批准");
+            var meaning = new Forms.FDA.Meaning();
+            var host = new Form();
+            host.Controls.Add(meaning);
+            host.Show();
+            meaning.Show();
+
+            var list = Find<ListView>(meaning, "lvMeanings");
+            Call(meaning, "lvMeanings_MouseDown", null, null);
+            list.Items[1].Checked = true;
+            host.Close();
+
+            var sign = new SignData(li, StoreStoppedDownload(), new USBParameters { DataName = "V0001" });
+            var offered = Find<ComboBox>(sign, "cbxMeanings").Items.Cast<Models.Meaning>().Select(m => m.Name);
+            Assert.Equal(new[] { "批准" }, offered);
+        }
+    }
+
+    /// <summary>
+    /// logger 只按第一次 GetLogger 时的数据库配置一次（StartTests 查这一次）：期间的日志进空 logger，结束时放回原来的
+    /// </summary>
+    internal sealed class NullLog : IDisposable
+    {
+        private static readonly FieldInfo nlogger = typeof(logger).GetField("nlogger", BindingFlags.NonPublic | BindingFlags.Static);
+        private readonly object previous = nlogger.GetValue(null);
+
+        public NullLog()
+        {
+            nlogger.SetValue(null, NLog.LogManager.CreateNullLogger());
+        }
+
+        public void Dispose()
+        {
+            nlogger.SetValue(null, previous);
+        }
+    }
+}
