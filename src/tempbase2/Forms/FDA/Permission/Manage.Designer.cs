@@ -62,6 +62,7 @@ namespace tempbase2.Forms.FDA.Permission
             this.Controls.Add(this.dgvUsers);
             this.Controls.Add(this.pnlPermissions);
             this.Name = "Manage";
+            this.VisibleChanged += new System.EventHandler(this.Manage_VisibleChanged);
             this.pnlPermissions.ResumeLayout(false);
             this.pnlPermissions.PerformLayout();
             this.ResumeLayout(false);

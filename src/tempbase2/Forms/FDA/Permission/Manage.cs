@@ -26,6 +26,12 @@ namespace tempbase2.Forms.FDA.Permission
             dgvUsers.LoadAllUsers();
         }
 
+        private void Manage_VisibleChanged(object sender, EventArgs e)
+        {
+            // 用户管理页新增的用户在切换过来时列出
+            dgvUsers.LoadAllUsers();
+        }
+
         private void userChanged(Models.User user)
         {
             currUser = user;
