@@ -13,5 +13,13 @@ namespace tempbase2.Utils
         {
             return serial != null && serials.Contains(serial);
         }
+
+        /// <summary>
+        /// 该序列号的电池修复固件；首个提交里没有固件映像，返回 null
+        /// </summary>
+        public static byte[] GetFirmwareUpgradeBytes(string serial)
+        {
+            return null;
+        }
     }
 }
