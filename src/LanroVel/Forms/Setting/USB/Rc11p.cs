@@ -1,9 +1,9 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using LanroVel.Models;
+using tempbase2.Models;
 
-namespace LanroVel.Forms.Setting.USB
+namespace tempbase2.Forms.Setting.USB
 {
     public class Rc11p : BaseOld
     {

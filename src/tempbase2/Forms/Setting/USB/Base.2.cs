@@ -1,22 +1,12 @@
 using System;
 using System.Drawing;
-using System.Timers;
-using System.Media;
 using System.ComponentModel;
 using System.Windows.Forms;
-using System.Reflection.Emit;
-using System.Runtime.InteropServices;
-using DiskSector;
-using DiskSector.Devices;
-using MarkControl;
-using Async_MessageBox;
 using tempbase2.Consts;
 using tempbase2.Forms;
-using tempbase2.Forms.Setting.Model;
 using tempbase2.Forms.Setting.USB;
 using tempbase2.Utils;
 using tempbase2.Controls;
-using tempbase2.Parser;
 using Message = tempbase2.Utils.Message;
 
 namespace tempbase2.Forms.Setting.USB
@@ -398,7 +388,7 @@ namespace tempbase2.Forms.Setting.USB
                 }
                 Parameters.SetAlarmType(Parameters.AlarmTypeUpperTempValue, 0, cbxTempAlarmH1.Text);
                 Parameters.UpperLimitTempValue[0] = Convert.ToSingle(txtTempAlarmValueH1.Text);
-                Parameters.AlarmDelayUpperTempValue[0] = adbTempAlarmDelayH1.Value;
+                Parameters.AlarmDelayUpperTempValue[0] = adbTempAlarmDelayH1.Value / 10;
             }
             else
             {
@@ -427,11 +417,11 @@ namespace tempbase2.Forms.Setting.USB
                 }
                 Parameters.SetAlarmType(Parameters.AlarmTypeUpperTempValue, 1, cbxTempAlarmH2.Text);
                 Parameters.UpperLimitTempValue[1] = Convert.ToSingle(txtTempAlarmValueH2.Text);
-                Parameters.AlarmDelayUpperTempValue[1] = adbTempAlarmDelayH2.Value;
+                Parameters.AlarmDelayUpperTempValue[1] = adbTempAlarmDelayH2.Value / 10;
             }
             else
             {
-                Parameters.UpperLimitTempValue[1] = Public.UnsedUpperSensor2(Parameters);
+                Parameters.UpperLimitTempValue[1] = Public.UnsedUpperSensor1(Parameters);
             }
 
             if (chkTempAlarmH3.Checked == true)
@@ -452,7 +442,7 @@ namespace tempbase2.Forms.Setting.USB
                 }
                 Parameters.SetAlarmType(Parameters.AlarmTypeUpperTempValue, 2, cbxTempAlarmH3.Text);
                 Parameters.UpperLimitTempValue[2] = Convert.ToSingle(txtTempAlarmValueH3.Text);
-                Parameters.AlarmDelayUpperTempValue[2] = adbTempAlarmDelayH3.Value;
+                Parameters.AlarmDelayUpperTempValue[2] = adbTempAlarmDelayH3.Value / 10;
             }
             else
             {
@@ -469,7 +459,7 @@ namespace tempbase2.Forms.Setting.USB
                 }
                 Parameters.SetAlarmType(Parameters.AlarmTypeLowerTempValue, 0, cbxTempAlarmL1.Text);
                 Parameters.LowerLimitTempValue[0] = Convert.ToSingle(txtTempAlarmValueL1.Text);
-                Parameters.AlarmDelayLowerTempValue[0] = adbTempAlarmDelayL1.Value;
+                Parameters.AlarmDelayLowerTempValue[0] = adbTempAlarmDelayL1.Value / 10;
             }
             else
             {
@@ -494,11 +484,11 @@ namespace tempbase2.Forms.Setting.USB
                 }
                 Parameters.SetAlarmType(Parameters.AlarmTypeLowerTempValue, 1, cbxTempAlarmL2.Text);
                 Parameters.LowerLimitTempValue[1] = Convert.ToSingle(txtTempAlarmValueL2.Text);
-                Parameters.AlarmDelayLowerTempValue[1] = adbTempAlarmDelayL2.Value;
+                Parameters.AlarmDelayLowerTempValue[1] = adbTempAlarmDelayL2.Value / 10;
             }
             else
             {
-                Parameters.LowerLimitTempValue[1] = Public.UnsedLowerSensor2(Parameters);
+                Parameters.LowerLimitTempValue[1] = Public.UnsedLowerSensor1(Parameters);
             }
 
             if (chkHumiAlarmH1.Checked == true)
@@ -511,7 +501,7 @@ namespace tempbase2.Forms.Setting.USB
                 }
                 Parameters.SetAlarmType(Parameters.AlarmTypeUpperHumiValue, 0, cbxHumiAlarmH1.Text);
                 Parameters.UpperLimitHumiValue[0] = Convert.ToSingle(txtHumiAlarmValueH1.Text);
-                Parameters.AlarmDelayUpperHumiValue[0] = adbHumiAlarmDelayH1.Value;
+                Parameters.AlarmDelayUpperHumiValue[0] = adbHumiAlarmDelayH1.Value / 10;
             }
             else
             {
@@ -528,7 +518,7 @@ namespace tempbase2.Forms.Setting.USB
                 }
                 Parameters.SetAlarmType(Parameters.AlarmTypeLowerHumiValue, 0, cbxHumiAlarmL1.Text);
                 Parameters.LowerLimitHumiValue[0] = Convert.ToSingle(txtHumiAlarmValueL1.Text);
-                Parameters.AlarmDelayLowerHumiValue[0] = adbHumiAlarmDelayL1.Value;
+                Parameters.AlarmDelayLowerHumiValue[0] = adbHumiAlarmDelayL1.Value / 10;
             }
             else
             {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using tempbase2.Consts;
 using tempbase2.Utils;
 using tempbase2.Models;
-using tempbase2.DataFileFormats;
 using NLog;
 using Message = tempbase2.Utils.Message;
 
@@ -511,14 +510,14 @@ namespace tempbase2.Forms.Setting.USB
             model.SetAlarmType(model.AlarmTypeLowerTempValue, 1, cbxTempAlarmL2.Text);
             model.SetAlarmType(model.AlarmTypeUpperHumiValue, 0, cbxHumiAlarmH1.Text);
             model.SetAlarmType(model.AlarmTypeLowerHumiValue, 0, cbxHumiAlarmL1.Text);
-            model.AlarmDelayUpperTempValue[2] = adbTempAlarmDelayH3.Value;
-            model.AlarmDelayUpperTempValue[1] = adbTempAlarmDelayH2.Value;
-            model.AlarmDelayUpperTempValue[0] = adbTempAlarmDelayH1.Value;
-            model.AlarmDelayLowerTempValue[0] = adbTempAlarmDelayL1.Value;
-            model.AlarmDelayLowerTempValue[1] = adbTempAlarmDelayL2.Value;
+            model.AlarmDelayUpperTempValue[2] = adbTempAlarmDelayH3.Value / 10;
+            model.AlarmDelayUpperTempValue[1] = adbTempAlarmDelayH2.Value / 10;
+            model.AlarmDelayUpperTempValue[0] = adbTempAlarmDelayH1.Value / 10;
+            model.AlarmDelayLowerTempValue[0] = adbTempAlarmDelayL1.Value / 10;
+            model.AlarmDelayLowerTempValue[1] = adbTempAlarmDelayL2.Value / 10;
 
-            model.AlarmDelayUpperHumiValue[0] = adbHumiAlarmDelayH1.Value;
-            model.AlarmDelayLowerHumiValue[0] = adbHumiAlarmDelayL1.Value;
+            model.AlarmDelayUpperHumiValue[0] = adbHumiAlarmDelayH1.Value / 10;
+            model.AlarmDelayLowerHumiValue[0] = adbHumiAlarmDelayL1.Value / 10;
 
             return model;
         }
@@ -570,8 +569,8 @@ namespace tempbase2.Forms.Setting.USB
             //以防读取错误
             try
             {
-                //使用gb2312编码创建流读取器
-                StreamReader reader1 = new StreamReader(path, Encoding.GetEncoding("gb2312"));
+                //按导出时的 UTF-8 编码读取
+                StreamReader reader1 = new StreamReader(path, Encoding.UTF8);
                 //读取从当前位置到流尾的所有字符串
                 string text1 = reader1.ReadToEnd();
                 char[] array1 = text1.ToCharArray();

@@ -297,7 +297,8 @@ namespace tempbase2.Forms.Setting.USB
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-
+            if (!ValidateParameters()) return;
+            SaveParameters();
         }
 
         private void btnExport_Click(object sender, EventArgs e)

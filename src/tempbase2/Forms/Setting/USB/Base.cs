@@ -2,7 +2,6 @@ namespace tempbase2.Forms.Setting.USB
 {
     using Consts;
     using Controls;
-    using DialogForms;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

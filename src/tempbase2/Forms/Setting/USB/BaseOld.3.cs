@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using tempbase2.Utils;
 using tempbase2.Consts;
-using LumiSoft.Net.IO;
 using tempbase2.Models;
 using System.Windows.Forms;
 using tempbase2.Controls;
@@ -50,7 +49,7 @@ namespace tempbase2.Forms.Setting.USB
                 // 2 map to H1, H2 and H3.
                 Parameters.SetAlarmType(Parameters.AlarmTypeUpperTempValue, 0, cbxTempAlarmH1.Text);
                 Parameters.UpperLimitTempValue[0] = Convert.ToSingle(this.txtTempAlarmValueH1.Text);
-                Parameters.AlarmDelayUpperTempValue[0] = adbTempAlarmDelayH1.Value;
+                Parameters.AlarmDelayUpperTempValue[0] = adbTempAlarmDelayH1.Value / 60;
             }
             else
             {
@@ -81,13 +80,11 @@ namespace tempbase2.Forms.Setting.USB
 
                 Parameters.SetAlarmType(Parameters.AlarmTypeUpperTempValue, 1, cbxTempAlarmH2.Text);
                 Parameters.UpperLimitTempValue[1] = Convert.ToSingle(this.txtTempAlarmValueH2.Text);
-                Parameters.AlarmDelayUpperTempValue[1] = adbTempAlarmDelayH2.Value;
+                Parameters.AlarmDelayUpperTempValue[1] = adbTempAlarmDelayH2.Value / 60;
             }
             else
             {
-                // An unchecked H2 takes the value from UnsedUpperSensor2, while unchecked H1 and
-                // H3 use UnsedUpperSensor1.
-                Parameters.UpperLimitTempValue[1] = Public.UnsedUpperSensor2(Parameters);
+                Parameters.UpperLimitTempValue[1] = Public.UnsedUpperSensor1(Parameters);
             }
             // 温度上限3
             if (chkTempAlarmH3.Checked)
@@ -110,7 +107,7 @@ namespace tempbase2.Forms.Setting.USB
 
                 Parameters.SetAlarmType(Parameters.AlarmTypeUpperTempValue, 2, cbxTempAlarmH3.Text);
                 Parameters.UpperLimitTempValue[2] = Convert.ToSingle(this.txtTempAlarmValueH3.Text);
-                Parameters.AlarmDelayUpperTempValue[2] = adbTempAlarmDelayH3.Value;
+                Parameters.AlarmDelayUpperTempValue[2] = adbTempAlarmDelayH3.Value / 60;
             }
             else
             {
@@ -130,7 +127,7 @@ namespace tempbase2.Forms.Setting.USB
 
                 Parameters.SetAlarmType(Parameters.AlarmTypeLowerTempValue, 0, cbxTempAlarmL1.Text);
                 Parameters.LowerLimitTempValue[0] = Convert.ToSingle(this.txtTempAlarmValueL1.Text);
-                Parameters.AlarmDelayLowerTempValue[0] = adbTempAlarmDelayL1.Value;
+                Parameters.AlarmDelayLowerTempValue[0] = adbTempAlarmDelayL1.Value / 60;
             }
             else
             {
@@ -157,13 +154,13 @@ namespace tempbase2.Forms.Setting.USB
 
                 Parameters.SetAlarmType(Parameters.AlarmTypeLowerTempValue, 1, cbxTempAlarmL2.Text);
                 Parameters.LowerLimitTempValue[1] = Convert.ToSingle(this.txtTempAlarmValueL2.Text);
-                Parameters.AlarmDelayLowerTempValue[1] = adbTempAlarmDelayL2.Value;
+                Parameters.AlarmDelayLowerTempValue[1] = adbTempAlarmDelayL2.Value / 60;
             }
             else
             {
                 // The lower slots follow the same scheme as the upper ones: a slot whose box is
                 // unchecked gets a value from the lower helpers.
-                Parameters.LowerLimitTempValue[1] = Public.UnsedLowerSensor2(Parameters);
+                Parameters.LowerLimitTempValue[1] = Public.UnsedLowerSensor1(Parameters);
             }
 
             #endregion
@@ -182,7 +179,7 @@ namespace tempbase2.Forms.Setting.USB
 
                 Parameters.SetAlarmType(Parameters.AlarmTypeUpperHumiValue, 0, cbxHumiAlarmH1.Text);
                 Parameters.UpperLimitHumiValue[0] = Convert.ToSingle(this.txtHumiAlarmValueH1.Text);
-                Parameters.AlarmDelayUpperHumiValue[0] = adbHumiAlarmDelayH1.Value;
+                Parameters.AlarmDelayUpperHumiValue[0] = adbHumiAlarmDelayH1.Value / 60;
             }
             else
             {
@@ -202,7 +199,7 @@ namespace tempbase2.Forms.Setting.USB
 
                 Parameters.SetAlarmType(Parameters.AlarmTypeLowerHumiValue, 0, cbxHumiAlarmL1.Text);
                 Parameters.LowerLimitHumiValue[0] = Convert.ToSingle(this.txtHumiAlarmValueL1.Text);
-                Parameters.AlarmDelayLowerHumiValue[0] = adbHumiAlarmDelayL1.Value;
+                Parameters.AlarmDelayLowerHumiValue[0] = adbHumiAlarmDelayL1.Value / 60;
             }
             else
             {

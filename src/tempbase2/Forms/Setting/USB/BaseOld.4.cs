@@ -4,7 +4,7 @@ using tempbase2.Models;
 using tempbase2.Consts;
 using tempbase2.Utils;
 using tempbase2.Controls;
-using Async_MessageBox;
+using Message = tempbase2.Utils.Message;
 using System.IO;
 
 namespace tempbase2.Forms.Setting.USB
@@ -67,7 +67,7 @@ namespace tempbase2.Forms.Setting.USB
                     // rejected row leaves its earlier direction, type and delay in place.
                     Parameters.SetDynamicAlarmDirection(Parameters.DynamicAlarmDirectionT, index, alarmDirection);
                     Parameters.SetDynamicAlarmType(Parameters.DynamicAlarmTypeT, index, alarmType);
-                    Parameters.DynamicAlarmDelayT[index] = alarmDelay;
+                    Parameters.DynamicAlarmDelayT[index] = alarmDelay / 60;
                 }
                 else
                 {
@@ -134,7 +134,7 @@ namespace tempbase2.Forms.Setting.USB
                     }
                     Parameters.SetDynamicAlarmDirection(Parameters.DynamicAlarmDirectionH, index, alarmDirection);
                     Parameters.SetDynamicAlarmType(Parameters.DynamicAlarmTypeH, index, alarmType);
-                    Parameters.DynamicAlarmDelayH[index] = alarmDelay;
+                    Parameters.DynamicAlarmDelayH[index] = alarmDelay / 60;
                 }
                 else
                 {
@@ -1092,13 +1092,13 @@ namespace tempbase2.Forms.Setting.USB
             templateTemp.SetAlarmType(templateTemp.AlarmTypeUpperHumiValue, 0, cbxHumiAlarmH1.Text);
             templateTemp.SetAlarmType(templateTemp.AlarmTypeLowerHumiValue, 0, cbxHumiAlarmL1.Text);
 
-            templateTemp.AlarmDelayUpperTempValue[2] = adbTempAlarmDelayH3.Value;
-            templateTemp.AlarmDelayUpperTempValue[1] = adbTempAlarmDelayH2.Value;
-            templateTemp.AlarmDelayUpperTempValue[0] = adbTempAlarmDelayH1.Value;
-            templateTemp.AlarmDelayLowerTempValue[0] = adbTempAlarmDelayL1.Value;
-            templateTemp.AlarmDelayLowerTempValue[1] = adbTempAlarmDelayL2.Value;
-            templateTemp.AlarmDelayUpperHumiValue[0] = adbHumiAlarmDelayH1.Value;
-            templateTemp.AlarmDelayLowerHumiValue[0] = adbHumiAlarmDelayL1.Value;
+            templateTemp.AlarmDelayUpperTempValue[2] = adbTempAlarmDelayH3.Value / 60;
+            templateTemp.AlarmDelayUpperTempValue[1] = adbTempAlarmDelayH2.Value / 60;
+            templateTemp.AlarmDelayUpperTempValue[0] = adbTempAlarmDelayH1.Value / 60;
+            templateTemp.AlarmDelayLowerTempValue[0] = adbTempAlarmDelayL1.Value / 60;
+            templateTemp.AlarmDelayLowerTempValue[1] = adbTempAlarmDelayL2.Value / 60;
+            templateTemp.AlarmDelayUpperHumiValue[0] = adbHumiAlarmDelayH1.Value / 60;
+            templateTemp.AlarmDelayLowerHumiValue[0] = adbHumiAlarmDelayL1.Value / 60;
 
             // Six dynamic rows are read by control name, suffixes 1..6. A missing or differently
             // typed control makes the cast or lookup throw.
@@ -1111,13 +1111,13 @@ namespace tempbase2.Forms.Setting.USB
                 templateTemp.DynamicAlarmLimitValueTemplateT[i] = ((TextBox)(tlpDynamicAlarm.Controls["txtDynamicAlarmValueT" + idx])).Text;
                 templateTemp.DynamicAlarmDirectionT[i] = ((ComboBox)(tlpDynamicAlarm.Controls["cbxDynamicAlarmDirectionT" + idx])).SelectedIndex;
                 templateTemp.DynamicAlarmTypeT[i] = ((ComboBox)(tlpDynamicAlarm.Controls["cbxDynamicAlarmTypeT" + idx])).SelectedIndex;
-                templateTemp.DynamicAlarmDelayT[i] = ((AlarmDelayBoxDhm)(tlpDynamicAlarm.Controls["adbDynamicAlarmDelayT" + idx])).Value;
+                templateTemp.DynamicAlarmDelayT[i] = ((AlarmDelayBoxDhm)(tlpDynamicAlarm.Controls["adbDynamicAlarmDelayT" + idx])).Value / 60;
 
                 templateTemp.DynamicAlarmCheckH[i] = ((CheckBox)(tlpDynamicAlarm.Controls["chkDynamicAlarmH" + idx])).Checked;
                 templateTemp.DynamicAlarmLimitValueTemplateH[i] = ((TextBox)(tlpDynamicAlarm.Controls["txtDynamicAlarmValueH" + idx])).Text;
                 templateTemp.DynamicAlarmDirectionH[i] = ((ComboBox)(tlpDynamicAlarm.Controls["cbxDynamicAlarmDirectionH" + idx])).SelectedIndex;
                 templateTemp.DynamicAlarmTypeH[i] = ((ComboBox)(tlpDynamicAlarm.Controls["cbxDynamicAlarmTypeH" + idx])).SelectedIndex;
-                templateTemp.DynamicAlarmDelayH[i] = ((AlarmDelayBoxDhm)(tlpDynamicAlarm.Controls["adbDynamicAlarmDelayH" + idx])).Value;
+                templateTemp.DynamicAlarmDelayH[i] = ((AlarmDelayBoxDhm)(tlpDynamicAlarm.Controls["adbDynamicAlarmDelayH" + idx])).Value / 60;
             }
             return templateTemp;
         }

@@ -5,11 +5,8 @@ using System.Windows.Forms;
 using System.IO;
 using tempbase2.Models;
 using tempbase2.Consts;
-using tempbase2.Language;
-using System.Runtime.InteropServices;
 using System.Xml;
 using tempbase2.Controls;
-using LumiSoft.Net.IO;
 using NLog;
 using tempbase2.Utils;
 namespace tempbase2.Forms.Setting.USB
@@ -27,9 +24,9 @@ namespace tempbase2.Forms.Setting.USB
             ParameterTemplate parameterTemplate = new ParameterTemplate();
             try
             {
-                // The file is read as GB2312 text. The whole content goes to TextDecrypt as a
-                // character array, so the characters depend on this encoding choice.
-                StreamReader Reader = new StreamReader(path, System.Text.Encoding.GetEncoding("gb2312"));
+                // The file is read as UTF-8, the encoding exportClick writes it in. The whole content
+                // goes to TextDecrypt as a character array, so both sides must agree.
+                StreamReader Reader = new StreamReader(path, System.Text.Encoding.UTF8);
                 String Str = Reader.ReadToEnd();
                 char[] input = Str.ToCharArray();
                 string text = parameterTemplate.TextDecrypt(input, "ecfg");
@@ -891,10 +888,9 @@ namespace tempbase2.Forms.Setting.USB
                 cbxTempAlarmH1.Text = usbTemplate.AlarmTypeUpperTempDesc[0];
                 cbxTempAlarmL1.Text = usbTemplate.AlarmTypeLowerTempDesc[0];
 
-                // Single-mode delays are multiplied by 10, while multi-mode delays below are
-                // multiplied by 60. A stored 3 shows as 30 here and as 180 in multi mode.
-                adbTempAlarmDelayH1.Value = usbTemplate.AlarmDelayUpperTempValue[0] * 10;
-                adbTempAlarmDelayL1.Value = usbTemplate.AlarmDelayLowerTempValue[0] * 10;
+                // Stored delays are scaled by 60 for the delay boxes, as in multi mode below.
+                adbTempAlarmDelayH1.Value = usbTemplate.AlarmDelayUpperTempValue[0] * 60;
+                adbTempAlarmDelayL1.Value = usbTemplate.AlarmDelayLowerTempValue[0] * 60;
             }
             else
             {

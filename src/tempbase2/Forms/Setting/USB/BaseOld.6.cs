@@ -2,10 +2,8 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using tempbase2.Comm;
 using tempbase2.Consts;
 using tempbase2.Devices.Usb;
-using tempbase2.Forms.DataHandle;
 using tempbase2.Models;
 using tempbase2.Utils;
 using Message = tempbase2.Utils.Message;
@@ -470,7 +468,7 @@ namespace tempbase2.Forms.Setting.USB
             Public.IsQuickSetMode = chkQuickSet.Checked;
             if (Public.IsQuickSetMode)
             {
-                if (ValidateParameters(needCheckSameChannel: false))//先判断快速启动相关参数是不是OK
+                if (ValidateParameters(isShowWarningQuestion: false))//先判断快速启动相关参数是不是OK
                 {
                     Public.QuickSetParms = Parameters.Clone() as USBParameters;
                     // The snapshot's delay is six times the control value, so a value of 5 is

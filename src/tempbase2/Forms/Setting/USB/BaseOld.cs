@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using tempbase2.Models;
 using tempbase2.Consts;
 using tempbase2.Controls;
-using tempbase2.Util;
 using NLog;
 
 namespace tempbase2.Forms.Setting.USB

@@ -6,9 +6,7 @@ using tempbase2.Models;
 using tempbase2.Consts;
 using tempbase2.Utils;
 using tempbase2.Monitor;
-using tempbase2.Models.RC11plus;
-using tempbase2.Models.TZ3;
-using tempbase2.Consts.Language;
+using Message = tempbase2.Utils.Message;
 
 namespace tempbase2.Forms.Setting.USB
 {
