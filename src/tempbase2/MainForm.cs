@@ -24,6 +24,7 @@ namespace tempbase2
             InitUsb();
             InitCom();
             InitSystem();
+            InitSetting();
         }
 
         // 各部分在自己的 MainForm.*.cs 里加入导航和事件
@@ -32,6 +33,7 @@ namespace tempbase2
         partial void InitUsb();
         partial void InitCom();
         partial void InitSystem();
+        partial void InitSetting();
 
         /// <summary>
         /// 在导航栏加一个按钮
