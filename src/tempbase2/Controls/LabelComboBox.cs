@@ -42,7 +42,7 @@ namespace tempbase2.Controls
             get { return cbxValue.SelectedItem == null ? string.Empty : cbxValue.SelectedItem.ToString(); }
             set
             {
-                int index = cbxValue.Items.IndexOf(value);
+                int index = value == null ? -1 : cbxValue.Items.IndexOf(value);
                 if (index >= 0)
                 {
                     cbxValue.SelectedIndex = index;
