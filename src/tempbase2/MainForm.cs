@@ -24,7 +24,9 @@ namespace tempbase2
             InitUsb();
             InitCom();
             InitSystem();
+            InitExport();
             InitSetting();
+            InitFda();
         }
 
         // 各部分在自己的 MainForm.*.cs 里加入导航和事件
@@ -33,7 +35,9 @@ namespace tempbase2
         partial void InitUsb();
         partial void InitCom();
         partial void InitSystem();
+        partial void InitExport();
         partial void InitSetting();
+        partial void InitFda();
 
         /// <summary>
         /// 在导航栏加一个按钮
