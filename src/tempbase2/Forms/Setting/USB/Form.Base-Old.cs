@@ -246,10 +246,10 @@ namespace tempbase2.Forms.Setting.USB
                 lcbxProbeMode.Caption = T._("传感器类型");
                 lcbxTempUnit.Caption = T._("温度单位");
                 lcbxLanguage.Caption = T._("PDF 语言");
-                // Substring uses IndexOf(")") - 1 as the length, which assumes "(" is the first
-                // character. For example, "(UTC+08:00) Beijing" gives start 1 and length 9, which
-                // yields "UTC+08:00".
-                lcbxTimeZone.Caption = T._("时区") + " (" + T._("电脑时区:") + TimeZoneInfo.Local.DisplayName.Substring(TimeZoneInfo.Local.DisplayName.IndexOf("(") + 1, TimeZoneInfo.Local.DisplayName.IndexOf(")") - 1) + ")";
+                // The text between "(" and ")": "(UTC+08:00) Beijing" yields "UTC+08:00"; a name without
+                // them, as under Mono, is shown whole.
+                string localZone = TimeZoneInfo.Local.DisplayName + ")";
+                lcbxTimeZone.Caption = T._("时区") + " (" + T._("电脑时区:") + localZone.Substring(localZone.IndexOf("(") + 1, localZone.IndexOf(")") - localZone.IndexOf("(") - 1) + ")";
 
                 //行程设置
                 ludRegulateSensor1.Caption = T._("校正") + " (" + Public.Sensor1Name + ")";
