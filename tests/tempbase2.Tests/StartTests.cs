@@ -49,6 +49,8 @@ namespace tempbase2.Tests
         {
             Segment.DBPath = Path.Combine(Path.GetTempPath(), "tempbase2-start-" + Guid.NewGuid().ToString("N"));
             Db.GetDb().CreateSchema();
+            // 其他测试可能已先配置过日志（只有第一次配置生效）：如程序启动时一样从头配置
+            typeof(logger).GetField("nlogger", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
             logger.GetLogger(Db.Password);
             logger.Info(Actions.SYSTEM_EVENT, "start-test-line");
             NLog.LogManager.Flush();
