@@ -12,6 +12,11 @@ namespace tempbase2.Tests
 {
     public class ComTests
     {
+        static ComTests()
+        {
+            TestLogger.Init();
+        }
+
         private static readonly BlockingCollection<object> events = new BlockingCollection<object>();
 
         // The monitor is a singleton: run it once, with every event subscribed.

@@ -9,6 +9,7 @@ using Xunit;
 
 // The tests point the one static Segment.DBPath at their own folders, so they run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: TestCollectionOrderer("tempbase2.Tests.ByName", "tempbase2.Tests")]
 
 namespace tempbase2.Tests
 {

@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.IO;
 using Mono.Data.Sqlite;
 using tempbase2.Consts;
 using tempbase2.Models;
 using Xunit;
+using Xunit.Abstractions;
 
 namespace tempbase2.Tests
 {
@@ -24,6 +27,17 @@ namespace tempbase2.Tests
 
         public static void Init()
         {
+        }
+    }
+
+    /// <summary>
+    /// 测试类按名字的顺序运行：COM 监视线程每个进程只应启动一次，ComTests 要在打开主窗口（会启动它）的 SettingTests 之前
+    /// </summary>
+    public class ByName : ITestCollectionOrderer
+    {
+        public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> collections)
+        {
+            return collections.OrderBy(c => c.DisplayName, StringComparer.Ordinal);
         }
     }
 

@@ -40,6 +40,8 @@ namespace tempbase2.Tests
         {
             // The update check's fixed URL reaches the stand-in through the proxy setting.
             Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + port);
+            // Mono reads http_proxy once, when the first request of the process is made (another test may have made it).
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
             var s = new ServerStandIn(port, "2.1.0");
             s.Users["demo"] = "demo123";
             s.Start();

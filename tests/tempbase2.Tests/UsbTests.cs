@@ -11,6 +11,11 @@ namespace tempbase2.Tests
 {
     public class UsbTests
     {
+        static UsbTests()
+        {
+            TestLogger.Init();
+        }
+
         // 等 CUSB 的下一次事件
         private static T next<T>(Action<Action<T>> subscribe, Action<Action<T>> unsubscribe, Action request)
         {
