@@ -32,20 +32,7 @@ namespace tempbase2.Tests
             p.SerialNum = name;
             p.AlarmStatusUpTempValue[0] = alarm;
             p.RecordsNumberActual = values.Length;
-            var start = new DateTime(2026, 1, 1, 8, 0, 0);
-            for (int i = 0; i < values.Length; i++)
-            {
-                var row = p.RecordDT.NewRow();
-                row["Id"] = i + 1;
-                row["num"] = i + 1;
-                row["Time"] = start.AddMinutes(i);
-                row["Value1"] = values[i];
-                row["Value2"] = 0f;
-                row["Mark"] = false;
-                row["Pause"] = false;
-                row["Stop"] = false;
-                p.RecordDT.Rows.Add(row);
-            }
+            TestData.AddRecords(p, values);
             return p;
         }
 

@@ -39,20 +39,7 @@ namespace tempbase2.Tests
             p.IntervalValue = 60;
             p.DelayTimeDSC = Public.TimeToString(0, true);
             p.ElapsedTimeDesc = Public.TimeToString(240, false);
-            var start = new DateTime(2026, 1, 1, 8, 0, 0);
-            for (int i = 0; i < Values.Length; i++)
-            {
-                var row = p.RecordDT.NewRow();
-                row["Id"] = i + 1;
-                row["num"] = i + 1;
-                row["Time"] = start.AddMinutes(i);
-                row["Value1"] = Values[i];
-                row["Value2"] = 0f;
-                row["Mark"] = false;
-                row["Pause"] = false;
-                row["Stop"] = false;
-                p.RecordDT.Rows.Add(row);
-            }
+            TestData.AddRecords(p, Values);
             p.CalculateParameters();
             return p;
         }

@@ -30,6 +30,30 @@ namespace tempbase2.Tests
         }
     }
 
+    internal static class TestData
+    {
+        /// <summary>
+        /// 下载得到的记录：从 2026-01-01 08:00 起每分钟一条
+        /// </summary>
+        public static void AddRecords(Parameters p, float[] values)
+        {
+            var start = new DateTime(2026, 1, 1, 8, 0, 0);
+            for (int i = 0; i < values.Length; i++)
+            {
+                var row = p.RecordDT.NewRow();
+                row["Id"] = i + 1;
+                row["num"] = i + 1;
+                row["Time"] = start.AddMinutes(i);
+                row["Value1"] = values[i];
+                row["Value2"] = 0f;
+                row["Mark"] = false;
+                row["Pause"] = false;
+                row["Stop"] = false;
+                p.RecordDT.Rows.Add(row);
+            }
+        }
+    }
+
     /// <summary>
     /// 测试类按名字的顺序运行：COM 监视线程每个进程只应启动一次，ComTests 要在打开主窗口（会启动它）的 SettingTests 之前
     /// </summary>
@@ -53,20 +77,7 @@ namespace tempbase2.Tests
             p.LowerLimitTempValue[0] = p.UnsedLowerSensor1;
             p.RecordDT = Public.CreateTable();
             float[] values = { 20f, 22f, 30f, 31f, 24f };
-            var start = new DateTime(2026, 1, 1, 8, 0, 0);
-            for (int i = 0; i < values.Length; i++)
-            {
-                var row = p.RecordDT.NewRow();
-                row["Id"] = i + 1;
-                row["num"] = i + 1;
-                row["Time"] = start.AddMinutes(i);
-                row["Value1"] = values[i];
-                row["Value2"] = 0f;
-                row["Mark"] = false;
-                row["Pause"] = false;
-                row["Stop"] = false;
-                p.RecordDT.Rows.Add(row);
-            }
+            TestData.AddRecords(p, values);
 
             Assert.True(p.CalculateParameters());
 

@@ -24,20 +24,7 @@ namespace tempbase2.Tests
             p.UpperLimitTempValue = new[] { 25f, p.UnsedUpperSensor1, p.UnsedUpperSensor1 };
             p.LowerLimitTempValue = new[] { p.UnsedLowerSensor1, p.UnsedLowerSensor1, p.UnsedLowerSensor1 };
             p.RecordDT = Public.CreateTable();
-            var start = new DateTime(2026, 1, 1, 8, 0, 0);
-            for (int i = 0; i < values.Length; i++)
-            {
-                var row = p.RecordDT.NewRow();
-                row["Id"] = i + 1;
-                row["num"] = i + 1;
-                row["Time"] = start.AddMinutes(i);
-                row["Value1"] = values[i];
-                row["Value2"] = 0f;
-                row["Mark"] = false;
-                row["Pause"] = false;
-                row["Stop"] = false;
-                p.RecordDT.Rows.Add(row);
-            }
+            TestData.AddRecords(p, values);
             p.CalculateParameters();
             return p;
         }
