@@ -58,6 +58,7 @@ namespace tempbase2.Tests
             Assert.Equal("COM3", cmd.ComName);
             Assert.Equal(41, p.ModelValue);
             Assert.Equal(60, p.IntervalValue);
+            Assert.Equal(Consts.Public.TimeToString(60, false), p.IntervalDesc);
             Assert.Equal(30f, p.UpperLimitTempValue[0]);
             Assert.Equal(-10f, p.LowerLimitTempValue[0]);
             Assert.Equal(80f, p.UpperLimitHumiValue[0]);

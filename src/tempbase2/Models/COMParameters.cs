@@ -260,6 +260,11 @@ namespace tempbase2.Models
             StroageModelValue = Desc == T._("循环存储") ? 1 : 0;
         }
 
+        public override string IntervalDesc
+        {
+            get { return Public.TimeToString(IntervalValue, false); }
+        }
+
         /// <summary>延迟启动以小时为单位</summary>
         public override string DelayTimeDSC
         {
