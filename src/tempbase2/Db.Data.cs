@@ -16,8 +16,6 @@ namespace tempbase2
     /// </summary>
     public partial class Db
     {
-        private const string TimeFormat = "yyyy-MM-dd HH:mm:ss";
-
         #region 存储数据
         /// <summary>
         /// 存一次下载：摘要列加上序列化的 Parameters（同 .ime 导出），parameters_id 等于 id，返回新 id
@@ -31,23 +29,15 @@ namespace tempbase2
                 data = ms.ToArray();
             }
             bool sensor2 = p.SensorNumberValue == (int)DeviceChannelval.DOUBLE_CH;
-            using (var conn = Open())
-            using (var insert = Command(conn, "INSERT INTO stores(data_name, serial_num, model, read_count, max_value1, min_value1, max_value2, min_value2, started_at, created_at, warning, temp_unit, sensor1Type, sensor2Type, sensor2_available, data) "
-                    + "VALUES(@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15)", new object[]
-                {
-                    p.DataName, p.SerialNum, p.ModelValue, p.RecordsNumberActual,
-                    p.MaxTemValue, p.MinTemValue, p.MaxHumiValue, p.MinHumiValue,
-                    p.LoggerStartTimeValue.ToString(TimeFormat), DateTime.Now.ToString(TimeFormat),
-                    p.DeviceAlarmStatusValue != 0 ? 1 : 0, Public.Sensor1Unit,
-                    "Tem", sensor2 ? "Humi" : "Null", p.Sensor2AlarmAviable ? 1 : 0, data
-                }))
-            using (var update = Command(conn, "UPDATE stores SET parameters_id = id WHERE id = last_insert_rowid()", new object[0]))
-            using (var newId = Command(conn, "SELECT last_insert_rowid()", new object[0]))
-            {
-                insert.ExecuteNonQuery();
-                update.ExecuteNonQuery();
-                return Convert.ToInt32(newId.ExecuteScalar());
-            }
+            return Convert.ToInt32(Scalar("INSERT INTO stores(data_name, serial_num, model, read_count, max_value1, min_value1, max_value2, min_value2, started_at, created_at, warning, temp_unit, sensor1Type, sensor2Type, sensor2_available, data) "
+                + "VALUES(@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15);\n"
+                + "UPDATE stores SET parameters_id = id WHERE id = last_insert_rowid();\n"
+                + "SELECT last_insert_rowid()",
+                p.DataName, p.SerialNum, p.ModelValue, p.RecordsNumberActual,
+                p.MaxTemValue, p.MinTemValue, p.MaxHumiValue, p.MinHumiValue,
+                p.LoggerStartTimeValue.ToString(Default.DBDateTimeFormat), DateTime.Now.ToString(Default.DBDateTimeFormat),
+                p.DeviceAlarmStatusValue != 0 ? 1 : 0, Public.Sensor1Unit,
+                "Tem", sensor2 ? "Humi" : "Null", p.Sensor2AlarmAviable ? 1 : 0, data));
         }
 
         /// <summary>
@@ -221,7 +211,7 @@ namespace tempbase2
         {
             string salt = Guid.NewGuid().ToString("N");
             return Execute("UPDATE users SET password = @p1, salt = @p2, changed_pwd = 1, change_pwd_time = @p3 WHERE username = @p0",
-                username, HashPassword(newPwd, salt), salt, DateTime.Now.ToString(TimeFormat)) > 0;
+                username, HashPassword(newPwd, salt), salt, DateTime.Now.ToString(Default.DBDateTimeFormat)) > 0;
         }
         #endregion
     }

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using tempbase2.Consts;
 using tempbase2.Models;
 
 namespace tempbase2
@@ -18,12 +20,7 @@ namespace tempbase2
 
         public List<User> GetAllUsers()
         {
-            var users = new List<User>();
-            foreach (DataRow row in Query("SELECT username FROM users ORDER BY id").Rows)
-            {
-                users.Add(GetUser((string)row["username"]).Value);
-            }
-            return users;
+            return Query(UserSelect + " ORDER BY id").Rows.Cast<DataRow>().Select(ReadUser).ToList();
         }
 
         /// <summary>
@@ -32,7 +29,7 @@ namespace tempbase2
         public bool AddUser(User user, string password)
         {
             string salt = Guid.NewGuid().ToString("N");
-            string now = DateTime.Now.ToString(TimeFormat);
+            string now = DateTime.Now.ToString(Default.DBDateTimeFormat);
             return Execute("INSERT INTO users(username, fullname, password, salt, position, type, status, changed_pwd, created_at, change_pwd_time) VALUES(@p0, @p1, @p2, @p3, @p4, @p5, 'active', 0, @p6, @p6)",
                 user.Username, user.Fullname, HashPassword(password, salt), salt, user.Position, user.Type ?? "user", now) > 0;
         }
@@ -60,7 +57,7 @@ namespace tempbase2
         {
             string salt = Guid.NewGuid().ToString("N");
             return Execute("UPDATE users SET password = @p1, salt = @p2, changed_pwd = 0, change_pwd_time = @p3 WHERE id = @p0",
-                userId, HashPassword(password, salt), salt, DateTime.Now.ToString(TimeFormat)) > 0;
+                userId, HashPassword(password, salt), salt, DateTime.Now.ToString(Default.DBDateTimeFormat)) > 0;
         }
 
         public bool AddUserPermission(int userId, string permission)

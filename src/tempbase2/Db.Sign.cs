@@ -17,12 +17,14 @@ namespace tempbase2
         /// </summary>
         public User? GetUser(string username)
         {
-            var dt = Query("SELECT id, username, fullname, password, salt, position, type, status, changed_pwd, created_at, change_pwd_time FROM users WHERE username = @p0", username);
-            if (dt.Rows.Count == 0)
-            {
-                return null;
-            }
-            DataRow row = dt.Rows[0];
+            var dt = Query(UserSelect + " WHERE username = @p0", username);
+            return dt.Rows.Count == 0 ? (User?)null : ReadUser(dt.Rows[0]);
+        }
+
+        private const string UserSelect = "SELECT id, username, fullname, password, salt, position, type, status, changed_pwd, created_at, change_pwd_time FROM users";
+
+        private static User ReadUser(DataRow row)
+        {
             return new User
             {
                 ID = Convert.ToInt32(row["id"]),

@@ -50,10 +50,7 @@ namespace tempbase2
         public void CreateSchema()
         {
             Directory.CreateDirectory(Path.GetDirectoryName(Public.DBFilePath));
-            foreach (string sql in schema)
-            {
-                Execute(sql);
-            }
+            Execute(string.Join(";\n", schema));
         }
 
         private SqliteConnection Open()
