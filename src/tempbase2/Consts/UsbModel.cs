@@ -8,6 +8,6 @@ namespace tempbase2.Consts
         /// <summary>
         /// 温湿度型号 PID 53256（0xD008），内置探头时不报湿度
         /// </summary>
-        public const int VL53256 = 53256;
+        public const int VL53256 = (int)ModelNo.C30;
     }
 }

@@ -17,7 +17,7 @@ namespace tempbase2.Models
         /// </summary>
         public int ParByteLen
         {
-            get { return ProtocolVersion == COM.GSPSeriesPortocolVersion ? 30 : 25; }
+            get { return IsGSP ? 30 : 25; }
         }
 
         private bool IsGSP
@@ -34,9 +34,9 @@ namespace tempbase2.Models
             set
             {
                 base.ModelValue = value;
-                int[] gsp = { COM.RC61, COM.GSP6, COM.RC61S, COM.GSP6G, COM.GSP8 };
-                ProtocolVersion = gsp.Contains(value) ? COM.GSPSeriesPortocolVersion : value == COM.RC4Old ? COM.oldRC4SeriesPortocolVersion : COM.NewRC4SeriesPortocolVersion;
-                IsCompatible = value == COM.RC4Old || (value >= COM.RC4 && value <= COM.EC4C) || value == COM.RC5 || gsp.Contains(value);
+                bool gsp = new[] { COM.RC61, COM.GSP6, COM.RC61S, COM.GSP6G, COM.GSP8 }.Contains(value);
+                ProtocolVersion = gsp ? COM.GSPSeriesPortocolVersion : value == COM.RC4Old ? COM.oldRC4SeriesPortocolVersion : COM.NewRC4SeriesPortocolVersion;
+                IsCompatible = value == COM.RC4Old || (value >= COM.RC4 && value <= COM.EC4C) || value == COM.RC5 || gsp;
                 Sensor2AlarmAviable = value != COM.RC4Old && value != COM.RC4 && value != COM.RC5;
                 RecordLength = Sensor2AlarmAviable ? 4 : 2;
                 DevicerCapacityMax = Public.MEMORY_NUM_SIXTEEN_THSD;
@@ -157,29 +157,24 @@ namespace tempbase2.Models
         #endregion
 
         #region 选项
-        private string AllowDesc(bool allowed)
-        {
-            return EnableDisableCollection[allowed ? 0 : 1];
-        }
-
         public override string ButtonStopAllowDesc
         {
-            get { return AllowDesc(ButtonStopAllowValue == 1); }
+            get { return AllowDesc(ButtonStopAllowValue); }
         }
 
         public override void SetButtonStopAllow(string Desc)
         {
-            ButtonStopAllowValue = Desc == T._("允许") ? 1 : 0;
+            ButtonStopAllowValue = AllowValue(Desc);
         }
 
         public override string KeyToneAllowDesc
         {
-            get { return AllowDesc(KeyToneAllowValue == 1); }
+            get { return AllowDesc(KeyToneAllowValue); }
         }
 
         public override void SetKeyToneAllow(string str)
         {
-            KeyToneAllowValue = str == T._("允许") ? 1 : 0;
+            KeyToneAllowValue = AllowValue(str);
         }
 
         public override List<string> AlarmToneAllowCollection
@@ -189,12 +184,12 @@ namespace tempbase2.Models
 
         public override string AlarmToneAllowDesc
         {
-            get { return AllowDesc(AlarmToneAllowValue == 1); }
+            get { return AllowDesc(AlarmToneAllowValue); }
         }
 
         public override void SetAlarmToneAllow(string str)
         {
-            AlarmToneAllowValue = str == T._("允许") ? 1 : 0;
+            AlarmToneAllowValue = AllowValue(str);
         }
 
         /// <summary>报警提示间隔：码 n 为 n×5 分钟（与 USB 相同）</summary>
@@ -217,7 +212,7 @@ namespace tempbase2.Models
         /// <summary>间隔缩短：解析记录时值 19 为开启</summary>
         public override string IntervalShortenedDesc
         {
-            get { return AllowDesc(IntervalShortenedValue == 19); }
+            get { return AllowDesc(IntervalShortenedValue == 19 ? 1 : 0); }
         }
 
         public override void SetIntervalShortened(string str)
@@ -233,7 +228,7 @@ namespace tempbase2.Models
 
         public override string DisplayTimeDesc
         {
-            get { return DisplayTimeValue >= 0 && DisplayTimeValue < DisplayTimeCollection.Count ? DisplayTimeCollection[DisplayTimeValue] : Default.NotApplicable; }
+            get { return ItemDesc(DisplayTimeCollection, DisplayTimeValue); }
         }
 
         public override void SetDisplayTime(string Desc)
@@ -273,16 +268,11 @@ namespace tempbase2.Models
 
         public override string IlluminationDesc
         {
-            get { return AllowDesc(IlluminationValue == 1); }
+            get { return AllowDesc(IlluminationValue); }
         }
         #endregion
 
         #region 报警状态与统计
-        private static string[] StatusDescs(int[] values)
-        {
-            return values.Select(v => v == 1 ? T._("报警") : T._("正常")).ToArray();
-        }
-
         public override string[] AlarmStatusUpTempDesc { get { return StatusDescs(AlarmStatusUpTempValue); } }
         public override string[] AlarmStatusDownTempDesc { get { return StatusDescs(AlarmStatusDownTempValue); } }
         public override string[] AlarmStatusUpHumiDesc { get { return StatusDescs(AlarmStatusUpHumiValue); } }

@@ -5,8 +5,8 @@ namespace tempbase2.Models
     /// </summary>
     public enum Model
     {
-        EL_USB_TC = 22,
-        EL_USB_TC_LCD = 23,
-        EL_USB_3 = 53256
+        EL_USB_TC = (int)Consts.ModelNo.C22,
+        EL_USB_TC_LCD = (int)Consts.ModelNo.C23,
+        EL_USB_3 = (int)Consts.ModelNo.C30
     }
 }

@@ -43,7 +43,8 @@ namespace tempbase2.Models
 
         public void Add(OverLimitPart part)
         {
-            if (!parts.Contains(part))
+            // 调用者传入最近加的段或新段
+            if (parts.Count == 0 || parts[parts.Count - 1] != part)
             {
                 parts.Add(part);
             }

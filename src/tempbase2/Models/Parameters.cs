@@ -796,11 +796,6 @@ namespace tempbase2.Models
                     return  LoggerStartTimeValue.ToString("dd-MMM-yy HH:mm:ss", Default.FormatProvider);
             }
         }
-        /// <summary>IMEC 报表用名：即 FENDELIO 报表的同一组说明</summary>
-        public string FirstRecordTimeDSCForImecReport { get { return FirstRecordTimeDSCForFendelioReport; } }
-        public string LastRecordTIimeDSCForImecReport { get { return LastRecordTIimeDSCForFendelioReport; } }
-        public string LoggerStartTimeDSCForIMECReport { get { return LoggerStartTimeDSCForFENDELIOReport; } }
-        public string FirstTiggeredHumiDSCForIMECReport { get { return FirstTiggeredHumiDSCForFENDELIOReport; } }
         /// <summary>温度上限报警次数</summary>
         public int[] AlarmEventUpTemp { get; set; }
         /// <summary>温度上限报警次数是否可设  0否 1是可设</summary>
@@ -1313,6 +1308,26 @@ namespace tempbase2.Models
                 list.Add(T._("禁止"));
                 return list;
             }
+        }
+        /// <summary>允许/禁止类选项的描述：值 1 为允许</summary>
+        protected static string AllowDesc(int value)
+        {
+            return value == 1 ? T._("允许") : T._("禁止");
+        }
+        /// <summary>允许/禁止类选项的值：允许为 1</summary>
+        protected static int AllowValue(string desc)
+        {
+            return desc == T._("允许") ? 1 : 0;
+        }
+        /// <summary>列表选项的描述：下标即值，越界为 N/A</summary>
+        protected static string ItemDesc(List<string> items, int value)
+        {
+            return value >= 0 && value < items.Count ? items[value] : Default.NotApplicable;
+        }
+        /// <summary>各级报警状态：1 报警，其他正常</summary>
+        protected static string[] StatusDescs(int[] values)
+        {
+            return values.Select(v => v == 1 ? T._("报警") : T._("正常")).ToArray();
         }
         /// <summary>PDF报告是否带公司logo(可设置)</summary>
         public virtual bool PdfLogoAvailable { get; set; }

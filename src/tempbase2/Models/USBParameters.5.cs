@@ -195,15 +195,6 @@ namespace tempbase2.Models
         #endregion
 
         #region 允许/禁止类选项
-        private static string AllowDesc(int value)
-        {
-            return value == 1 ? T._("允许") : T._("禁止");
-        }
-
-        private static int AllowValue(string desc)
-        {
-            return desc == T._("允许") ? 1 : 0;
-        }
 
         public override string IlluminationDesc
         {
@@ -274,11 +265,6 @@ namespace tempbase2.Models
         #endregion
 
         #region 列表选项（下标即设备值）
-        private static string ItemDesc(List<string> items, int value)
-        {
-            return value >= 0 && value < items.Count ? items[value] : Default.NotApplicable;
-        }
-
         /// <summary>0 内置，1 外置（非 M2 型号的传感器类型位）</summary>
         public override List<string> SensorTypeTempCollection
         {
@@ -447,11 +433,6 @@ namespace tempbase2.Models
         private static string[] TypeDescs(int[] values)
         {
             return values.Select(v => v == 1 ? T._("累积") : T._("单一")).ToArray();
-        }
-
-        private static string[] StatusDescs(int[] values)
-        {
-            return values.Select(v => v == 1 ? T._("报警") : T._("正常")).ToArray();
         }
 
         private static string[] TimeDescs(int[] seconds)
