@@ -31,6 +31,6 @@ namespace tempbase2.Controls
         }
 
         private System.Windows.Forms.Label lblCaption;
-        private System.Windows.Forms.TextBox txtValue;
+        protected System.Windows.Forms.TextBox txtValue;
     }
 }
