@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Threading;
 using tempbase2.Devices.Usb;
 using tempbase2.Models;
@@ -40,7 +41,6 @@ namespace tempbase2.Monitor
 
         private static USBParameters parameters;
         private static bool canDownload;
-        private static bool cancelDownload;
         private static RecordType recordType;
         private static bool canSetParameters;
         private static int setParModel = 0;
@@ -138,13 +138,21 @@ namespace tempbase2.Monitor
         }
 
         /// <summary>
-        /// 等待命令完成；不兼容的型号或解析失败时 Flag 和 Error 都不置位，靠超时结束
+        /// 等待命令完成；不兼容的型号或解析失败时 Flag 和 Error 都不置位，靠超时结束。
+        /// 给出 progress 时，进度每有变化即报告（caption 为空时报告设备的消息）并重新计时
         /// </summary>
-        private static bool waitFlag()
+        private static bool waitFlag(Dictionary<string, int> progress = null, string caption = null)
         {
+            int current = -1;
             DateTime deadline = DateTime.Now.AddMilliseconds(REPLY_TIMEOUT);
             while (!cmd.Flag && !cmd.Error && DateTime.Now < deadline)
             {
+                if (progress != null && current != progress["CurrentNumber"])
+                {
+                    current = progress["CurrentNumber"];
+                    deadline = DateTime.Now.AddMilliseconds(REPLY_TIMEOUT);
+                    EDownloadProgress?.Invoke(current, progress["TotalNumber"], caption ?? cmd.Message);
+                }
                 Thread.Sleep(50);
             }
             return cmd.Flag;
@@ -158,13 +166,13 @@ namespace tempbase2.Monitor
             }
             canSetParameters = false;
             cmd.SetParameter(parameters);
-            bool result = waitFlag();
+            // 启动时间太近时什么也没发送
             if (cmd.setParResult == 2)
             {
                 ENotify?.Invoke(ERROR, T._("启动时间必须晚于当前时间一分钟"));
                 return;
             }
-            if (result)
+            if (waitFlag())
             {
                 logger.Info(Actions.CONFIGURE_DEVICE, parameters.SerialNum);
                 ENotify?.Invoke(SUCCESS, setParModel == 0 ? T._("参数设置成功") : T._("快速格式化成功"));
@@ -184,7 +192,6 @@ namespace tempbase2.Monitor
         {
             try
             {
-                cancelDownload = false;
                 if (!canDownload)
                 {
                     return;
@@ -200,31 +207,13 @@ namespace tempbase2.Monitor
                 {
                     recordType = cmd.RcItem.DeviceStateValue == 9 ? RecordType.Stopped : RecordType.Opening;
                 }
-                cmd.cancelDownload = false;
                 cmd.GetRecord(cmd.RcItem, recordType);
                 if (cmd.Error)
                 {
                     ENotify?.Invoke(ERROR, T._("没有记录"));
                     return;
                 }
-                int current = -1;
-                DateTime deadline = DateTime.Now.AddMilliseconds(REPLY_TIMEOUT);
-                while (!cmd.Flag && DateTime.Now < deadline)
-                {
-                    if (current != cmd.TransmissionProgress["CurrentNumber"])
-                    {
-                        current = cmd.TransmissionProgress["CurrentNumber"];
-                        deadline = DateTime.Now.AddMilliseconds(REPLY_TIMEOUT);
-                        EDownloadProgress?.Invoke(current, cmd.TransmissionProgress["TotalNumber"], cmd.Message);
-                    }
-                    if (cancelDownload)
-                    {
-                        cancelDownload = false;
-                        cmd.cancelDownload = true;
-                    }
-                    Thread.Sleep(100);
-                }
-                if (!cmd.Flag)
+                if (!waitFlag(cmd.TransmissionProgress))
                 {
                     ENotify?.Invoke(ERROR, T._("读取数据失败"));
                     return;
@@ -246,6 +235,8 @@ namespace tempbase2.Monitor
                 return;
             }
             canSetStop = false;
+            // 发出停止命令才置 Flag，不能停止时只置 Error
+            cmd.Flag = cmd.Error = false;
             cmd.StopDeviceWork(parameters);
             if (cmd.Flag)
             {
@@ -268,19 +259,7 @@ namespace tempbase2.Monitor
             }
             canUpdateFirmware = false;
             cmd.FirmwareUpdate(parameters, firmwareFile);
-            int current = -1;
-            DateTime deadline = DateTime.Now.AddMilliseconds(REPLY_TIMEOUT);
-            while (!cmd.Flag && !cmd.Error && DateTime.Now < deadline)
-            {
-                if (current != cmd.FirmwareUpdateProgress["CurrentNumber"])
-                {
-                    current = cmd.FirmwareUpdateProgress["CurrentNumber"];
-                    deadline = DateTime.Now.AddMilliseconds(REPLY_TIMEOUT);
-                    EDownloadProgress?.Invoke(current, cmd.FirmwareUpdateProgress["TotalNumber"], T._("固件升级"));
-                }
-                Thread.Sleep(100);
-            }
-            if (cmd.Flag)
+            if (waitFlag(cmd.FirmwareUpdateProgress, T._("固件升级")))
             {
                 logger.Info(Actions.FIRMWAREUPGRADE, parameters.SerialNum + " " + firmwareFile.Length);
                 ENotify?.Invoke(SUCCESS, T._("固件升级成功"));
@@ -314,11 +293,6 @@ namespace tempbase2.Monitor
             parameters = p;
             recordType = RecordType.Unopened;
             canDownload = true;
-        }
-
-        public static void DownloadCancel()
-        {
-            cancelDownload = true;
         }
 
         /// <summary>
