@@ -71,10 +71,7 @@ namespace tempbase2
             pbCom.Visible = false;
             lblCom.Text = T._("下载完成") + " " + p.RecordDT.Rows.Count;
             if (p.RecordDT.Rows.Count == 0) return;
-            p.DataName = p.SerialNum + "_" + DateTime.Now.ToString(Default.DBDataNameDateTimeFormat);
-            int id = Db.GetDb().SaveData(p);
-            logger.Info(Actions.DOWNLOAD_DATA, string.Format(T._("{0} 下载数据成功"), p.SerialNum), id);
-            ShowDataView(new List<Parameters> { p }, id);
+            storeDownload(p, string.Format(T._("{0} 下载数据成功"), p.SerialNum));
         }
     }
 }

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using tempbase2.Consts;
 using tempbase2.Models;
 
 namespace tempbase2
@@ -21,6 +23,17 @@ namespace tempbase2
         private void OnQueryDataLoaded(List<Parameters> list, List<int> ids)
         {
             ShowDataView(list, ids[0]);
+        }
+
+        /// <summary>
+        /// 下载完成的数据：以序列号和时间命名，存库、记日志，在数据视图中打开
+        /// </summary>
+        private void storeDownload(Parameters p, string logText)
+        {
+            p.DataName = p.SerialNum + "_" + DateTime.Now.ToString(Default.DBDataNameDateTimeFormat);
+            int id = Db.GetDb().SaveData(p);
+            logger.Info(Actions.DOWNLOAD_DATA, logText, id);
+            ShowDataView(new List<Parameters> { p }, id);
         }
 
         /// <summary>

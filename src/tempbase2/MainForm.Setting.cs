@@ -11,24 +11,11 @@ namespace tempbase2
     /// </summary>
     public partial class MainForm
     {
-        // 最近一次从设备读到的参数
-        private USBParameters settingParameters;
         private Form settingPage;
 
         partial void InitSetting()
         {
-            AddNavButton(T._("参数设置"), (s, e) => ShowSetting(settingParameters));
-            CUSB.EParametersLoaded += (p, dsn) => settingParameters = p;
-            CUSB.EDeviceDisconnected += dsn => settingParameters = null;
-            // 摘要页要求打开设置页时同样打开
-            pnlContainer.ControlAdded += (s, e) =>
-            {
-                var summary = e.Control as Forms.Summary.USB.Base;
-                if (summary != null)
-                {
-                    summary.EShowSetParameter += p => ShowSetting(p);
-                }
-            };
+            AddNavButton(T._("参数设置"), (s, e) => ShowSetting(usbParameters));
             // 写参数（或固件升级）有了结果，设置页重新可用
             CUSB.ENotify += (error, msg) => BeginInvoke((Action)(() =>
             {

@@ -14,9 +14,6 @@ namespace tempbase2
     {
         private Forms.Summary.USB.Base usbSummary;
         private USBParameters usbParameters;
-        // 设备时钟与电脑时钟之差
-        private TimeSpan usbClockOffset;
-        private Timer usbClock;
         private ToolStripProgressBar usbProgress;
 
         partial void InitUsb()
@@ -24,8 +21,6 @@ namespace tempbase2
             AddNavButton(T._("下载"), (s, e) => downloadUsb());
             usbProgress = new ToolStripProgressBar { Visible = false };
             tsMain.Items.Add(usbProgress);
-            usbClock = new Timer { Interval = 1000 };
-            usbClock.Tick += (s, e) => DeviceTime = DateTime.Now + usbClockOffset;
 
             CUSB.EParametersLoaded += (p, dsn) => BeginInvoke(new Action(() => showUsbSummary(p)));
             CUSB.EDeviceDisconnected += dsn => BeginInvoke(new Action(clearUsbSummary));
@@ -42,9 +37,7 @@ namespace tempbase2
         private void showUsbSummary(USBParameters p)
         {
             usbParameters = p;
-            usbClockOffset = p.DeviceTime - DateTime.Now;
-            DeviceTime = p.DeviceTime;
-            usbClock.Start();
+            deviceClockOffset = p.DeviceTime - DateTime.Now;
 
             usbSummary = new Forms.Summary.USB.Base();
             usbSummary.ESetStop += CUSB.SetStop;
@@ -59,7 +52,6 @@ namespace tempbase2
         private void clearUsbSummary()
         {
             usbParameters = null;
-            usbClock.Stop();
             if (usbSummary != null && !usbSummary.IsDisposed)
             {
                 usbSummary.Dispose();
@@ -90,10 +82,7 @@ namespace tempbase2
         private void saveUsbData(USBParameters p)
         {
             usbProgress.Visible = false;
-            p.DataName = p.SerialNum + "_" + DateTime.Now.ToString("yyyyMMddHHmmss");
-            int id = Db.GetDb().SaveData(p);
-            logger.Info(Actions.DOWNLOAD_DATA, p.SerialNum + " " + p.RecordDT.Rows.Count, id);
-            ShowDataView(new List<Parameters> { p }, id);
+            storeDownload(p, p.SerialNum + " " + p.RecordDT.Rows.Count);
         }
     }
 }

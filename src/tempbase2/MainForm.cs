@@ -12,7 +12,13 @@ namespace tempbase2
         /// <summary>
         /// 当前连接设备的时钟
         /// </summary>
-        public static DateTime DeviceTime = DateTime.Now;
+        public static DateTime DeviceTime
+        {
+            get { return DateTime.Now + deviceClockOffset; }
+        }
+
+        // 设备时钟与电脑时钟之差
+        private static TimeSpan deviceClockOffset;
 
         public MainForm()
         {

@@ -20,6 +20,14 @@ namespace tempbase2.Consts
         public static string FendelioWebsiteURL = "";
 
         /// <summary>
+        /// 导出报告读取的曲线图：程序目录下的 tmp.bmp
+        /// </summary>
+        public static string CurveImagePath
+        {
+            get { return Path.Combine(Application.StartupPath, "tmp.bmp"); }
+        }
+
+        /// <summary>
         /// 画出各设备的曲线，存到程序目录下的 tmp.bmp
         /// </summary>
         public static bool drawCurveAndSave(List<Parameters> listPar)
@@ -31,7 +39,7 @@ namespace tempbase2.Consts
             }
             SaveGraph graph = new SaveGraph(listPar, listPar.Select(p => true).ToList(), legends,
                 (int)listPar[0].SensorNumberValue, 997, 394);
-            return graph.SaveBtmp(Path.Combine(Application.StartupPath, "tmp.bmp"));
+            return graph.SaveBtmp(CurveImagePath);
         }
     }
 }

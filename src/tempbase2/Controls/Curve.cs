@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
-using System.IO;
 using System.Windows.Forms;
 using tempbase2.Consts;
 using tempbase2.Models;
@@ -152,7 +151,7 @@ namespace tempbase2.Controls
         /// </summary>
         public bool SaveBtmp(bool isExportPdf)
         {
-            return saveGraph != null && saveGraph.SaveBtmp(Path.Combine(Application.StartupPath, "tmp.bmp"));
+            return saveGraph != null && saveGraph.SaveBtmp(Public.CurveImagePath);
         }
 
         /// <summary>
@@ -173,7 +172,7 @@ namespace tempbase2.Controls
             using (StringFormat format = new StringFormat { Alignment = StringAlignment.Far })
             {
                 g.DrawString(text, font, Brushes.Black, (int)(bmp.Width * 0.95), 3, format);
-                bmp.Save(string.IsNullOrEmpty(picPath) ? Path.Combine(Application.StartupPath, "tmp.bmp") : picPath, ImageFormat.Bmp);
+                bmp.Save(string.IsNullOrEmpty(picPath) ? Public.CurveImagePath : picPath, ImageFormat.Bmp);
             }
         }
 

@@ -31,7 +31,6 @@ namespace tempbase2.Forms.Setting.COM
         public Base()
         {
             InitializeComponent();
-            this.TopLevel = false;
             this.Text = T._("COM参数设置");
             UCSetting setting = new UCSetting();
             setting.EShowSetParameters += (p, mode) => EShowSetParameters?.Invoke(p, mode);
