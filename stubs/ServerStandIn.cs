@@ -73,11 +73,6 @@ namespace tempbase2.Stubs
             }) { IsBackground = true }.Start();
         }
 
-        public void Stop()
-        {
-            listener.Stop();
-        }
-
         /// <summary>
         /// One HTTP/1.1 exchange. Through a proxy setting the request names the full URL
         /// ("GET http://host/path"), otherwise only the path.

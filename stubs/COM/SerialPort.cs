@@ -18,6 +18,9 @@ namespace tempbase2.Devices.COM
 
         private readonly List<byte> inBuffer = new List<byte>();
         private readonly object delivering = new object();
+        // 事件参数没有公开的构造函数
+        private static readonly SerialDataReceivedEventArgs charsReceived = (SerialDataReceivedEventArgs)Activator.CreateInstance(typeof(SerialDataReceivedEventArgs),
+            BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { SerialData.Chars }, null);
 
         public SerialPort()
         {
@@ -111,9 +114,7 @@ namespace tempbase2.Devices.COM
                         inBuffer.AddRange(new ArraySegment<byte>(answer, i, Math.Min(Chunk, answer.Length - i)));
                         available = inBuffer.Count;
                     }
-                    var args = (SerialDataReceivedEventArgs)Activator.CreateInstance(typeof(SerialDataReceivedEventArgs),
-                        BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { SerialData.Chars }, null);
-                    if (available >= ReceivedBytesThreshold) DataReceived?.Invoke(this, args);
+                    if (available >= ReceivedBytesThreshold) DataReceived?.Invoke(this, charsReceived);
                     Thread.Sleep(1);
                 }
             }

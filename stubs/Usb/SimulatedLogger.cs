@@ -19,7 +19,6 @@ namespace tempbase2.Devices.Usb
         public static int StopMode;
         public static DateTime StartTime;
         public static DateTime StopTime;
-        public static int FirmwareBytesAccepted;
 
         // 设备时钟与电脑时钟之差
         private static TimeSpan clockOffset = TimeSpan.Zero;
@@ -200,7 +199,7 @@ namespace tempbase2.Devices.Usb
             }
             else
             {
-                StartTime = now.AddSeconds(Model == 21 && Firmware >= 36 ? delay * 60 : delay * 10);
+                StartTime = now.AddSeconds(new tempbase2.Models.Parameters { ModelValue = Model, FirmwareVersionValue = Firmware }.IsRC11plusAndRC21Fixed() ? delay * 60 : delay * 10);
             }
             StartTime = StartTime.AddTicks(-(StartTime.Ticks % TimeSpan.TicksPerSecond));
             State = STATE_RECORDING;
@@ -253,7 +252,6 @@ namespace tempbase2.Devices.Usb
             {
                 bool ok = firmware.Length > 12 && GetUInt(firmware, 0, 2) == Model
                     && Force.Crc32.Crc32Algorithm.Compute(firmware, 12, firmware.Length - 12) == firmwareCrc;
-                FirmwareBytesAccepted = ok ? firmware.Length : 0;
                 Console.Error.WriteLine("simulated logger: firmware image of {0} bytes {1}", firmware.Length, ok ? "accepted" : "rejected");
                 return (byte)(ok ? 0 : 1);
             }
@@ -309,13 +307,12 @@ namespace tempbase2.Devices.Usb
 
             // 上限 [2],[1],[0] 与下限 [0],[1]：状态、超限时长、超限次数
             int[] limitAt = { 0x030 + 32, 0x030 + 34, 0x030 + 36, 0x030 + 38, 0x030 + 40 };
-            int[] typeBit = { 0, 1, 2, 3, 4 };
             int[] statusAt = { 0x0B0 + 32, 0x0E0, 0x0E0 + 16, 0x110, 0x110 + 16 };
             int outside = 0, firstAlarm = -1;
             bool[] anyOut = new bool[n];
             for (int k = 0; k < 5; k++)
             {
-                if ((config[34] >> typeBit[k] & 1) == 0)
+                if ((config[34] >> k & 1) == 0)
                 {
                     continue;
                 }

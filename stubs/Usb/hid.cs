@@ -41,11 +41,9 @@ namespace tempbase2.Devices.Usb
         public event EventHandler DataReceived;
 
         private readonly BlockingCollection<byte[]> requests = new BlockingCollection<byte[]>();
-        private readonly DeviceID device;
 
         public hid(DeviceID device)
         {
-            this.device = device;
             var thread = new Thread(answer) { IsBackground = true, Name = "simulated logger" };
             thread.Start();
         }
