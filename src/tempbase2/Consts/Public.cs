@@ -125,6 +125,15 @@ namespace tempbase2.Consts
             return string.Format("{0}S", s);
         }
 
+        /// <summary>
+        /// 电脑时区名中 "(" 与 ")" 之间的部分："(UTC+08:00) Beijing" 为 "UTC+08:00"；没有括号的名字（如 Mono）原样返回
+        /// </summary>
+        public static string LocalTimeZoneName()
+        {
+            string name = TimeZoneInfo.Local.DisplayName + ")";
+            return name.Substring(name.IndexOf("(") + 1, name.IndexOf(")") - name.IndexOf("(") - 1);
+        }
+
         public static float Round(double value, int digits)
         {
             return (float)Math.Round(value, digits, MidpointRounding.AwayFromZero);

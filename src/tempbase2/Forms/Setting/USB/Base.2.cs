@@ -47,10 +47,8 @@ namespace tempbase2.Forms.Setting.USB
                 lcbxProbeMode.Caption = T._("传感器类型");
                 lcbxTempUnit.Caption = T._("温度单位");
                 lcbxLanguage.Caption = T._("PDF 语言");
-                // Only the part of the PC's time zone name between "(" and ")" is shown in the caption
-                // (a name without them, as under Mono, is shown whole).
-                string localZone = TimeZoneInfo.Local.DisplayName + ")";
-                lcbxTimeZone.Caption = T._("时区") + " (" + T._("电脑时区:") + localZone.Substring(localZone.IndexOf("(") + 1, localZone.IndexOf(")") - localZone.IndexOf("(") - 1) + ")";
+                // Only the part of the PC's time zone name between "(" and ")" is shown in the caption.
+                lcbxTimeZone.Caption = T._("时区") + " (" + T._("电脑时区:") + Public.LocalTimeZoneName() + ")";
                 ludRegulateSensor1.Caption = T._("校正") + " (" + Public.Sensor1Name + ")";
                 lableProcessBar1.Caption = T._("设备电量");
                 lcbxAllowCycle.Caption = T._("循环存储");
