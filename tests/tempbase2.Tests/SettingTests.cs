@@ -130,6 +130,9 @@ namespace tempbase2.Tests
             find<CheckBox>(page, "chkTempAlarmH2").Checked = false;
             find<CheckBox>(page, "chkTempAlarmH3").Checked = false;
             find<CheckBox>(page, "chkTempAlarmL2").Checked = false;
+            // 延时启动 5 分钟：设备存分钟数，读回为其 6 倍
+            find<tempbase2.Controls.LabelComboBox>(page, "lcbxStartMode").SelectedIndex = 1;
+            find<tempbase2.Controls.StartDelay>(page, "startDelay1").Value = 5;
 
             USBParameters p = loaded(() => click(page, "btnSave"));
             answer(Application.DoEvents);
@@ -137,6 +140,8 @@ namespace tempbase2.Tests
             Assert.Equal(interval, SimulatedLogger.Interval);
             Assert.Equal(interval, p.IntervalValue);
             Assert.Equal(31.5f, p.UpperLimitTempValue[0]);
+            Assert.Equal(30, p.DelayTimeValue);
+            Assert.InRange((SimulatedLogger.StartTime - SimulatedLogger.Now).TotalMinutes, 4, 5);
 
             // 模拟记录仪还原，其他测试按它原来的参数和记录
             loaded(() => CUSB.SetParameters(before, 0));

@@ -608,8 +608,8 @@ namespace tempbase2.Forms.Setting.USB
             }
             else if (lcbxStartMode.SelectedIndex == 1)   //启动延时
             {
-                // The limit is checked on the value multiplied by 6. The RC11plus/RC21 path then
-                // divides it back, so 5 becomes 30 for the check and 5 again for the device.
+                // The value is kept multiplied by 6, as ParseParameter reads it, and checked so.
+                // DataFactory divides it back for RC11plus/RC21: 5 becomes 30, and 5 again on the device.
                 int delayTime = startDelay1.Value * 6;
                 if (Parameters.IsCheckDelayTime())
                 {
@@ -618,11 +618,6 @@ namespace tempbase2.Forms.Setting.USB
                         Message.ShowError(String.Format(T._("启动延时时间应小于 {0} 小时"), Parameters.DelayTimeMaxValueDSC));
                         return false;
                     }
-                }
-
-                if (Parameters.IsRC11plusAndRC21Fixed())
-                {
-                    delayTime = delayTime / 6;
                 }
                 Parameters.DelayTimeValue = delayTime;
             }
