@@ -89,6 +89,12 @@ namespace tempbase2.Tests
 
             Assert.Equal(SimulatedLogger.STATE_STOPPED, stopped.DeviceStateValue);
             Assert.Equal(SimulatedLogger.StopTime.ToString(), stopped.StopTime.ToString());
+
+            // 已停止的记录仪不能再停
+            Action<bool, string> wrapper = null;
+            string refused = next<string>(h => CUSB.ENotify += wrapper = (isError, msg) => h(isError + " " + msg),
+                h => CUSB.ENotify -= wrapper, () => CUSB.SetStop(stopped));
+            Assert.Equal(true + " " + T._("设备停止失败"), refused);
         }
 
         [Fact]
