@@ -19,10 +19,7 @@ namespace tempbase2.Tests
 
         public DataTests()
         {
-            TestLogger.Init();
-            Segment.DBPath = Path.Combine(Path.GetTempPath(), "tempbase2-data-" + Guid.NewGuid().ToString("N"));
-            db = Db.GetDb();
-            db.CreateSchema();
+            db = TestLogger.FreshDb("data");
         }
 
         private static Parameters Download(string name, int alarm, params float[] values)

@@ -18,16 +18,14 @@ namespace tempbase2.Tests
     public class ExportTests
     {
         private static readonly float[] Values = { 20.5f, 22f, 30.5f, 31.5f, 24f };
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "tempbase2-export-" + Guid.NewGuid().ToString("N"));
-        private readonly string picPath = Path.Combine(Application.StartupPath, "tmp.bmp");
+        private readonly string dir;
+        private readonly string picPath = Public.CurveImagePath;
         private readonly ExportReport report = new ExportReport(0);
 
         public ExportTests()
         {
-            TestLogger.Init();
-            Directory.CreateDirectory(dir);
-            Segment.DBPath = dir;
-            Db.GetDb().CreateSchema();
+            TestLogger.FreshDb("export");
+            dir = Segment.DBPath;
         }
 
         // A download as the USB/COM code leaves it: records in RecordDT, statistics calculated.
@@ -105,8 +103,9 @@ namespace tempbase2.Tests
 
             Assert.True(report.ExportExcel(list, xls, "", picPath));
 
-            Assert.Contains(11.5, Numbers(xls));
-            Assert.Contains(20.5, Numbers(xls));
+            List<double> numbers = Numbers(xls);
+            Assert.Contains(11.5, numbers);
+            Assert.Contains(20.5, numbers);
             string strings = string.Join(" ", Cells(xls).Where(c => c.CellType == CellType.String).Select(c => c.StringCellValue));
             Assert.Contains("U1111111", strings);
             Assert.Contains("U2222222", strings);

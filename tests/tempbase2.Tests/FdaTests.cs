@@ -22,10 +22,7 @@ namespace tempbase2.Tests
 
         public FdaTests()
         {
-            TestLogger.Init();
-            Segment.DBPath = Path.Combine(Path.GetTempPath(), "tempbase2-fda-" + Guid.NewGuid().ToString("N"));
-            db = Db.GetDb();
-            db.CreateSchema();
+            db = TestLogger.FreshDb("fda");
             Public.EnableFDAModule = true;
         }
 
@@ -45,71 +42,9 @@ namespace tempbase2.Tests
             return db.GetUser(name).Value;
         }
 
-        /// <summary>
-        /// run 运行时应答弹出的窗口：提示框关掉并计数，其他新窗口各交给 onForm 一次（出错时关掉该窗口，错误抛给测试）
-        /// </summary>
-        private static int Drive(Action run, Action<Form> onForm)
-        {
-            int messages = 0;
-            Exception error = null;
-            var seen = new HashSet<Form>();
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        messages++;
-                        f.Close();
-                    }
-                    else if (f.Visible && seen.Add(f))
-                    {
-                        // 在 Tick 之外应答，它打开的提示框还能被下一次 Tick 关掉
-                        f.BeginInvoke(new Action(() =>
-                        {
-                            try
-                            {
-                                onForm(f);
-                            }
-                            catch (Exception ex)
-                            {
-                                error = ex;
-                                f.Dispose();
-                            }
-                        }));
-                    }
-                }
-            };
-            timer.Start();
-            try
-            {
-                run();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-            if (error != null)
-            {
-                throw error;
-            }
-            return messages;
-        }
-
-        private static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
         private static void Type(Form form, string name, string text)
         {
-            Find<Control>(form, name).Text = text;
-        }
-
-        private static void Call(object target, string method, params object[] args)
-        {
-            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+            TestForms.Find<Control>(form, name).Text = text;
         }
 
         [Fact]
@@ -118,18 +53,18 @@ namespace tempbase2.Tests
             AddUser("li", "secret1");
             bool refused = false;
             bool ok = false;
-            int messages = Drive(() => ok = Login.Run(), f =>
+            int messages = TestForms.Answer(() => ok = Login.Run(), onForm: f =>
             {
                 if (f is Login)
                 {
                     Type(f, "txtUsername", "li");
                     Type(f, "txtPassword", "wrong1");
-                    Find<Button>(f, "btnOK").PerformClick();
+                    TestForms.Find<Button>(f, "btnOK").PerformClick();
                     refused = f.Visible && Public.LoginUser.Username == null;
                     Type(f, "txtPassword", "secret1");
-                    Find<Button>(f, "btnOK").PerformClick();
+                    TestForms.Find<Button>(f, "btnOK").PerformClick();
                 }
-            });
+            }).Count;
 
             Assert.True(refused);
             Assert.Equal(1, messages);
@@ -148,23 +83,23 @@ namespace tempbase2.Tests
             }
             bool forced = false;
             bool closeRefused = false;
-            Drive(() => Login.Run(), f =>
+            TestForms.Answer(() => Login.Run(), onForm: f =>
             {
                 if (f is Login)
                 {
                     Type(f, "txtUsername", "li");
                     Type(f, "txtPassword", "secret1");
-                    Find<Button>(f, "btnOK").PerformClick();
+                    TestForms.Find<Button>(f, "btnOK").PerformClick();
                 }
                 else if (f is UserInfo)
                 {
-                    forced = Find<TabControl>(f, "tabcUser").SelectedIndex == 1;
+                    forced = TestForms.Find<TabControl>(f, "tabcUser").SelectedIndex == 1;
                     f.Close();
                     closeRefused = f.Visible;
                     Type(f, "txtOldPwd", "secret1");
                     Type(f, "txtNewPwd", "secret2");
                     Type(f, "txtConfirmPwd", "secret2");
-                    Find<Button>(f, "btnSavePwd").PerformClick();
+                    TestForms.Find<Button>(f, "btnSavePwd").PerformClick();
                 }
             });
 
@@ -179,7 +114,6 @@ namespace tempbase2.Tests
             var p = new USBParameters { ModelValue = (int)ModelNo.C21, DeviceStateValue = 9 };
             p.DataName = "V0001";
             p.SerialNum = "V0001";
-            p.RecordDT = Public.CreateTable();
             return db.SaveData(p);
         }
 
@@ -194,28 +128,25 @@ namespace tempbase2.Tests
             db.AddUserMeaning(li.ID, db.LoadAllMeanings()[0].ID);
 
             var view = new Forms.DataView.Base(db.GetParametersByIds(new List<int> { id }), id);
-            var host = new Form();
-            host.Controls.Add(view);
-            host.Show();
-            view.Show();
+            Form host = TestForms.Host(view);
 
             Public.LoginUser = wang;
             bool authAsked = false;
-            int messages = Drive(() => Call(view, "btnSignData_Click", null, EventArgs.Empty), f => authAsked |= f is Auth);
+            int messages = TestForms.Answer(() => TestForms.Call(view, "btnSignData_Click", null, EventArgs.Empty), onForm: f => authAsked |= f is Auth).Count;
             Assert.Equal(1, messages);
             Assert.False(authAsked);
 
             Public.LoginUser = li;
-            Drive(() => Call(view, "btnSignData_Click", null, EventArgs.Empty), f =>
+            TestForms.Answer(() => TestForms.Call(view, "btnSignData_Click", null, EventArgs.Empty), onForm: f =>
             {
                 if (f is Auth)
                 {
                     Type(f, "txtPassword", "secret1");
-                    Find<Button>(f, "btnOK").PerformClick();
+                    TestForms.Find<Button>(f, "btnOK").PerformClick();
                 }
                 else if (f is SignData)
                 {
-                    Find<Button>(f, "btnOK").PerformClick();
+                    TestForms.Find<Button>(f, "btnOK").PerformClick();
                 }
             });
             host.Close();
@@ -232,18 +163,15 @@ namespace tempbase2.Tests
             db.AddMeaning("审核");
             db.AddMeaning("批准");
             var meaning = new Forms.FDA.Meaning();
-            var host = new Form();
-            host.Controls.Add(meaning);
-            host.Show();
-            meaning.Show();
+            Form host = TestForms.Host(meaning);
 
-            var list = Find<ListView>(meaning, "lvMeanings");
-            Call(meaning, "lvMeanings_MouseDown", null, null);
+            var list = TestForms.Find<ListView>(meaning, "lvMeanings");
+            TestForms.Call(meaning, "lvMeanings_MouseDown", null, null);
             list.Items[1].Checked = true;
             host.Close();
 
             var sign = new SignData(li, StoreStoppedDownload(), new USBParameters { DataName = "V0001" });
-            var offered = Find<ComboBox>(sign, "cbxMeanings").Items.Cast<Models.Meaning>().Select(m => m.Name);
+            var offered = TestForms.Find<ComboBox>(sign, "cbxMeanings").Items.Cast<Models.Meaning>().Select(m => m.Name);
             Assert.Equal(new[] { "批准" }, offered);
         }
     }

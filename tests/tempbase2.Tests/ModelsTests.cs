@@ -10,25 +10,12 @@ namespace tempbase2.Tests
 {
     public class ModelsTests
     {
-        /// <summary>Runs check while a timer closes the message box it opens; returns the result and whether a box came up.</summary>
+        /// <summary>Runs check while the message box it opens is answered; returns the result and whether a box came up.</summary>
         private static bool RunClosingMessageBox(Func<bool> check, out bool boxShown)
         {
-            bool shown = false;
-            using (var timer = new Timer { Interval = 200 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        shown = true;
-                        f.Close();
-                    }
-                };
-                timer.Start();
-                bool result = check();
-                boxShown = shown;
-                return result;
-            }
+            bool result = false;
+            boxShown = TestForms.Answer(() => result = check()).Count > 0;
+            return result;
         }
 
         [Fact]

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using Mono.Data.Sqlite;
 using tempbase2.Consts;
 using tempbase2.Models;
@@ -19,14 +21,114 @@ namespace tempbase2.Tests
 
         static TestLogger()
         {
-            Segment.DBPath = Path.Combine(Path.GetTempPath(), "tempbase2-log-" + Guid.NewGuid().ToString("N"));
-            Db.GetDb().CreateSchema();
+            FreshDb("log");
             logger.GetLogger(Db.Password);
             DbFile = Public.DBFilePath;
         }
 
         public static void Init()
         {
+        }
+
+        /// <summary>
+        /// 数据库换到一个新的空目录（日志库已先设好）
+        /// </summary>
+        public static Db FreshDb(string tag)
+        {
+            Segment.DBPath = Path.Combine(Path.GetTempPath(), "tempbase2-" + tag + "-" + Guid.NewGuid().ToString("N"));
+            Db db = Db.GetDb();
+            db.CreateSchema();
+            return db;
+        }
+    }
+
+    /// <summary>
+    /// 界面：run 运行时应答弹出的窗口，查找控件，调用私有的处理方法
+    /// </summary>
+    internal static class TestForms
+    {
+        private const BindingFlags any = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        /// <summary>
+        /// 提示框记下文字并按“是”（没有时按“确定”）；Mono 的文件框填 file 再按保存/打开；
+        /// 其他新窗口各交给 onForm 一次，在 Tick 之外，它打开的提示框还能被下一次 Tick 应答（出错时关掉该窗口，错误抛给测试）。
+        /// 返回提示框的文字
+        /// </summary>
+        public static List<string> Answer(Action run, string file = null, Action<Form> onForm = null)
+        {
+            var texts = new List<string>();
+            Exception error = null;
+            var seen = new HashSet<Form>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    string type = f.GetType().Name;
+                    if (type == "MessageBoxForm")
+                    {
+                        texts.Add((string)f.GetType().GetField("msgbox_text", any).GetValue(f));
+                        f.DialogResult = f.Controls.OfType<Button>().Any(b => b.DialogResult == DialogResult.Yes) ? DialogResult.Yes : DialogResult.OK;
+                    }
+                    else if (type == "DialogForm")
+                    {
+                        object dialog = f.GetType().GetField("owner", any).GetValue(f);
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", any).GetValue(dialog)).Text = file;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", any).GetValue(dialog)).PerformClick();
+                    }
+                    else if (onForm != null && f.Visible && seen.Add(f))
+                    {
+                        f.BeginInvoke(new Action(() =>
+                        {
+                            try
+                            {
+                                onForm(f);
+                            }
+                            catch (Exception ex)
+                            {
+                                error = ex;
+                                f.Dispose();
+                            }
+                        }));
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                run();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            if (error != null)
+            {
+                throw error;
+            }
+            return texts;
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        public static void Call(object target, string method, params object[] args)
+        {
+            target.GetType().GetMethod(method, any).Invoke(target, args);
+        }
+
+        /// <summary>
+        /// 把页面放进一个显示的窗口
+        /// </summary>
+        public static Form Host(Control page)
+        {
+            var host = new Form();
+            host.Controls.Add(page);
+            host.Show();
+            page.Show();
+            return host;
         }
     }
 
@@ -75,7 +177,6 @@ namespace tempbase2.Tests
             p.AlarmModeTempValue = 1;
             p.UpperLimitTempValue[0] = 25f;
             p.LowerLimitTempValue[0] = p.UnsedLowerSensor1;
-            p.RecordDT = Public.CreateTable();
             float[] values = { 20f, 22f, 30f, 31f, 24f };
             TestData.AddRecords(p, values);
 

@@ -72,11 +72,7 @@ namespace tempbase2.Tests
         public void CloudUploadCarriesTheRecordsAndWrongPasswordIsRefused()
         {
             var p = new Parameters { SerialNum = "SN-CLOUD-1" };
-            var row = p.RecordDT.NewRow();
-            row["Id"] = 1;
-            row["Time"] = new DateTime(2026, 1, 1, 8, 0, 0);
-            row["Value1"] = 21.5f;
-            p.RecordDT.Rows.Add(row);
+            TestData.AddRecords(p, new[] { 21.5f });
             var conf = new UploadConf { IPAdd = "127.0.0.1", Port = port.ToString(), UserName = "demo", Password = "demo123" };
 
             Assert.True(HttpHelper.AutoUploadFile(new List<Parameters> { p }, conf, 7, "download-7"));
@@ -93,8 +89,7 @@ namespace tempbase2.Tests
         [Fact]
         public void SavedGeneralSettingsAreReadBack()
         {
-            Segment.DBPath = Path.Combine(Path.GetTempPath(), "tempbase2-system-" + Guid.NewGuid().ToString("N"));
-            Db.GetDb().CreateSchema();
+            TestLogger.FreshDb("system");
 
             Assert.True(Db.SaveGeneralConf(new General { UILanguage = "en", DateFormat = "dd/MM/yyyy", TimeFormat = "HH:mm" }));
 

@@ -17,7 +17,7 @@ namespace tempbase2.Tests
         }
 
         // 等 CUSB 的下一次事件
-        private static T next<T>(Action<Action<T>> subscribe, Action<Action<T>> unsubscribe, Action request)
+        internal static T next<T>(Action<Action<T>> subscribe, Action<Action<T>> unsubscribe, Action request)
         {
             T result = default(T);
             var done = new ManualResetEventSlim();
@@ -35,7 +35,7 @@ namespace tempbase2.Tests
             }
         }
 
-        private static USBParameters loaded(Action request)
+        internal static USBParameters loaded(Action request)
         {
             Action<USBParameters, string> wrapper = null;
             return next<USBParameters>(h => CUSB.EParametersLoaded += wrapper = (p, dsn) => h(p),

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using tempbase2.Models;
 using Xunit;
@@ -16,16 +15,8 @@ namespace tempbase2.Tests
         private static Forms.DataView.Base Open(List<Parameters> list)
         {
             var view = new Forms.DataView.Base(list, 1);
-            var host = new Form();
-            host.Controls.Add(view);
-            host.Show();
-            view.Show();
+            TestForms.Host(view);
             return view;
-        }
-
-        private static void Call(object target, string method, params object[] args)
-        {
-            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
         }
 
         private static int TableRows(Control view)
@@ -41,14 +32,14 @@ namespace tempbase2.Tests
             var view = Open(new List<Parameters> { Logger(20f, 22f, 30f, 31f, 24f) });
             view.EFilterResult += l => result = l;
 
-            Call(view, "filter", new DateTime(2026, 1, 1, 8, 1, 0), new DateTime(2026, 1, 1, 8, 3, 0));
+            TestForms.Call(view, "filter", new DateTime(2026, 1, 1, 8, 1, 0), new DateTime(2026, 1, 1, 8, 3, 0));
             Assert.Equal(3, result[0].RecordDT.Rows.Count);
             Assert.Equal(22f, result[0].MinTemValue);
             Assert.Equal(31f, result[0].MaxTemValue);
             Assert.Equal(3, TableRows(view));
 
             // 更宽的筛选从原数据开始，不在上一次的结果上叠加
-            Call(view, "filter", new DateTime(2026, 1, 1, 8, 0, 0), new DateTime(2026, 1, 1, 8, 4, 0));
+            TestForms.Call(view, "filter", new DateTime(2026, 1, 1, 8, 0, 0), new DateTime(2026, 1, 1, 8, 4, 0));
             Assert.Equal(5, result[0].RecordDT.Rows.Count);
             Assert.Equal(20f, result[0].MinTemValue);
             Assert.Equal(5, TableRows(view));
@@ -65,7 +56,7 @@ namespace tempbase2.Tests
 
             var changed = (Parameters)p.Clone();
             changed.UpperLimitTempValue[0] = 30.5f;
-            Call(view, "ThresholdChange", changed);
+            TestForms.Call(view, "ThresholdChange", changed);
 
             Assert.Equal(1, result[0].AlarmEventUpTemp[0]);
             Assert.Equal(60, result[0].TotalTimeUpTempValue[0]);

@@ -23,7 +23,6 @@ namespace tempbase2.Tests
             p.AlarmModeTempValue = 1;
             p.UpperLimitTempValue = new[] { 25f, p.UnsedUpperSensor1, p.UnsedUpperSensor1 };
             p.LowerLimitTempValue = new[] { p.UnsedLowerSensor1, p.UnsedLowerSensor1, p.UnsedLowerSensor1 };
-            p.RecordDT = Public.CreateTable();
             TestData.AddRecords(p, values);
             p.CalculateParameters();
             return p;
