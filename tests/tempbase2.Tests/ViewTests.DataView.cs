@@ -60,6 +60,16 @@ namespace tempbase2.Tests
 
             Assert.Equal(1, result[0].AlarmEventUpTemp[0]);
             Assert.Equal(60, result[0].TotalTimeUpTempValue[0]);
+
+            // 多级报警的下限按 [L2, L1] 排列：H1 与 L1 比较，不是与 L2
+            changed.AlarmModeTempValue = 2;
+            changed.UpperLimitTempValue = new[] { 27f, 30f, 35f };
+            changed.LowerLimitTempValue = new[] { 18f, 10f, p.UnsedLowerSensor1 };
+            var form = new Forms.Misc.ModifyThreshold(changed);
+            form.Show();
+            TestForms.Find<TextBox>(form, "tbSTempL1Value").Text = "29";
+            var texts = TestForms.Answer(() => TestForms.Call(form, "btnModify_Click", null, EventArgs.Empty));
+            Assert.Contains("报警值H1必须比L1高0.5度", texts);
         }
     }
 }

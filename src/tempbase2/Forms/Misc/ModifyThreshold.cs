@@ -651,10 +651,11 @@ namespace tempbase2.Forms.Misc
                 }
                 if (upperTCtrlValues.Count > 0)
                 {
-                    // Index 0 of each list is H1 and L1, and H1 must lead L1 by at least 0.5.
+                    // Index 0 is H1; L1 is last in the lower list ([L2, L1] with two levels), and H1
+                    // must lead L1 by at least 0.5.
                     if (belowTCtrlValues.Count > 0)
                     {
-                        if (upperTCtrlValues[0] - belowTCtrlValues[0] < 0.5)
+                        if (upperTCtrlValues[0] - belowTCtrlValues.Last() < 0.5)
                         {
                             Message.ShowError(Translator._("报警值H1必须比L1高0.5度"));
                             return false;
