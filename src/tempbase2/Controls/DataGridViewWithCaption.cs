@@ -47,6 +47,8 @@ namespace tempbase2.Controls
             dgv.Width = parameters.Sensor2AlarmAviable ? COLUMNS_WIDTH : 310;
             this.SetDataGridView();
             this.dgv.VisibleChanged += new EventHandler(this.visibleChanged);
+            // The grid makes its columns anew when it is placed on a form or rebound.
+            this.dgv.DataBindingComplete += (s, e) => this.SetDataGridView();
         }
 
         private void SetDataGridView()
