@@ -87,6 +87,8 @@ namespace tempbase2.Tests
             Assert.InRange((float)dt.Rows[200]["Value1"], 15f, 25f);
             Assert.Equal(dt.Rows.Cast<DataRow>().Max(r => (float)r["Value1"]), p.MaxTemValue);
             Assert.Equal(p.MaxTemValue, (float)dt.Select("Time = #" + p.MaxTemTime.ToString("MM/dd/yyyy HH:mm:ss") + "#")[0]["Value1"]);
+            // 数据视图按它选曲线：0 画温度和湿度，单通道型号只画温度
+            Assert.Equal(model == 41 ? 0 : 1, p.SensorNumberValue);
             if (model == 41) Assert.InRange((float)dt.Rows[200]["Value2"], 40f, 70f);
             else Assert.Equal(DBNull.Value, dt.Rows[200]["Value2"]);
         }

@@ -39,6 +39,8 @@ namespace tempbase2.Models
                 IsCompatible = value == COM.RC4Old || (value >= COM.RC4 && value <= COM.EC4C) || value == COM.RC5 || gsp;
                 Sensor2AlarmAviable = value != COM.RC4Old && value != COM.RC4 && value != COM.RC5;
                 RecordLength = Sensor2AlarmAviable ? 4 : 2;
+                // 曲线的显示方式：0 为温度+湿度，单通道型号只画温度
+                SensorNumberValue = Sensor2AlarmAviable ? 0 : (int)DeviceChannelval.SINGLE_CH;
                 DevicerCapacityMax = Public.MEMORY_NUM_SIXTEEN_THSD;
                 RegulateHAvailable = Sensor2AlarmAviable;
                 KeyToneAllowAvailable = AlarmToneAllowAvailable = true;
