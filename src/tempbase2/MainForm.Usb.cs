@@ -19,6 +19,7 @@ namespace tempbase2
         partial void InitUsb()
         {
             AddNavButton(T._("下载"), (s, e) => downloadUsb());
+            AddNavButton(T._("设备信息"), (s, e) => showUsbSummaryAgain());
             usbProgress = new ToolStripProgressBar { Visible = false };
             tsMain.Items.Add(usbProgress);
 
@@ -57,6 +58,19 @@ namespace tempbase2
                 usbSummary.Dispose();
             }
             usbSummary = null;
+        }
+
+        /// <summary>
+        /// 查询或数据视图替换了摘要页后，再显示连接的记录仪的摘要：监视线程像连接时一样重新读取参数
+        /// </summary>
+        private void showUsbSummaryAgain()
+        {
+            if (usbParameters == null)
+            {
+                Message.ShowWarning(T._("未连接设备"));
+                return;
+            }
+            CUSB.deviceConnected = false;
         }
 
         private void downloadUsb()
