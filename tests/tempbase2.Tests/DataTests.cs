@@ -99,11 +99,16 @@ namespace tempbase2.Tests
             string backup = Path.Combine(Segment.DBPath, "backup.db3");
 
             Assert.True(Copy(Public.DBFilePath, backup));
-            db.Delete(new List<int> { gone });
-            Assert.Single(ListLastMonth().Rows);
+            db.Delete(new List<int> { kept, gone });
+            Assert.Empty(ListLastMonth().Rows);
+            // The Query page opens on the empty list, then shows the restored rows.
+            var query = new Forms.Query.Base { TopLevel = false };
+            TestForms.Host(query);
 
             Assert.True(Copy(backup, Public.DBFilePath));
             Assert.Equal(2, ListLastMonth().Rows.Count);
+            TestForms.Call(query, "refreshDataSource");
+            Assert.Equal(2, ((DataTable)TestForms.Find<System.Windows.Forms.DataGridView>(query, "dgvStore").DataSource).Rows.Count);
             Assert.Equal("gone", db.GetParametersByIds(new List<int> { gone })[0].DataName);
         }
     }

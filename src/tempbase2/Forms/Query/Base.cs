@@ -394,11 +394,15 @@ namespace tempbase2.Forms.Query
                 // Rebinding rebuilds the grid rows. The marks survive because they live in
                 // selStoreIds and RowPostPaint redraws them from it.
                 // Mono's grid makes new columns when its source is replaced, so later loads go
-                // into the bound table and keep the columns Base_Load set up.
+                // into the bound table and keep the columns Base_Load set up. The rows are copied
+                // rather than merged: an empty result types its computed columns (signed) as Object.
                 if (dgvStore.DataSource is DataTable bound)
                 {
                     bound.Clear();
-                    bound.Merge(dt);
+                    foreach (DataRow row in dt.Rows)
+                    {
+                        bound.ImportRow(row);
+                    }
                     dt = bound;
                 }
                 else
