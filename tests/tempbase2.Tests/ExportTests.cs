@@ -71,13 +71,15 @@ namespace tempbase2.Tests
         [Fact]
         public void ComPdfHoldsSerial()
         {
-            var list = new List<Parameters> { Download(new COMParameters { DeviceProtocolMode = 1 }, "C7654321") };
+            var list = new List<Parameters> { Download(new COMParameters(), "C7654321") };
             string pdf = Path.Combine(dir, "com.pdf");
             Assert.True(Public.drawCurveAndSave(list));
 
             Assert.True(report.ExportPdfSingleCom(list, pdf, "", 5.5f, "", picPath));
 
             Assert.Contains("C7654321", PdfText(pdf));
+            // Models 40-50 keep protocol mode 0: the Excel export picks the COM writer by type.
+            Assert.True(report.ExportExcel(list, Path.Combine(dir, "com.xls"), "", picPath));
         }
 
         [Fact]

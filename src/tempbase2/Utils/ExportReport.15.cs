@@ -7,7 +7,7 @@ namespace tempbase2.Utils
     partial class ExportReport
     {
         /// <summary>
-        /// 导出 Excel：多台设备用多设备报表，单台按协议选 USB 或 COM 报表；取消时返回 false
+        /// 导出 Excel：多台设备用多设备报表，单台按参数类型选 USB 或 COM 报表；取消时返回 false
         /// </summary>
         public bool ExportExcel(List<Parameters> list, string path, string time, string picPath)
         {
@@ -15,7 +15,7 @@ namespace tempbase2.Utils
             {
                 return ExportExcelMultiple(list, path, picPath);
             }
-            MemoryStream ms = list[0].DeviceProtocolMode == 0
+            MemoryStream ms = !(list[0] is COMParameters)
                 ? ExportExcelSingleUsb((USBParameters)list[0], time, picPath)
                 : ExportExcelSingleCom((COMParameters)list[0], time, picPath);
             if (ms == null)

@@ -88,9 +88,8 @@ namespace tempbase2.Utils
             try
             {              
                 // Disposing the dialog also ends a ShowDialog still open from the progress
-                // handler. This handler assumes the dialog exists; if no progress was reported it
-                // is null and the exception is swallowed before any message appears.
-                frmDownloadProgress.Dispose();
+                // handler; it is null when no progress was reported.
+                frmDownloadProgress?.Dispose();
                 if( ExportType == 1 )
                 {                    
                     if( ExportSuccess )
@@ -175,7 +174,7 @@ namespace tempbase2.Utils
                 if( ExportType == 1 )
                 {
                     // ExportType 1 selects PDF; every other value produces Excel.
-                    ExportSuccess = ExportltEvents[0].DeviceProtocolMode == 0
+                    ExportSuccess = !(ExportltEvents[0] is COMParameters)
                         ? ExportPdfaSingleUsb( ExportltEvents, ExporFileName, "C:\\WINDOWS\\FONTS\\SIMSUN.TTC,1", 5.5f,
                             ConvertUtil.FormatDatetimeForFendelioReport( DateTime.Now ), Application.StartupPath + "\\tmp.bmp", ExportTypePDFFull )
                         : ExportPdfSingleCom( ExportltEvents, ExporFileName, "C:\\WINDOWS\\FONTS\\SIMSUN.TTC,1", 5.5f,
