@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
@@ -24,14 +25,22 @@ namespace tempbase2
         }
 
         /// <summary>
-        /// 读出导出的 .ime 文件（一个 Parameters）并显示
+        /// 读出导出的 .ime 文件（一个 Parameters）并显示；读不出时提示导入失败
         /// </summary>
         private void ImportElt(string fileName)
         {
             Parameters p;
-            using (Stream stream = File.OpenRead(fileName))
+            try
             {
-                p = (Parameters)new BinaryFormatter().Deserialize(stream);
+                using (Stream stream = File.OpenRead(fileName))
+                {
+                    p = (Parameters)new BinaryFormatter().Deserialize(stream);
+                }
+            }
+            catch (Exception)
+            {
+                Utils.Message.ShowError(T._("导入失败"));
+                return;
             }
             ShowDataView(new List<Parameters> { p }, 0);
         }
