@@ -72,6 +72,8 @@ namespace tempbase2
             page.FormBorderStyle = FormBorderStyle.None;
             page.WindowState = FormWindowState.Normal;
             page.Dock = DockStyle.Fill;
+            // A page that sizes itself to its content (S1's AutoSize) would not follow the dock.
+            page.AutoSize = false;
             pnlContainer.Controls.Add(page);
             page.Show();
         }
