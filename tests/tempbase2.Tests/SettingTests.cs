@@ -120,6 +120,8 @@ namespace tempbase2.Tests
 
             Assert.Equal("冷库一号", TestForms.Find<TextBox>(other, "txtDeviceName").Text);
             Assert.Equal("28.5", TestForms.Find<TextBox>(other, "txtTempAlarmValueH1").Text);
+            File.WriteAllText(path, "not a template");
+            Assert.Equal(new[] { "导入模板失败" }, click(other, "button1", path));
         }
     }
 }

@@ -539,8 +539,7 @@ namespace tempbase2.Forms.Setting.USB
             USBParameters Rc = new USBParameters();
             if (dialog.ShowDialog() == DialogResult.OK)
             {
-                // decodeEcfg returns a default model rather than null when reading or decrypting
-                // fails.
+                // decodeEcfg returns null when reading, decrypting or parsing fails.
                 Rc = decodeEcfg(dialog.FileName);
                 if (Rc != null)
                 {
@@ -563,7 +562,7 @@ namespace tempbase2.Forms.Setting.USB
         /// <returns></returns>
         public USBParameters decodeEcfg(string path)
         {
-            // This default model is what callers receive if any step below throws.
+            // Null is what callers receive if any step below throws.
             USBParameters Rc = new USBParameters();
             ParameterTemplate instance2 = new ParameterTemplate();
             //以防读取错误
@@ -582,7 +581,7 @@ namespace tempbase2.Forms.Setting.USB
             }
             catch (Exception)
             {
-                return Rc;
+                return null;
             }
         }
 
@@ -592,8 +591,8 @@ namespace tempbase2.Forms.Setting.USB
         /// <param name="xmlStr"></param>
         private USBParameters newRcCfg(string xmlStr)
         {
-            // Fields absent from the XML keep the model's defaults. If a conversion throws, the
-            // model is returned holding only the fields read before that point.
+            // Fields absent from the XML keep the model's defaults. Text that is not a template's XML,
+            // or a conversion that throws, returns null.
             USBParameters Rc = new USBParameters();
             try
             {
@@ -895,7 +894,7 @@ namespace tempbase2.Forms.Setting.USB
             }
             catch (Exception)
             {
-                return Rc;
+                return null;
             }
         }
 

@@ -14,9 +14,7 @@ namespace tempbase2.Forms.Setting.USB
     public partial class BaseOld : Form
     {
         /// <summary>
-        /// Returns an empty USBParameters, with Template never set, if the file cannot be read,
-        /// decrypted or parsed. Callers cannot tell a failed load from a template that happens to
-        /// hold only defaults.
+        /// Returns null if the file cannot be read, decrypted or parsed.
         /// </summary>
         public USBParameters decodeEcfg(String path)
         {
@@ -37,24 +35,21 @@ namespace tempbase2.Forms.Setting.USB
             }
             catch (Exception ext)
             {
-                return usbTemplate;
+                return null;
 
             }
         }
 
         /// <summary>
         /// Builds a USBParameters from the decrypted XML. A node that is missing leaves that field
-        /// at its USBParameters default. The first value that fails to convert (a number, date or
-        /// boolean) stops parsing and jumps to the catch. In that case the caller gets every field
-        /// read before the failure, and every later field keeps its default.
+        /// at its USBParameters default. Text that is not a template's XML, or a value that fails to
+        /// convert (a number, date or boolean), returns null.
         /// </summary>
         private USBParameters newRcCfg(string xmlStr) {
             USBParameters usbTemplate = new USBParameters();
 
             try {
 
-                // This is set before any parsing, so even a partial result from the catch is
-                // marked as a template.
                 usbTemplate.Template = true;
 
                 XmlDocument xmlDoc = new XmlDocument();
@@ -802,7 +797,7 @@ namespace tempbase2.Forms.Setting.USB
 
             catch (Exception ex) {
 
-                return usbTemplate;
+                return null;
 
 
 
