@@ -8,6 +8,7 @@ namespace tempbase2.Devices.Usb
 {
     public static class SimulatedLogger
     {
+        public const int STATE_UNSTARTED = 0;
         public const int STATE_RECORDING = 7;
         public const int STATE_STOPPED = 9;
 
@@ -43,14 +44,17 @@ namespace tempbase2.Devices.Usb
             config[34] = 0x0C;                 // 上限[0]、下限[0]
             SetUInt(0x030 + 18, 32000, 4);      // 容量
             SetUInt(0x030 + 28, 6, 2);          // 间隔 60 秒
-            SetUInt(0x030 + 32, 4000, 2);       // 上限[2]、[1]、下限[1] 不用：400.0 / -400.0
-            SetUInt(0x030 + 34, 4000, 2);
+            // 上限[2]、[1]、下限[1] 不用：填本型号的“未用”值（如 400.0 / -400.0）
+            var profile = new tempbase2.Models.USBParameters { ProtocolVersion = Protocol, ModelValue = Model };
+            SetUInt(0x030 + 32, (int)(profile.UnsedUpperSensor1 * 10), 2);
+            SetUInt(0x030 + 34, (int)(profile.UnsedUpperSensor1 * 10), 2);
             SetUInt(0x030 + 36, 270, 2);        // 上限 27.0
             SetUInt(0x030 + 38, 180, 2);        // 下限 18.0
-            SetUInt(0x030 + 40, 4000 + 0x8000, 2);
+            SetUInt(0x030 + 40, SignMagnitude((int)(profile.UnsedLowerSensor1 * 10)), 2);
             Encoding.ASCII.GetBytes("Simulated logger", 0, 16, config, 0x098);
             Encoding.ASCII.GetBytes("SIM-21", 0, 6, config, 0x0FD);
-            State = STATE_RECORDING;
+            // 只能记录的型号出厂未启动，写入设置后才按设置开始记录
+            State = profile.DeviceWorkMode == (int)tempbase2.Consts.DeviceWorkType.LOGGER_MODE ? STATE_UNSTARTED : STATE_RECORDING;
             DateTime now = Now;
             StartTime = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0).AddHours(-2);
         }
@@ -71,7 +75,7 @@ namespace tempbase2.Devices.Usb
         {
             get
             {
-                if (State == STATE_STOPPED)
+                if (State == STATE_STOPPED || State == STATE_UNSTARTED)
                 {
                     return frozenCount;
                 }
