@@ -98,5 +98,19 @@ namespace tempbase2.Tests
             Assert.Equal("dd/MM/yyyy", conf.DateFormat);
             Assert.Equal("HH:mm", conf.TimeFormat);
         }
+
+        [Fact]
+        public void LanguageCatalogTranslatesTheTexts()
+        {
+            try
+            {
+                T.Load("en");
+                Assert.Equal("Query", T._("查询"));
+            }
+            finally
+            {
+                T.Load(T.DefaultLang);
+            }
+        }
     }
 }
