@@ -35,9 +35,12 @@ namespace tempbase2.Devices.Usb
             int model;
             Model = int.TryParse(Environment.GetEnvironmentVariable("TEMPBASE2_USB_MODEL"), out model) ? model : 21;
             Attached = Model != 0;
+            var profile = new tempbase2.Models.USBParameters { ProtocolVersion = Protocol, ModelValue = Model };
             config[0] = (byte)(Model >> 8);
             config[1] = (byte)Model;
-            Encoding.ASCII.GetBytes("M1A000012345", 0, 12, config, 2);
+            // 序列号：S2 为 13 位，其他型号 12 位
+            string serial = profile.IsS2() ? "M1A0000123456" : "M1A000012345";
+            Encoding.ASCII.GetBytes(serial, 0, serial.Length, config, 2);
             Encoding.ASCII.GetBytes("T0001", 0, 5, config, 16);
             config[32] = 0x08;                 // 立即启动，按键可停止
             config[33] = 0x10;                 // 摄氏度，单级报警
@@ -45,7 +48,6 @@ namespace tempbase2.Devices.Usb
             SetUInt(0x030 + 18, 32000, 4);      // 容量
             SetUInt(0x030 + 28, 6, 2);          // 间隔 60 秒
             // 上限[2]、[1]、下限[1] 不用：填本型号的“未用”值（如 400.0 / -400.0）
-            var profile = new tempbase2.Models.USBParameters { ProtocolVersion = Protocol, ModelValue = Model };
             SetUInt(0x030 + 32, (int)(profile.UnsedUpperSensor1 * 10), 2);
             SetUInt(0x030 + 34, (int)(profile.UnsedUpperSensor1 * 10), 2);
             SetUInt(0x030 + 36, 270, 2);        // 上限 27.0
@@ -57,6 +59,15 @@ namespace tempbase2.Devices.Usb
             State = profile.DeviceWorkMode == (int)tempbase2.Consts.DeviceWorkType.LOGGER_MODE ? STATE_UNSTARTED : STATE_RECORDING;
             DateTime now = Now;
             StartTime = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0).AddHours(-2);
+            if (State == STATE_RECORDING && profile.shadowAvailable)
+            {
+                // 有影子数据的型号：记录两小时后停止，已过三小时，停止后每小时记一条影子数据
+                StartTime = StartTime.AddHours(-3);
+                frozenCount = (int)(2 * 3600 / Interval) + 1;
+                State = STATE_STOPPED;
+                StopMode = 4;
+                StopTime = TimeAt(frozenCount - 1);
+            }
         }
 
         /// <summary>设备时钟</summary>
@@ -90,6 +101,20 @@ namespace tempbase2.Devices.Usb
                     return frozenCount = capacity;
                 }
                 return Math.Min(count, capacity);
+            }
+        }
+
+        /// <summary>影子数据：停止后设备仍每小时记一条，直到存满</summary>
+        public static int ShadowCount
+        {
+            get
+            {
+                if (State != STATE_STOPPED || Now < StopTime)
+                {
+                    return 0;
+                }
+                int hours = (int)((Now - StopTime).TotalSeconds / 3600);
+                return Math.Max(0, Math.Min(hours, GetUInt(0x030 + 18, 4) - frozenCount));
             }
         }
 
@@ -213,17 +238,19 @@ namespace tempbase2.Devices.Usb
 
         private static int Records(int start, int count, bool frontShadow, byte[] rep)
         {
-            int total = frontShadow ? 0 : RecordCount;
+            int total = frontShadow ? 0 : RecordCount, shadow = ShadowCount;
             for (int k = 0; k < Math.Min(count, 6); k++)
             {
                 int i = start + k, at = 11 + k * 8;
-                if (i >= total)
+                if (i >= total + shadow)
                 {
                     for (int j = 0; j < 8; j++) rep[at + j] = 0xFF;
                     continue;
                 }
-                int t = TenthsAt(i), at10 = Math.Abs(t);
-                DateTime time = TimeAt(i);
+                // 主区在已记录条数之后接后影子，前影区（area 1）从 0 起是同一批每小时的影子记录
+                int n = i < total ? i : frozenCount + (i - total);
+                int t = TenthsAt(n), at10 = Math.Abs(t);
+                DateTime time = i < total ? TimeAt(i) : StopTime.AddHours(i - total + 1);
                 rep[at] = (byte)(t < 0 ? 0x08 : 0);
                 rep[at + 1] = (byte)(time.Second << 2 | ((at10 >> 11) & 1) << 1);
                 rep[at + 2] = (byte)((time.Year - 2000) & 0x7F | (time.Month & 1) << 7);
@@ -269,6 +296,9 @@ namespace tempbase2.Devices.Usb
             view[37] = (byte)State;
             view[38] = (byte)(view[38] & 0xF8 | StopMode);
             SetUInt(view, 0x030 + 22, RecordCount, 4);
+            int shadow = ShadowCount;
+            SetUInt(view, 0x030 + 26, shadow & 0xFFFF, 2);           // 后影子数低 16 位
+            SetUInt(view, 0x030 + 42, shadow >> 16, 2);              // 高 16 位（协议 36 起）
             PutTime(view, 0x060 + 40, Now, true);
             view[0x090 + 5] = (byte)Protocol;
             view[0x090 + 6] = 0;
@@ -285,6 +315,7 @@ namespace tempbase2.Devices.Usb
             {
                 PutTime(s, 18, StopTime, true);
             }
+            SetUInt(s, 0x080 + 36, ShadowCount, 4);                  // 前影子数
             int n = RecordCount, interval = Interval;
             if (n == 0)
             {
