@@ -15,9 +15,9 @@ namespace tempbase2.Utils
             {
                 return ExportExcelMultiple(list, path, picPath);
             }
-            MemoryStream ms = !(list[0] is COMParameters)
-                ? ExportExcelSingleUsb((USBParameters)list[0], time, picPath)
-                : ExportExcelSingleCom((COMParameters)list[0], time, picPath);
+            MemoryStream ms = list[0] is COMParameters
+                ? ExportExcelSingleCom((COMParameters)list[0], time, picPath)
+                : ExportExcelSingleUsb((USBParameters)list[0], time, picPath);
             if (ms == null)
             {
                 return false;

@@ -174,11 +174,11 @@ namespace tempbase2.Utils
                 if( ExportType == 1 )
                 {
                     // ExportType 1 selects PDF; every other value produces Excel.
-                    ExportSuccess = !(ExportltEvents[0] is COMParameters)
-                        ? ExportPdfaSingleUsb( ExportltEvents, ExporFileName, "C:\\WINDOWS\\FONTS\\SIMSUN.TTC,1", 5.5f,
-                            ConvertUtil.FormatDatetimeForFendelioReport( DateTime.Now ), Application.StartupPath + "\\tmp.bmp", ExportTypePDFFull )
-                        : ExportPdfSingleCom( ExportltEvents, ExporFileName, "C:\\WINDOWS\\FONTS\\SIMSUN.TTC,1", 5.5f,
-                            ConvertUtil.FormatDatetimeForFendelioReport( DateTime.Now ), Application.StartupPath + "\\tmp.bmp" );
+                    ExportSuccess = ExportltEvents[0] is COMParameters
+                        ? ExportPdfSingleCom( ExportltEvents, ExporFileName, "C:\\WINDOWS\\FONTS\\SIMSUN.TTC,1", 5.5f,
+                            ConvertUtil.FormatDatetimeForFendelioReport( DateTime.Now ), Application.StartupPath + "\\tmp.bmp" )
+                        : ExportPdfaSingleUsb( ExportltEvents, ExporFileName, "C:\\WINDOWS\\FONTS\\SIMSUN.TTC,1", 5.5f,
+                            ConvertUtil.FormatDatetimeForFendelioReport( DateTime.Now ), Application.StartupPath + "\\tmp.bmp", ExportTypePDFFull );
                 }
                 else
                 {
