@@ -109,7 +109,7 @@ namespace tempbase2.Devices.Usb
         {
             get
             {
-                if (State != STATE_STOPPED || Now < StopTime)
+                if (State != STATE_STOPPED)
                 {
                     return 0;
                 }
