@@ -19,10 +19,14 @@ namespace tempbase2.Tests
             return view;
         }
 
+        private static DataGridView Table(Control view)
+        {
+            return view.Controls.Find("flpnlRecords", true)[0].Controls[0].Controls.OfType<DataGridView>().Single();
+        }
+
         private static int TableRows(Control view)
         {
-            var table = view.Controls.Find("flpnlRecords", true)[0].Controls[0];
-            return table.Controls.OfType<DataGridView>().Single().Rows.Count;
+            return Table(view).Rows.Count;
         }
 
         [Fact]
@@ -37,6 +41,9 @@ namespace tempbase2.Tests
             Assert.Equal(22f, result[0].MinTemValue);
             Assert.Equal(31f, result[0].MaxTemValue);
             Assert.Equal(3, TableRows(view));
+            TestForms.Find<TabControl>(view, "tabcDataView").SelectedIndex = 1;
+            Application.DoEvents();
+            Assert.True(Table(view).Columns["Time"].Width > Table(view).Columns["Id"].Width);
 
             // 更宽的筛选从原数据开始，不在上一次的结果上叠加
             TestForms.Call(view, "filter", new DateTime(2026, 1, 1, 8, 0, 0), new DateTime(2026, 1, 1, 8, 4, 0));

@@ -118,13 +118,13 @@ namespace tempbase2.Controls
         private void visibleChanged(object sender, EventArgs e)
         {
             SetColumnsVisble();
-            dgv.Columns["Id"].Width = COLUMN_ID_WIDTH;
-            dgv.Columns["Time"].Width = COLUMN_TIME_WIDTH;
-            dgv.Columns["Value1"].Width = COLUMN_TEMP_WIDTH;
-            dgv.Columns["Value2"].Width = COLUMN_HUMI_WIDTH;
+            dgv.Columns["Id"].FillWeight = dgv.Columns["Id"].Width = COLUMN_ID_WIDTH;
+            dgv.Columns["Time"].FillWeight = dgv.Columns["Time"].Width = COLUMN_TIME_WIDTH;
+            dgv.Columns["Value1"].FillWeight = dgv.Columns["Value1"].Width = COLUMN_TEMP_WIDTH;
+            dgv.Columns["Value2"].FillWeight = dgv.Columns["Value2"].Width = COLUMN_HUMI_WIDTH;
             if (dgv.Columns["Illumination"] != null && parameters.IlluminationAviable)
             {
-                dgv.Columns["Illumination"].Width = COLUMN_illumination_WIDTH;
+                dgv.Columns["Illumination"].FillWeight = dgv.Columns["Illumination"].Width = COLUMN_illumination_WIDTH;
             }
         }
 
