@@ -49,7 +49,7 @@ namespace tempbase2.Tasks.AutoUpgrade
             {
                 wc.DownloadProgressChanged += DownloadProgressCallback;
                 wc.DownloadFileCompleted += DownloadFileCompletedCallback;
-                System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
+                System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
                 wc.DownloadFileAsync(new Uri(setupFileURL), setupFileSavePath);
             }
             catch (Exception e)
