@@ -326,6 +326,10 @@ namespace LanroVel.Utils
                 else
                 {
                     fullReadtxtCotent = spliceTxtContentCom(ListPar[0]);
+                    if (string.IsNullOrEmpty(fullReadtxtCotent))
+                    {
+                        return false;
+                    }
                 }
                 if (Public.EnableFDAModule)
                 {

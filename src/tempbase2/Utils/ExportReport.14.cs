@@ -300,6 +300,10 @@ namespace tempbase2.Utils
                 else
                 {
                     txtcontent = spliceTxtContentCom(ListPar[0]);
+                    if (string.IsNullOrEmpty(txtcontent))
+                    {
+                        return false;
+                    }
                 }
 
                 if (Consts.Public.EnableFDAModule)
