@@ -45,9 +45,14 @@ namespace tempbase2.WPF.Controls
         public static readonly DependencyProperty MyBattery =
             DependencyProperty.Register(
             "BatteryValue", typeof(int), typeof(Battery),
-            new FrameworkPropertyMetadata((int)100) { BindsTwoWayByDefault = true });
+            new FrameworkPropertyMetadata((int)100, OnBatteryValueChanged) { BindsTwoWayByDefault = true });
+        private static void OnBatteryValueChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var battery = (Battery)d;
+            if (battery.IsLoaded) battery.UserControl_Loaded(battery, null);
+        }
         /// <summary>
-        /// Runs once on Loaded; later changes to the value do not resize or recolour the bar.
+        /// Runs on Loaded and again whenever the value changes after loading, resizing and recolouring the bar.
         /// </summary>
         private void UserControl_Loaded(object sender, RoutedEventArgs e)
         {
@@ -56,8 +61,10 @@ namespace tempbase2.WPF.Controls
             if (BatteryValue < 0) BatteryValue = 0;
             if (BatteryValue > 100) BatteryValue = 100;
             recBattery.Width = BatteryValue * baseNum;
-            // From 70 upward the XAML Green fill stays. The orange range excludes 20 and 70: 20 is
+            // From 70 upward the fill is Green. The orange range excludes 20 and 70: 20 is
             // red, 70 green.
+            if (BatteryValue >= 70)
+                recBattery.Fill = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.Green);
             if (BatteryValue > 20 && BatteryValue < 70)
                 recBattery.Fill = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.DarkOrange);
             if (BatteryValue <= 20)
