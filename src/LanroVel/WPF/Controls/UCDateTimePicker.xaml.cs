@@ -74,7 +74,7 @@ namespace tempbase2.WPF.Controls
                 if (separator == "\0") return;
                 // After splitting, the separator is reinserted at positions 1 and 3. This makes
                 // each list index equal the grid column it should go in, so "dd/MM/yyyy" puts the
-                // day at 0 and the year at 4. The month is never moved and stays at column 2.
+                // day at 0 and the year at 4. The month takes the column that is left over.
                 List<string> formatList = dateFormat.Split(separator.ToArray()).ToList();
                 formatList.Insert(1, separator);
                 formatList.Insert(3, separator);
@@ -96,6 +96,7 @@ namespace tempbase2.WPF.Controls
 
                 Grid.SetColumn(tbYear, yearColumn);
                 Grid.SetColumn(tbDay, dayColumn);
+                Grid.SetColumn(tbMonth, 6 - yearColumn - dayColumn);
                 
                 tbFormat2.Text = tbFormat1.Text = separator;
             }
@@ -171,7 +172,7 @@ namespace tempbase2.WPF.Controls
                 // ArgumentOutOfRangeException if the combination is not a real date, such as day
                 // 31 in a 30-day month.
                 return new DateTime(
-                    Convert.ToInt32(this.tbYear.Text),
+                    this.GetYearValue(this.tbYear.Text),
                     Convert.ToInt32(this.tbMonth.Text),
                     Convert.ToInt32(this.tbDay.Text),
                     Convert.ToInt32(this.tbHour.Text),
@@ -272,10 +273,10 @@ namespace tempbase2.WPF.Controls
                 this.TextboxSelectionChanged(Element, null);
                 if (this.tbYear.Background == Brushes.SkyBlue)
                 {
-                    int temp = int.Parse(this.tbYear.Text);
+                    int temp = this.GetYearValue(this.tbYear.Text);
                     temp++;
-                    // The year has no upper wrap here. In two-digit mode the text "24" parses as
-                    // 24, so incrementing gives "25" before the first digits are cut. Any
+                    // The year has no upper wrap here. In two-digit mode the text "24" becomes
+                    // 2024, so incrementing gives 2025 before the first digits are cut. Any
                     // exception, such as an empty box, is swallowed, and the click does nothing.
                     this.tbYear.Text = temp.ToString().Remove(0, 4 - this.YearLength);
                 }
@@ -345,11 +346,10 @@ namespace tempbase2.WPF.Controls
                 this.TextboxSelectionChanged(Element, null);
                 if (this.tbYear.Background == Brushes.SkyBlue)
                 {
-                    int temp = int.Parse(this.tbYear.Text);
+                    int temp = this.GetYearValue(this.tbYear.Text);
                     temp--;
-                    // Stepping down never goes below the current year. This compares the full
-                    // value, so in two-digit mode a value like 24 is always below the current year
-                    // and gets reset.
+                    // Stepping down never goes below the current year. In two-digit mode the text
+                    // "30" becomes 2030 before the comparison.
                     if (temp < DateTime.Now.Year)
                     {
                         temp = DateTime.Now.Year;
@@ -500,7 +500,7 @@ namespace tempbase2.WPF.Controls
             {
                 int temp = 0;
                 System.Windows.Controls.TextBox box = sender as System.Windows.Controls.TextBox;
-                int length = box.Name == "tbYear" ? 4 : 2;
+                int length = box.Name == "tbYear" ? this.YearLength : 2;
 
                 // An empty box becomes "0" and is then padded, for example to "00" or "0000",
                 // before the range checks raise it to the minimum.
@@ -520,13 +520,14 @@ namespace tempbase2.WPF.Controls
                         // The year is clamped to between the current year and
                         // DateTime.MaxValue.Year. A lower bound of the current year means past
                         // years cannot be entered.
+                        temp = this.GetYearValue(box.Text);
                         if (temp > DateTime.MaxValue.Year)
                         {
                             box.Text = DateTime.MaxValue.Year.ToString();
                         }
                         if (temp < DateTime.Now.Year)
                         {
-                            box.Text = DateTime.Now.Year.ToString();
+                            box.Text = DateTime.Now.Year.ToString().Remove(0, 4 - this.YearLength);
                         }
                     }
                     else if (box == tbMonth)
@@ -628,6 +629,19 @@ namespace tempbase2.WPF.Controls
             {
                 return DateTime.Now.Month;
             }
+        }
+
+        /// <summary>
+        /// Returns the full year for the year text, adding the current century to a two-digit year.
+        /// </summary>
+        private int GetYearValue(string yearStr)
+        {
+            int year = Convert.ToInt32(yearStr);
+            if (this.YearLength == 2 && year < 100)
+            {
+                year += DateTime.Now.Year / 100 * 100;
+            }
+            return year;
         }
 
         private void TextBoxKeyDown(object sender, KeyEventArgs e)
