@@ -174,6 +174,7 @@ namespace tempbase2.WPF.Controls
                 int minute = Convert.ToInt32(this.cmbMinute.SelectedValue ?? DateTimeValue.Minute);
                 int second = Convert.ToInt32(this.cmbSecond.SelectedValue ?? DateTimeValue.Second);
                 DateTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, hour, minute, second);
+                DateTimeValue = DateTime;
                 DateTimeChanged?.Invoke(DateTime);
             }
             catch (Exception ex)
