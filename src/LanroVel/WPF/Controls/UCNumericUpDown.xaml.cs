@@ -284,9 +284,10 @@ namespace tempbase2.WPF.Controls
 
         private void TbValue_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e)
         {
-            // Empty text counts as zero; otherwise the typed number is clamped to the calibration
+            // Text that is not a number counts as zero; otherwise the typed number is clamped to the calibration
             // range before it becomes Value.
-            if (tbValue.Text == "") Value = 0;
+            double parsed;
+            if (!double.TryParse(tbValue.Text, out parsed)) Value = 0;
             else
             {
                 if (System.Convert.ToDouble(tbValue.Text) > CalibrationRangMaxValue)
@@ -304,7 +305,8 @@ namespace tempbase2.WPF.Controls
         private void TbValue_LostFocus(object sender, RoutedEventArgs e)
         {
 
-            if (tbValue.Text == "") Value = 0;
+            double parsed;
+            if (!double.TryParse(tbValue.Text, out parsed)) Value = 0;
             else {
                 if (System.Convert.ToDouble(tbValue.Text) > CalibrationRangMaxValue)
                 {
