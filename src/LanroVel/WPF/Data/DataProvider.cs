@@ -37,7 +37,7 @@ namespace tempbase2.WPF.Data
                 double baseTenNumber = Math.Pow(10, points);
                 // Truncates toward zero, not rounding: 2.789 with points 2 gives 278.9, truncated
                 // to 278, then 2.78. A negative value such as -2.789 becomes -2.78.
-                double Result = (Math.Truncate(dValue * baseTenNumber)) / baseTenNumber;
+                double Result = (double)(Math.Truncate((decimal)dValue * (decimal)baseTenNumber) / (decimal)baseTenNumber);
                 return Result.ToString(baseFormatString);
             }
             catch (Exception)
@@ -943,9 +943,9 @@ namespace tempbase2.WPF.Data
                 return false;
             }
             int value1 = 0;
-            // The start index comes from the trimmed string but the length comes from the
-            // untrimmed one. The two only agree when the serial has no surrounding spaces.
-            int.TryParse(serial.Trim().Substring(7, serial.Length - 7), out value1);
+            // The tail is read from the trimmed string, from position 7 to its end. A trimmed
+            // string shorter than that gives an empty tail, which is rejected.
+            int.TryParse(serial.Trim().Substring(Math.Min(7, serial.Trim().Length)), out value1);
             if (value1 < 1 || value1 > value2)
             {
                 return false;
