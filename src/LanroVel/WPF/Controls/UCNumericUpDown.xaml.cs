@@ -200,8 +200,8 @@ namespace tempbase2.WPF.Controls
                 if (e.Key == Key.Back) return; // 退格
                 TextBox senderText = sender as TextBox;
                 // Digit keys pass because their Key names (D0 to D9, NumPad0 to NumPad9) end in a
-                // digit; every other key except minus and the keypad point is blocked.
-                if (e.Key != Key.Subtract && e.Key != Key.OemMinus && e.Key != Key.Decimal)
+                // digit; every other key except minus and the decimal point keys is blocked.
+                if (e.Key != Key.Subtract && e.Key != Key.OemMinus && e.Key != Key.Decimal && e.Key != Key.OemPeriod)
                 {
                     if (!System.Text.RegularExpressions.Regex.IsMatch(e.Key.ToString(), "[0-9]+$"))
                     {
@@ -212,7 +212,7 @@ namespace tempbase2.WPF.Controls
                 }
                 else
                 {
-                    if (e.Key == Key.Decimal)
+                    if (e.Key == Key.Decimal || e.Key == Key.OemPeriod)
                     {
                         if (senderText.Text.Contains("."))
                         {

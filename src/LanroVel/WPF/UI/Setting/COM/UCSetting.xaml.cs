@@ -964,7 +964,8 @@ namespace tempbase2.WPF.UI.Setting.COM
 
                 DeviceInfo.TempUnit = Public.Sensor1Unit;
                 DeviceInfo.HumiUnit = Public.Sensor2Unit;
-                ucTempCailp.Value = ucHumiCailp.Value = 0;
+                if (sender != null)
+                    ucTempCailp.Value = ucHumiCailp.Value = 0;
                 // The conditional binds only the 400 branch: Chinese UI uses 245, and otherwise it
                 // is 400 minus the gap.
                 probModeImage.Width = T.CurrLang == "zh" ? 245 : 400 - imgSpaceWidth;
@@ -1083,8 +1084,8 @@ namespace tempbase2.WPF.UI.Setting.COM
         }
 
         /// <summary>
-        /// Allows only digits, one leading minus and one decimal point. OemMinus is treated like
-        /// the decimal point, so it adds no minus sign. An empty box becomes "0." so a number comes
+        /// Allows only digits, one leading minus and one decimal point. Both the main and keypad
+        /// minus and point keys are accepted. An empty box becomes "0." so a number comes
         /// before the point.
         /// </summary>
         private void TbTempUpper_KeyDown(object sender, KeyEventArgs e)
@@ -1097,12 +1098,12 @@ namespace tempbase2.WPF.UI.Setting.COM
                 string keyValue = e.Key.ToString();
                 if (!Regex.IsMatch(keyValue, @"[0-9]+$"))
                 {
-                    if ((e.Key != Key.Subtract) && (e.Key != Key.OemMinus) && (e.Key != Key.Decimal))
+                    if ((e.Key != Key.Subtract) && (e.Key != Key.OemMinus) && (e.Key != Key.Decimal) && (e.Key != Key.OemPeriod))
                     {
                         e.Handled = true;
                         return;
                     }
-                    if (e.Key == Key.Decimal || e.Key == Key.OemMinus)
+                    if (e.Key == Key.Decimal || e.Key == Key.OemPeriod)
                     {
                         // Only the unselected part is checked, so typing over a selection that
                         // contains the point is allowed.
@@ -1117,7 +1118,7 @@ namespace tempbase2.WPF.UI.Setting.COM
                             tb.Text = "0.";
                         }
                     }
-                    if (e.Key == Key.Subtract)
+                    if (e.Key == Key.Subtract || e.Key == Key.OemMinus)
                     {
                         string sl = tb.Text.Substring(0, tb.Text.Length - tb.SelectionLength);
                         if (sl.Contains("-"))

@@ -1637,14 +1637,13 @@ namespace tempbase2.WPF.UI.Setting.USB
                 string key=e.Key.ToString();
                 if (!System.Text.RegularExpressions.Regex.IsMatch(key, @"[0-9]+$"))
                 {
-                    // Only digits, minus and the decimal key get through. The OEM minus key is
-                    // handled like the decimal key, which allows only one '.'.
-                    if (e.Key != Key.Subtract && e.Key != Key.OemMinus && e.Key != Key.Decimal)
+                    // Only digits, minus and the decimal point keys, main or keypad, get through.
+                    if (e.Key != Key.Subtract && e.Key != Key.OemMinus && e.Key != Key.Decimal && e.Key != Key.OemPeriod)
                     {
                         e.Handled = true;
                         return;
                     }
-                    if (e.Key == Key.Decimal || e.Key == Key.OemMinus)
+                    if (e.Key == Key.Decimal || e.Key == Key.OemPeriod)
                     {
                         string tmpTxt = tb.Text.Substring(0, tb.Text.Length - tb.SelectionLength);
                         if (tmpTxt.Contains("."))
@@ -1657,7 +1656,7 @@ namespace tempbase2.WPF.UI.Setting.USB
                             tb.Text = "0.";
                         }
                     }
-                    if (e.Key == Key.Subtract)
+                    if (e.Key == Key.Subtract || e.Key == Key.OemMinus)
                     {
                         string tmpTxt = tb.Text.Substring(0, tb.Text.Length - tb.SelectionLength);
                         if (tmpTxt.Contains("-"))
@@ -1665,7 +1664,7 @@ namespace tempbase2.WPF.UI.Setting.USB
                             e.Handled = true;
                             return;
                         }
-                        // The keypad minus is accepted only when the box is empty or fully
+                        // A minus key is accepted only when the box is empty or fully
                         // selected, so it can only lead the number.
                         if (tmpTxt != "")
                         {
