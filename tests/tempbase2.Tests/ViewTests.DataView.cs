@@ -50,6 +50,8 @@ namespace tempbase2.Tests
             Assert.Equal(5, result[0].RecordDT.Rows.Count);
             Assert.Equal(20f, result[0].MinTemValue);
             Assert.Equal(5, TableRows(view));
+            // 筛选后重新绑定的表仍按各列的宽度显示
+            Assert.True(Table(view).Columns["Time"].Width > Table(view).Columns["Id"].Width);
         }
 
         [Fact]

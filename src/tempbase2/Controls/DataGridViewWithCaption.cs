@@ -317,6 +317,8 @@ namespace tempbase2.Controls
         private void RefreshDataSource()
         {
             dgv.DataSource = parameters.RecordDT.DefaultView;
+            SetDataGridView();
+            visibleChanged(dgv, EventArgs.Empty);
         }
 
         protected override void Dispose(bool disposing)
