@@ -206,6 +206,8 @@ namespace tempbase2.Controls
             // Resetting the calendar to the committed value discards a date chosen without OK.
             monthCalendar.SelectionStart = currDateTime;
             this.Height = txtDisplay.Top * 2 + txtDisplay.Height;
+            if (pickerVisible && parentControl is Forms.Query.Base)
+                ((Forms.Query.Base)parentControl).lbDevice.Visible = true;
             pickerVisible = false;
         }
 
