@@ -993,7 +993,7 @@ namespace tempbase2.Devices.Usb
                     // the low 5 bits to content[6]. Hour 40 sets bit 7 and leaves 8 in the low
                     // bits; ParseParameter rebuilds 1 * 32 + 8 = 40.
                     content[5] = (byte)((content[5] & 0x7F) | (((item.TimeZoneHour & 0x20) << 2)));
-                    content[6] = (byte)((content[6] & 0xE0) | (item.TimeZoneHour));//时区
+                    content[6] = (byte)((content[6] & 0xE0) | (item.TimeZoneHour & 0x1F));//时区
                 }
                 else
                 {
@@ -3492,7 +3492,7 @@ namespace tempbase2.Devices.Usb
                     item.UpperLimitTempValue[2] = ByteToSingle(ReadUInt16(systemPacket, 32 + dataIndex));
                     item.LowerLimitTempValue[0] = ByteToSingle(ReadUInt16(systemPacket, 38 + dataIndex));
                     item.LowerLimitTempValue[1] = ByteToSingle(ReadUInt16(systemPacket, 40 + dataIndex));
-                    item.LowerLimitTempValue[2] = item.UnsedUpperSensor1;
+                    item.LowerLimitTempValue[2] = item.UnsedLowerSensor1;
                     item.StopTimeAvailable = (systemPacket[45 + dataIndex] & 0x01) == 1;
                     item.RegulateHValue = ByteToSingle(ReadUInt16(systemPacket, 46 + dataIndex));
 
