@@ -82,7 +82,8 @@ namespace tempbase2.Devices.Usb
 
         void Init()
         {
-            DeviceHID.DataReceived += Device_DataReceived;//添加数据接收事件
+            if (DeviceHID != null)
+                DeviceHID.DataReceived += Device_DataReceived;//添加数据接收事件
 
             RcItem = new USBParameters();
             CmdType = RcCommandType.GetParam;
