@@ -168,6 +168,9 @@ namespace tempbase2.Tests
             var list = TestForms.Find<ListView>(meaning, "lvMeanings");
             TestForms.Call(meaning, "lvMeanings_MouseDown", null, null);
             list.Items[1].Checked = true;
+            // Adding or renaming a meaning reloads the list, which keeps the user's ticks.
+            TestForms.Call(meaning, "loadAllMeanings");
+            Assert.True(list.Items[1].Checked);
             host.Close();
 
             var sign = new SignData(li, StoreStoppedDownload(), new USBParameters { DataName = "V0001" });

@@ -334,13 +334,14 @@ namespace tempbase2.Forms.FDA
 
             if (result)
             {
-                string sucMsg = string.Format(Translator._("更新用户签注成功 {0}:{1}"), currUser.Username, oldMeaningName);
+                currMeaningIDS = db.GetUserMeaningIDs(currUser.ID);
+                string sucMsg = string.Format(Translator._("更新用户签注成功 {0}:{1}"), currUser.Username, e.Item.Text);
                 logger.Info(Actions.CHANGE_USER_MEANING, sucMsg);
             }
             else
             {
                 Message.ShowError(Translator._("更新用户签注失败"));
-                string failMsg = string.Format(Translator._("更新用户签注失败 {0}:{1}"), currUser.Username, oldMeaningName);
+                string failMsg = string.Format(Translator._("更新用户签注失败 {0}:{1}"), currUser.Username, e.Item.Text);
                 logger.Info(Actions.CHANGE_USER_MEANING, failMsg);
             }
 
