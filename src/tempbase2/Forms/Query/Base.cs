@@ -374,7 +374,7 @@ namespace tempbase2.Forms.Query
                 // Removing from a Dictionary while enumerating it throws
                 // InvalidOperationException. That is why the entries to drop are gathered first
                 // and removed in a second pass.
-                foreach (var kvp in selStoreIds.Values)
+                foreach (var kvp in selStoreIds)
                 {
                     //先获取需要删除的项
                     if (!ids.ContainsKey(kvp.Key))
@@ -563,7 +563,7 @@ namespace tempbase2.Forms.Query
                 {
                     foreach (DataGridViewRow row in dgvStore.Rows)
                     {
-                        if (row.Cells["id"].Value.ToString().Equals(pair.Value.Key.ToString()))
+                        if (row.Cells["id"].Value.ToString().Equals(pair.Key.ToString()))
                         {
                             if (!isFirstRow)
                             {
@@ -579,8 +579,7 @@ namespace tempbase2.Forms.Query
                                 }
                                 else
                                 {
-                                    sensor1 = false;
-                                    break;
+                                    return false;
                                 }
                                 if (row.Cells["sensor2Type"].Value.Equals(sensor2Type))
                                 {
@@ -588,8 +587,7 @@ namespace tempbase2.Forms.Query
                                 }
                                 else
                                 {
-                                    sensor2 = false;
-                                    break;
+                                    return false;
                                 }
                             }
                         }
@@ -622,7 +620,7 @@ namespace tempbase2.Forms.Query
                 {
                     foreach (DataGridViewRow row in dgvStore.Rows)
                     {
-                        if (row.Cells["id"].Value.ToString().Equals(pair.Value.Key.ToString()))
+                        if (row.Cells["id"].Value.ToString().Equals(pair.Key.ToString()))
                         {
                             if (row.Cells["temp_unit"].Value.Equals("°C"))
                             {
@@ -661,7 +659,7 @@ namespace tempbase2.Forms.Query
                 {
                     foreach (DataGridViewRow row in dgvStore.Rows)
                     {
-                        if (row.Cells["id"].Value.ToString().Equals(pair.Value.Key.ToString()))
+                        if (row.Cells["id"].Value.ToString().Equals(pair.Key.ToString()))
                         {
                             Public.Sensor1Unit = row.Cells["temp_unit"].Value.ToString();
                             Public.Sensor2Unit = row.Cells["temp_unit"].Value.ToString();
