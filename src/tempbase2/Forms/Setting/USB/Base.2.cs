@@ -404,11 +404,10 @@ namespace tempbase2.Forms.Setting.USB
                     txtTempAlarmValueH2.Focus();
                     return false;
                 }
-                // H2 is compared with the H1 text box. This works because H2 can only be checked
-                // while H1 is checked (see the handlers below), so the H1 text has already passed
-                // its empty check. For example, H1 = 30 and H2 = 30.4 is rejected, while H2 = 30.5
-                // is accepted.
-                if ((Convert.ToSingle(txtTempAlarmValueH2.Text) - Convert.ToSingle(txtTempAlarmValueH1.Text)) < 0.5)
+                // H2 is compared with the H1 text box only when H1 is checked, so the H1 text has
+                // already passed its empty check. For example, H1 = 30 and H2 = 30.4 is rejected,
+                // while H2 = 30.5 is accepted.
+                if (chkTempAlarmH1.Checked && (Convert.ToSingle(txtTempAlarmValueH2.Text) - Convert.ToSingle(txtTempAlarmValueH1.Text)) < 0.5)
                 {
                     Message.ShowInfo(T._("报警值H2必须比H1高0.5度"));
                     txtTempAlarmValueH2.Focus();
@@ -475,7 +474,7 @@ namespace tempbase2.Forms.Setting.USB
                 }
                 // The lower limits run the other way: L2 must be at least 0.5 below L1. For
                 // example, L1 = 2 needs L2 <= 1.5.
-                if ((Convert.ToSingle(txtTempAlarmValueL1.Text) - Convert.ToSingle(txtTempAlarmValueL2.Text)) < 0.5)
+                if (chkTempAlarmL1.Checked && (Convert.ToSingle(txtTempAlarmValueL1.Text) - Convert.ToSingle(txtTempAlarmValueL2.Text)) < 0.5)
                 {
                     Message.ShowInfo(T._("报警值L1必须比L2高0.5度"));
                     txtTempAlarmValueL2.Focus();
@@ -805,7 +804,7 @@ namespace tempbase2.Forms.Setting.USB
 
                 EnableTempAlarmH1();
                 chkTempAlarmH2.Enabled = true;
-                chkTempAlarmH3.Enabled = true;
+                chkTempAlarmH3.Enabled = chkTempAlarmH2.Checked;
                 chkTempAlarmL1.Enabled = true;
                 chkTempAlarmL1.Checked = true;
             }
