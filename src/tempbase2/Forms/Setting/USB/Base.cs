@@ -422,7 +422,14 @@ namespace tempbase2.Forms.Setting.USB
                 }
                 else if ((p.AlarmModeTempValue == 2) || (p.AlarmModeTempValue == 1))
                 {
-                    this.rdbMultipleAlarm.Checked = true;
+                    if (p.AlarmModeTempValue == 1)
+                    {
+                        this.rdbSinglAlarm.Checked = true;
+                    }
+                    else
+                    {
+                        this.rdbMultipleAlarm.Checked = true;
+                    }
                     this.chkTempAlarmH1.Checked = true;
                     for (int j = 0; j < p.UpperLimitTempValue.Length; j++)
                     {
@@ -512,10 +519,10 @@ namespace tempbase2.Forms.Setting.USB
                             }
                         }
                     }
-                    // The upper humidity limit is compared with the sensor 1 "unused" markers,
-                    // while the lower one uses the sensor 2 markers. Either match, or no sensor 2
+                    // Both humidity limits are compared with the sensor 2 "unused" markers. Either
+                    // match, or no sensor 2
                     // alarm support, leaves the row unchecked.
-                    if ((p.UpperLimitHumiValue[0] != Public.UnsedUpperSensor1(p)) && ((p.UpperLimitHumiValue[0] != Public.UnsedLowerSensor1(p)) && p.Sensor2AlarmAviable))
+                    if ((p.UpperLimitHumiValue[0] != Public.UnsedUpperSensor2(p)) && ((p.UpperLimitHumiValue[0] != Public.UnsedLowerSensor2(p)) && p.Sensor2AlarmAviable))
                     {
                         // On model 0xd008 with the probe described by the "内置" text, there is no
                         // humidity channel. The row is disabled even when the device reports a
