@@ -557,7 +557,7 @@ namespace tempbase2.Forms.Setting.USB
                         }
                     }
                     //湿度上限1
-                    if (p.UpperLimitHumiValue[0] != Consts.Public.UnsedUpperSensor1(p) && p.UpperLimitHumiValue[0] != Consts.Public.UnsedLowerSensor1(p) && p.Sensor2AlarmAviable)
+                    if (p.UpperLimitHumiValue[0] != Consts.Public.UnsedUpperSensor2(p) && p.UpperLimitHumiValue[0] != Consts.Public.UnsedLowerSensor2(p) && p.Sensor2AlarmAviable)
                     {
                         // On the same model with the built-in probe, a stored humidity limit is
                         // ignored and its controls are disabled.
