@@ -68,10 +68,8 @@ namespace tempbase2.Forms.Setting.USB
                 }
 
                 // H2 must be at least 0.5 above H1. For example, H1 = 30 and H2 = 30.4 is
-                // rejected, while 30.5 passes. The H1 text is parsed here even when H1 is
-                // unchecked, so an empty H1 box makes Convert.ToSingle throw rather than show a
-                // message.
-                if (Convert.ToSingle(this.txtTempAlarmValueH2.Text) - Convert.ToSingle(this.txtTempAlarmValueH1.Text) < 0.5f)
+                // rejected, while 30.5 passes. The comparison is made only when H1 is checked.
+                if (this.chkTempAlarmH1.Checked && Convert.ToSingle(this.txtTempAlarmValueH2.Text) - Convert.ToSingle(this.txtTempAlarmValueH1.Text) < 0.5f)
                 {
                     Message.ShowError(T._("报警值H2必须比H1高0.5度"));
                     this.txtTempAlarmValueH2.Focus();
@@ -145,7 +143,7 @@ namespace tempbase2.Forms.Setting.USB
 
                 // The lower limits run the other way: L1 must be at least 0.5 above L2. For
                 // example, L1 = 5 and L2 = 4.5 passes, while L2 = 4.6 fails.
-                if (Convert.ToSingle(this.txtTempAlarmValueL1.Text) - Convert.ToSingle(this.txtTempAlarmValueL2.Text) < 0.5f)
+                if (this.chkTempAlarmL1.Checked && Convert.ToSingle(this.txtTempAlarmValueL1.Text) - Convert.ToSingle(this.txtTempAlarmValueL2.Text) < 0.5f)
                 {
                     Message.ShowError(T._("报警值L1必须比L2高0.5度"));
                     this.txtTempAlarmValueL2.Focus();
