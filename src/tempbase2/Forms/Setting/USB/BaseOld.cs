@@ -428,8 +428,8 @@ namespace tempbase2.Forms.Setting.USB
 
         private void SetCalibrationVisible(USBParameters p)
         {
-            // Calibration is hidden for S1, S2 and XS models and shown for all others. This
-            // overrides the admin-mode visibility set in the constructor.
+            // Calibration is hidden for S1, S2 and XS models and shown for all others in admin
+            // mode only, as set in the constructor.
             if (p.IsS1() || p.IsS2() || p.IsXS())
             {
                 ludRegulateSensor1.Visible = false;
@@ -437,8 +437,8 @@ namespace tempbase2.Forms.Setting.USB
             }
             else
             {
-                ludRegulateSensor1.Visible = true;
-                ludRegulateSensor2.Visible = true;
+                ludRegulateSensor1.Visible = Segment.IsAdminSoft;
+                ludRegulateSensor2.Visible = Segment.IsAdminSoft;
             }
         }
     }
