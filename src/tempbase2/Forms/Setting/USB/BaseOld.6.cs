@@ -471,9 +471,6 @@ namespace tempbase2.Forms.Setting.USB
                 if (ValidateParameters(isShowWarningQuestion: false))//先判断快速启动相关参数是不是OK
                 {
                     Public.QuickSetParms = Parameters.Clone() as USBParameters;
-                    // The snapshot's delay is six times the control value, so a value of 5 is
-                    // stored as 30.
-                    Public.QuickSetParms.DelayTimeValue = this.startDelay1.Value * 6;
                 }
                 else
                 {

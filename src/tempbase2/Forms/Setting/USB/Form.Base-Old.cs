@@ -473,10 +473,6 @@ namespace tempbase2.Forms.Setting.USB
                 // The parameters are cloned so that later edits to Parameters do not change the
                 // template used for the next devices.
                 Public.QuickSetParms = Parameters.Clone() as USBParameters;
-
-                // The delay box value is multiplied by 6, as in ValidateParameters. For example,
-                // 10 becomes 60.
-                Public.QuickSetParms.DelayTimeValue = startDelay1.Value * 6;
             }
             ////UI setting parms
             EShowSetParameters.Invoke(Parameters, 0);
