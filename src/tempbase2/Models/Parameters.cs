@@ -1346,11 +1346,10 @@ namespace tempbase2.Models
                     // the caller owns.
                     if (HasLogoImage)
                     {
-                        using (MemoryStream logoStream = new MemoryStream(PdfLogoBytes))
-                        {
-                            System.Drawing.Image image = System.Drawing.Image.FromStream(logoStream);
-                            return image;
-                        }
+                        // The stream stays open for the image's lifetime, as the image reads from it later.
+                        MemoryStream logoStream = new MemoryStream(PdfLogoBytes);
+                        System.Drawing.Image image = System.Drawing.Image.FromStream(logoStream);
+                        return image;
                     }
                     return null;
                 }
