@@ -348,8 +348,9 @@ namespace tempbase2.Utils
                                i + j + rowNum * (index - 1), loggerPar.RecordDT.Rows[i + j + rowNum * (index - 1) - 1]["Time"].ToString());
                             }
 
-                            // fontTime is one instance shared by every time cell, so its colour is
-                            // set again before each cell is created.
+                            // fontTime is copied for each time cell before its colour is set, so
+                            // earlier cells keep their own colour.
+                            fontTime = new Font(fontTime);
                             fontTime.Color = fontPDFATime.Color;
                             PdfPCell pdfpCell = new PdfPCell(new Paragraph(time, fontTime));
                             pdfpCell.Padding = padding;
