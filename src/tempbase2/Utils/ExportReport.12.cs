@@ -27,8 +27,8 @@ namespace tempbase2.Utils
             HSSFRow hssfrow1 = hssfrow;
             // These styles stay in use only when Value1 is DBNull and the row is not marked. Every
             // other path below replaces both of them.
-            HSSFCellStyle cellStyle = (HSSFCellStyle)(new HSSFWorkbook().CreateCellStyle());
-            HSSFCellStyle cellStyle1 = (HSSFCellStyle)(new HSSFWorkbook().CreateCellStyle());
+            HSSFCellStyle cellStyle = (HSSFCellStyle)hssfrow1.CreateCell(excelColumnIndex).CellStyle;
+            HSSFCellStyle cellStyle1 = cellStyle;
             if (!((object)row["Value1"] is System.DBNull))
             {
                 // Paused rows and the -1001f and ErrorValueSoftware values are tested before any
@@ -277,12 +277,13 @@ namespace tempbase2.Utils
                         // Repeats the temperature notices in the humidity column so both columns
                         // say USB or NC for the same row. -1002f is not listed and falls through
                         // to reading Value2.
-                        if ((float)row["Value1"] == -1001f)
+                        if (!(row["Value1"] is System.DBNull) && (float)row["Value1"] == -1001f)
                         {
                             cell2.SetCellValue(T._("USB"));
                             cell2.CellStyle = cellStyle;
                         }
-                        else if ((float)row["Value1"] == tempbase2.Consts.Default.ErrorValueSoftware)
+                        else if (!(row["Value1"] is System.DBNull) &&
+                                 (float)row["Value1"] == tempbase2.Consts.Default.ErrorValueSoftware)
                         {
                             cell2.SetCellValue(T._("NC"));
                             cell2.CellStyle = cellStyle;
