@@ -204,10 +204,10 @@ namespace tempbase2.Utils
                 PdfPTable pedTopTable = new PdfPTable(6);
                 pedTopTable.SetWidths(new int[] { 16, 16, 16, 16, 16, 20 });
 
-                // The status icon defaults to alarm. When AlarmModeHumiValue is 0 it is always ok.
+                // The status icon defaults to alarm. When AlarmModeTempValue is 0 it is always ok.
                 // Otherwise it shows alarm only when DeviceAlarmStatusValue is 1.
                 Image jingImage = Image.GetInstance(Application.StartupPath + @"\Resource\alarm.png");
-                if (par.AlarmModeHumiValue == 0)
+                if (par.AlarmModeTempValue == 0)
                 {
                     jingImage = Image.GetInstance(Application.StartupPath + @"\Resource\ok.png");
                 }
