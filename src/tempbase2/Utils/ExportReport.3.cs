@@ -28,12 +28,14 @@ namespace tempbase2.Utils
             // false.
             COMParameters par = ListPar[0] as COMParameters;
 
+            iTextSharp.text.Document doc = null;
+            System.IO.FileStream fs = null;
             try
             {
                 float margin = 65f;
                 float marginBottom = 65f;
 
-                iTextSharp.text.Document doc = new iTextSharp.text.Document(PageSize.A4, 0f, 0f, margin, marginBottom);
+                doc = new iTextSharp.text.Document(PageSize.A4, 0f, 0f, margin, marginBottom);
 
                 string basefontName = "Arial";
                 BaseFont bfUnicode;
@@ -118,7 +120,7 @@ namespace tempbase2.Utils
                 //创建PdfWriter对象pwriter
                 //pdf文件输出流，把内容写入pdf文档中
                 iTextSharp.text.pdf.PdfWriter pwriter = PdfWriter.GetInstance(doc,
-                new System.IO.FileStream(pdfFile, System.IO.FileMode.Create));
+                fs = new System.IO.FileStream(pdfFile, System.IO.FileMode.Create));
                 // The document has to be open before DirectContent and the page event are used,
                 // and before anything is added.
                 doc.Open();
@@ -1002,6 +1004,20 @@ namespace tempbase2.Utils
             }
             catch (Exception)
             {
+                try
+                {
+                    if (doc != null && doc.IsOpen())
+                    {
+                        doc.Close();
+                    }
+                }
+                catch (Exception)
+                {
+                }
+                if (fs != null)
+                {
+                    fs.Dispose();
+                }
                 return false;
             }
         }
