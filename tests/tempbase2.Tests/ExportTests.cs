@@ -29,7 +29,7 @@ namespace tempbase2.Tests
         }
 
         // A download as the USB/COM code leaves it: records in RecordDT, statistics calculated.
-        private static T Download<T>(T p, string serial) where T : Parameters
+        private static T Download<T>(T p, string serial, float[] values = null) where T : Parameters
         {
             p.ModelValue = (int)ModelNo.C21;
             p.SerialNum = serial;
@@ -37,7 +37,7 @@ namespace tempbase2.Tests
             p.IntervalValue = 60;
             p.DelayTimeDSC = Public.TimeToString(0, true);
             p.ElapsedTimeDesc = Public.TimeToString(240, false);
-            TestData.AddRecords(p, Values);
+            TestData.AddRecords(p, values ?? Values);
             p.CalculateParameters();
             return p;
         }
@@ -93,6 +93,23 @@ namespace tempbase2.Tests
 
             var numbers = Numbers(xls);
             Assert.All(Values, v => Assert.Contains((double)v, numbers));
+        }
+
+        [Fact]
+        public void LongUsbDownloadSpillsToSecondExcelSheet()
+        {
+            // Fewer than 65535 readings, but with the report rows above them more than one sheet holds.
+            var list = new List<Parameters> { Download(new USBParameters(), "U1234567", Enumerable.Repeat(21f, 65534).ToArray()) };
+            string xls = Path.Combine(dir, "long.xls");
+            Assert.True(Public.drawCurveAndSave(list));
+
+            // A long export opens the progress box; closing it lets the export go on.
+            TestForms.Answer(() => Assert.True(report.ExportExcel(list, xls, "", picPath)), onForm: f => f.Close());
+
+            using (var fs = File.OpenRead(xls))
+            {
+                Assert.NotNull(new HSSFWorkbook(fs).GetSheet(T._("数据表") + "_2"));
+            }
         }
 
         [Fact]

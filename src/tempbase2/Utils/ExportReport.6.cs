@@ -1621,10 +1621,18 @@ namespace tempbase2.Utils
                 bWorker.ReportProgress((int)(nRow++), (int)LanroVelar.RecordDT.Rows.Count);
 
                 // Once the first sheet's last row reaches index 65535, the .xls row limit, every
-                // remaining reading goes to the second sheet. This relies on the second sheet
-                // having been created by the 65535-record check above.
+                // remaining reading goes to the second sheet. The second sheet is created here if
+                // the 65535-record check above did not create it.
                 if (sheet1.LastRowNum >= 65535)
                 {
+                    if (sheet2 == null)
+                    {
+                        wk.SetSheetName(0, T._("数据表") + "_1");
+                        sheet2 = (HSSFSheet)wk.CreateSheet(T._("数据表") + "_2");
+                        for (int c = 0; c < 6; c++)
+                            sheet2.SetColumnWidth(c, 6400);
+                        sheet2.SetColumnWidth(6, 12800);
+                    }
                     // currentIndex equals 65536 only on the first spilled reading. The index is
                     // reset to 0 and a column header is written once at the top of the second
                     // sheet.
