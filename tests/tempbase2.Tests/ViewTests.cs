@@ -28,19 +28,18 @@ namespace tempbase2.Tests
             return p;
         }
 
-        [Fact]
-        public void CurveDrawsRecords()
+        // 画出曲线，数框内（不含边框与坐标文字）的黑色点，即温度曲线
+        private static int CurvePixels(Parameters p)
         {
             var curve = new Curve(false, 800, 400, 0);
             curve.SetShowType(1);
             curve.CurveDisplayState = new List<bool> { true };
-            curve.GetGraph(new List<Parameters> { Logger(20f, 22f, 24f, 23f, 21f, 22f, 24f, 20f) });
+            curve.GetGraph(new List<Parameters> { p });
             Assert.True(curve.SaveBtmp(false));
 
             int black = 0;
             using (var bmp = new Bitmap(Path.Combine(Application.StartupPath, "tmp.bmp")))
             {
-                // 框内（不含边框与坐标文字）的黑色为温度曲线
                 for (int x = 50; x < 750; x++)
                 {
                     for (int y = 45; y < 355; y++)
@@ -50,7 +49,20 @@ namespace tempbase2.Tests
                     }
                 }
             }
+            return black;
+        }
+
+        [Fact]
+        public void CurveDrawsRecords()
+        {
+            int black = CurvePixels(Logger(20f, 22f, 24f, 23f, 21f, 22f, 24f, 20f));
             Assert.True(black > 100, "curve pixels: " + black);
+
+            // 读数不变、不设上限时纵轴仍分出刻度，曲线画在框内
+            var flat = Logger(22f, 22f, 22f, 22f, 22f, 22f, 22f, 22f);
+            flat.UpperLimitTempValue[0] = flat.UnsedUpperSensor1;
+            black = CurvePixels(flat);
+            Assert.True(black > 100, "flat curve pixels: " + black);
         }
     }
 }

@@ -1324,9 +1324,9 @@ namespace tempbase2.Utils
                     }
 
                     ////增加每人类阅读习惯的上限
-                    Y_Max = (float)(Y_Min + Math.Ceiling((double)((Y_Max - Y_Min) / (YAxisGridNumber - 1))) * (YAxisGridNumber - 1));
+                    Y_Max = (float)(Y_Min + Math.Max(1d, Math.Ceiling((double)((Y_Max - Y_Min) / (YAxisGridNumber - 1)))) * (YAxisGridNumber - 1));
 
-                    Yh_Max = (float)(Yh_Min + Math.Ceiling((double)((Yh_Max - Yh_Min) / (YAxisGridNumber - 1))) * (YAxisGridNumber - 1));
+                    Yh_Max = (float)(Yh_Min + Math.Max(1d, Math.Ceiling((double)((Yh_Max - Yh_Min) / (YAxisGridNumber - 1)))) * (YAxisGridNumber - 1));
 
                     int y_StartLocation = 1;
 
@@ -1478,7 +1478,7 @@ namespace tempbase2.Utils
                         Y_Max = Math.Max(Y_Max, item);
                     }
                     ////增加每人类阅读习惯的上限
-                    Y_Max = (float)(Y_Min + Math.Ceiling((double)((Y_Max - Y_Min) / (YAxisGridNumber - 1))) * (YAxisGridNumber - 1));
+                    Y_Max = (float)(Y_Min + Math.Max(1d, Math.Ceiling((double)((Y_Max - Y_Min) / (YAxisGridNumber - 1)))) * (YAxisGridNumber - 1));
                     int y_StartLocation = 1;
 
                     float Y_Min_New = (float)(Math.Round((double)((Y_Max - Y_Min) / (YAxisGridNumber - 1)), 1));
@@ -1560,7 +1560,7 @@ namespace tempbase2.Utils
 
                     ////增加每人类阅读习惯的上限
 
-                    Yh_Max = (float)(Yh_Min + Math.Ceiling((double)((Yh_Max - Yh_Min) / (YAxisGridNumber - 1))) * (YAxisGridNumber - 1));
+                    Yh_Max = (float)(Yh_Min + Math.Max(1d, Math.Ceiling((double)((Yh_Max - Yh_Min) / (YAxisGridNumber - 1)))) * (YAxisGridNumber - 1));
 
                     int y_StartLocation = 1;
 
@@ -1653,7 +1653,7 @@ namespace tempbase2.Utils
                     Y_Max = Math.Max(Y_Max, Yh_Max);
                     ////增加每人类阅读习惯的上限
 
-                    Y_Max = (float)(Y_Min + Math.Ceiling((double)((Y_Max - Y_Min) / (YAxisGridNumber - 1))) * (YAxisGridNumber - 1));
+                    Y_Max = (float)(Y_Min + Math.Max(1d, Math.Ceiling((double)((Y_Max - Y_Min) / (YAxisGridNumber - 1)))) * (YAxisGridNumber - 1));
                     int y_StartLocation = 1;
 
                     float Y_Min_New = (float)(Math.Round((double)((Y_Max - Y_Min) / (YAxisGridNumber - 1)), 1));
@@ -2182,7 +2182,7 @@ namespace tempbase2.Utils
 
             // Pixels per sample in time mode; e.g. a width of 1000 gives (int)900 / 10 = 90 pixels
             // per label, and 90 / (8700 / 60) = 0.62 pixels per sample.
-            float ruler_X = (int)(GraphWidth * 0.9) / XAxisLabelNumber / (XAxisLabelInterval / xAxisIntervalMin);
+            float ruler_X = (int)(GraphWidth * 0.9) / XAxisLabelNumber / (XAxisLabelInterval / recordPar.IntervalValue);
             for (int i = 1; i <= dt.Rows.Count - 1; i++)
             {
                 if (xStyle == 0)
