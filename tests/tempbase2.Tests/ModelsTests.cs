@@ -21,7 +21,7 @@ namespace tempbase2.Tests
         [Fact]
         public void AlarmLevelsAreCheckedForOrderAndRange()
         {
-            // As Setting/USB/Base.2.cs: types from the combo text, limits from the boxes, unused slots get the sentinel.
+            // As Setting/USB/Base.Save.cs: types from the combo text, limits from the boxes, unused slots get the sentinel.
             var p = new USBParameters { ModelValue = (int)ModelNo.C21 };
             p.SetTempUnit("°C");
             p.SetAlarmType(p.AlarmTypeUpperTempValue, 0, T._("累积"));
