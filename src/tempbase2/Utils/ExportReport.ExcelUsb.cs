@@ -295,7 +295,7 @@ namespace tempbase2.Utils
             }
             else
             {
-                //#37249&39536，当TP53256+ST05：&过滤掉显示数据为T1&H1
+                //当TP53256+ST05：过滤掉显示数据为T1&H1
                 if ((LanroVelar.ModelValue == 53256 && LanroVelar.SensorTypeTempDesc == T._("内置")))//针对T&H温湿度，PID:53256
                 {
                     rowDeviceType.CreateCell(4).SetCellValue(Public.Sensor1Name + "(" + LanroVelar.SensorTypeTempDesc + ")");
@@ -469,13 +469,13 @@ namespace tempbase2.Utils
             }
 
             //报警阈值
-            USBParameters xxx = LanroVelar;
+            USBParameters alarmPar = LanroVelar;
             // When thresholds were recalculated and original parameters exist, the alarm table
             // uses the first original entry instead. The "recalculated thresholds" section further
             // down still uses LanroVelar, so the report shows both versions.
             if (this.IsThresholdChanged && listParOriginal.Count > 0)
             {
-                xxx = (USBParameters)listParOriginal[0];
+                alarmPar = (USBParameters)listParOriginal[0];
             }
 
             HSSFRow rowAlarmLimitTitle = (HSSFRow)sheet1.CreateRow(++currentIndex);
@@ -497,25 +497,25 @@ namespace tempbase2.Utils
             HSSFCellStyle alarmRowStyle;
             // AlarmModeTempValue 2 means upper and lower limits (multi-level or dynamic), 1 means
             // a single high/low pair, and anything else is reported as no alarm.
-            if (xxx.AlarmModeTempValue == Consts.Default.NumberInt2)//两项
+            if (alarmPar.AlarmModeTempValue == Consts.Default.NumberInt2)//两项
             {
                 // Devices with dynamic alarms list six T slots and then six H slots, one row each,
                 // in place of the fixed high/low layout.
-                if (xxx.IsSupportDynamicAlarm())//PID72003
+                if (alarmPar.IsSupportDynamicAlarm())
                 {
                     for (var i = 0; i < Consts.Default.NumberInt6; i++)
                     {
                         // The row's colour follows status. Normal or N/A is black; otherwise,
                         // direction 0 (above) is red and any other direction is dark blue. The
                         // same colour scheme is used for all alarm rows below.
-                        if (xxx.DynamicAlarmStatusDescT[i] == T._("正常")
-                            || xxx.DynamicAlarmStatusDescT[i] == Consts.Default.NotApplicable)
+                        if (alarmPar.DynamicAlarmStatusDescT[i] == T._("正常")
+                            || alarmPar.DynamicAlarmStatusDescT[i] == Consts.Default.NotApplicable)
                         {
                             alarmRowStyle = alarmDatacellStyle;
                         }
                         else
                         {
-                            if (xxx.DynamicAlarmDirectionT[i] == 0)
+                            if (alarmPar.DynamicAlarmDirectionT[i] == 0)
                                 alarmRowStyle = alarmDatacellStyle2;
                             else
                                 alarmRowStyle = alarmDatacellStyle3;
@@ -526,20 +526,20 @@ namespace tempbase2.Utils
                         // shows just its label, for example "T3: " followed by N/A in every
                         // column.
                         string temp = string.Empty;
-                        if (xxx.DynamicAlarmCheckT[i])
+                        if (alarmPar.DynamicAlarmCheckT[i])
                         {
-                            temp = xxx.DynamicAlarmDirectionT[i] == 0 ? T._("高于") : T._("低于");
+                            temp = alarmPar.DynamicAlarmDirectionT[i] == 0 ? T._("高于") : T._("低于");
                             rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt0).SetCellValue((
                                 string.Format("T{0}: {1}", i + 1, temp)
-                                + (xxx.DynamicAlarmLimitValueDescT[i]
+                                + (alarmPar.DynamicAlarmLimitValueDescT[i]
                                 + Public.Sensor1Unit)));
-                            rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt1).SetCellValue((xxx.DynamicAlarmDelayDescT[i]));
-                            rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt2).SetCellValue((xxx.DynamicAlarmTotalTimeDescT[i]));
-                            rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt3).SetCellValue((xxx.DynamicAlarmEventDescT[i]));
-                            rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt4).SetCellValue((xxx.DynamicAlarmStatusDescT[i]));
-                            rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt5).SetCellValue((xxx.DynamicAlarmTypeDescT[i]));
+                            rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt1).SetCellValue((alarmPar.DynamicAlarmDelayDescT[i]));
+                            rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt2).SetCellValue((alarmPar.DynamicAlarmTotalTimeDescT[i]));
+                            rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt3).SetCellValue((alarmPar.DynamicAlarmEventDescT[i]));
+                            rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt4).SetCellValue((alarmPar.DynamicAlarmStatusDescT[i]));
+                            rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt5).SetCellValue((alarmPar.DynamicAlarmTypeDescT[i]));
                             //PET-72 20180927 start
-                            rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt6).SetCellValue(xxx.DynamicLongestTimeTempDescForFendelioReport[i]);
+                            rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt6).SetCellValue(alarmPar.DynamicLongestTimeTempDescForFendelioReport[i]);
                             //PET-72 20180927 end
                         }
                         else
@@ -566,14 +566,14 @@ namespace tempbase2.Utils
 
                     for (var i = 0; i < Consts.Default.NumberInt6; i++)
                     {
-                        if (xxx.DynamicAlarmStatusDescH[i] == T._("正常")
-                            || xxx.DynamicAlarmStatusDescH[i] == Consts.Default.NotApplicable)
+                        if (alarmPar.DynamicAlarmStatusDescH[i] == T._("正常")
+                            || alarmPar.DynamicAlarmStatusDescH[i] == Consts.Default.NotApplicable)
                         {
                             alarmRowStyle = alarmDatacellStyle;
                         }
                         else
                         {
-                            if (xxx.DynamicAlarmDirectionH[i] == 0)
+                            if (alarmPar.DynamicAlarmDirectionH[i] == 0)
                                 alarmRowStyle = alarmDatacellStyle2;
                             else
                                 alarmRowStyle = alarmDatacellStyle3;
@@ -581,20 +581,20 @@ namespace tempbase2.Utils
                         HSSFRow rowAlarmTemp1 = (HSSFRow)sheet1.CreateRow(++currentIndex);
                         rowAlarmTemp1.HeightInPoints = 25f;
                         string temp = string.Empty;
-                        if (xxx.DynamicAlarmCheckH[i])
+                        if (alarmPar.DynamicAlarmCheckH[i])
                         {
-                            temp = xxx.DynamicAlarmDirectionH[i] == 0 ? T._("高于") : T._("低于");
+                            temp = alarmPar.DynamicAlarmDirectionH[i] == 0 ? T._("高于") : T._("低于");
                             rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt0).SetCellValue((
                                 string.Format("H{0}: {1}", i + 1, temp)
-                                + (xxx.DynamicAlarmLimitValueDescH[i]
+                                + (alarmPar.DynamicAlarmLimitValueDescH[i]
                                 + Public.Sensor2Unit)));
-                            rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt1).SetCellValue((xxx.DynamicAlarmDelayDescH[i]));
-                            rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt2).SetCellValue((xxx.DynamicAlarmTotalTimeDescH[i]));
-                            rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt3).SetCellValue((xxx.DynamicAlarmEventDescH[i]));
-                            rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt4).SetCellValue((xxx.DynamicAlarmStatusDescH[i]));
-                            rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt5).SetCellValue((xxx.DynamicAlarmTypeDescH[i]));
+                            rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt1).SetCellValue((alarmPar.DynamicAlarmDelayDescH[i]));
+                            rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt2).SetCellValue((alarmPar.DynamicAlarmTotalTimeDescH[i]));
+                            rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt3).SetCellValue((alarmPar.DynamicAlarmEventDescH[i]));
+                            rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt4).SetCellValue((alarmPar.DynamicAlarmStatusDescH[i]));
+                            rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt5).SetCellValue((alarmPar.DynamicAlarmTypeDescH[i]));
                             //PET-72 20180927 start
-                            rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt6).SetCellValue(xxx.DynamicLongestTimeTempDescForFendelioReport[i]);
+                            rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt6).SetCellValue(alarmPar.DynamicLongestTimeTempDescForFendelioReport[i]);
                             //PET-72 20180927 end
                         }
                         else
@@ -625,8 +625,8 @@ namespace tempbase2.Utils
                     // A limit equal to either unused sentinel for sensor 1 means that level is not
                     // configured. The row then keeps its label but leaves every value column
                     // empty.
-                    if (xxx.UpperLimitTempValue[Consts.Default.NumberInt2] == Public.UnsedUpperSensor1(xxx) ||
-                    xxx.UpperLimitTempValue[Consts.Default.NumberInt2] == Public.UnsedLowerSensor1(xxx))
+                    if (alarmPar.UpperLimitTempValue[Consts.Default.NumberInt2] == Public.UnsedUpperSensor1(alarmPar) ||
+                    alarmPar.UpperLimitTempValue[Consts.Default.NumberInt2] == Public.UnsedLowerSensor1(alarmPar))
                     {
                         alarmRowStyle = alarmDatacellStyle;
 
@@ -654,7 +654,7 @@ namespace tempbase2.Utils
                     }
                     else
                     {
-                        if (xxx.AlarmStatusUpTempDesc[Consts.Default.NumberInt2] == T._("正常"))
+                        if (alarmPar.AlarmStatusUpTempDesc[Consts.Default.NumberInt2] == T._("正常"))
                         {
                             alarmRowStyle = alarmDatacellStyle;
                         }
@@ -666,14 +666,14 @@ namespace tempbase2.Utils
                         #region MyRegion
                         HSSFRow rowAlarmTemp3 = (HSSFRow)sheet1.CreateRow(++currentIndex);
                         rowAlarmTemp3.HeightInPoints = 25f;
-                        rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt0).SetCellValue((T._("高于3:") + xxx.UpperLimitTempValue[Consts.Default.NumberInt2].ToString(Consts.Default.OneDecimalPoint)
+                        rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt0).SetCellValue((T._("高于3:") + alarmPar.UpperLimitTempValue[Consts.Default.NumberInt2].ToString(Consts.Default.OneDecimalPoint)
                             + Public.Sensor1Unit));
-                        rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt1).SetCellValue((xxx.AlarmDelayUpperTempDesc[Consts.Default.NumberInt2]));
-                        rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt2).SetCellValue((xxx.TotalTimeUpTempDesc[Consts.Default.NumberInt2]));
-                        rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt3).SetCellValue((xxx.AlarmEventUpTemp[Consts.Default.NumberInt2].ToString()));
-                        rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt4).SetCellValue((xxx.AlarmStatusUpTempDesc[Consts.Default.NumberInt2]));
-                        rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt5).SetCellValue((xxx.AlarmTypeUpperTempDesc[Consts.Default.NumberInt2]));
-                        rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt6).SetCellValue(xxx.LongestTimeUpTempDescForFendelioReport[Consts.Default.NumberInt2]);//PET-72 20180927
+                        rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt1).SetCellValue((alarmPar.AlarmDelayUpperTempDesc[Consts.Default.NumberInt2]));
+                        rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt2).SetCellValue((alarmPar.TotalTimeUpTempDesc[Consts.Default.NumberInt2]));
+                        rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt3).SetCellValue((alarmPar.AlarmEventUpTemp[Consts.Default.NumberInt2].ToString()));
+                        rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt4).SetCellValue((alarmPar.AlarmStatusUpTempDesc[Consts.Default.NumberInt2]));
+                        rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt5).SetCellValue((alarmPar.AlarmTypeUpperTempDesc[Consts.Default.NumberInt2]));
+                        rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt6).SetCellValue(alarmPar.LongestTimeUpTempDescForFendelioReport[Consts.Default.NumberInt2]);//PET-72 20180927
                         rowAlarmTemp3.GetCell(Consts.Default.BelsaviaReportInt0).CellStyle = alarmRowStyle;
                         rowAlarmTemp3.GetCell(Consts.Default.BelsaviaReportInt1).CellStyle = alarmRowStyle;
                         rowAlarmTemp3.GetCell(Consts.Default.BelsaviaReportInt2).CellStyle = alarmRowStyle;
@@ -684,8 +684,8 @@ namespace tempbase2.Utils
                         #endregion
                     }
 
-                    if (xxx.UpperLimitTempValue[Consts.Default.NumberInt1] == Public.UnsedUpperSensor1(xxx) ||
-                       xxx.UpperLimitTempValue[Consts.Default.NumberInt1] == Public.UnsedLowerSensor1(xxx))
+                    if (alarmPar.UpperLimitTempValue[Consts.Default.NumberInt1] == Public.UnsedUpperSensor1(alarmPar) ||
+                       alarmPar.UpperLimitTempValue[Consts.Default.NumberInt1] == Public.UnsedLowerSensor1(alarmPar))
                     {
                         alarmRowStyle = alarmDatacellStyle;
 
@@ -710,7 +710,7 @@ namespace tempbase2.Utils
                     }
                     else
                     {
-                        if (xxx.AlarmStatusUpTempDesc[Consts.Default.NumberInt1] == T._("正常"))
+                        if (alarmPar.AlarmStatusUpTempDesc[Consts.Default.NumberInt1] == T._("正常"))
                         {
                             alarmRowStyle = alarmDatacellStyle;
                         }
@@ -722,14 +722,14 @@ namespace tempbase2.Utils
                         #region MyRegion
                         HSSFRow rowAlarmTemp3 = (HSSFRow)sheet1.CreateRow(++currentIndex);
                         rowAlarmTemp3.HeightInPoints = 25f;
-                        rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt0).SetCellValue((T._("高于2:") + xxx.UpperLimitTempValue[Consts.Default.NumberInt1].ToString(Consts.Default.OneDecimalPoint)
+                        rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt0).SetCellValue((T._("高于2:") + alarmPar.UpperLimitTempValue[Consts.Default.NumberInt1].ToString(Consts.Default.OneDecimalPoint)
                             + Public.Sensor1Unit));
-                        rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt1).SetCellValue((xxx.AlarmDelayUpperTempDesc[Consts.Default.NumberInt1]));
-                        rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt2).SetCellValue((xxx.TotalTimeUpTempDesc[Consts.Default.NumberInt1]));
-                        rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt3).SetCellValue((xxx.AlarmEventUpTemp[Consts.Default.NumberInt1].ToString()));
-                        rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt4).SetCellValue((xxx.AlarmStatusUpTempDesc[Consts.Default.NumberInt1]));
-                        rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt5).SetCellValue((xxx.AlarmTypeUpperTempDesc[Consts.Default.NumberInt1]));
-                        rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt6).SetCellValue(xxx.LongestTimeUpTempDescForFendelioReport[Consts.Default.NumberInt1]);//PET-72 20180927
+                        rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt1).SetCellValue((alarmPar.AlarmDelayUpperTempDesc[Consts.Default.NumberInt1]));
+                        rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt2).SetCellValue((alarmPar.TotalTimeUpTempDesc[Consts.Default.NumberInt1]));
+                        rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt3).SetCellValue((alarmPar.AlarmEventUpTemp[Consts.Default.NumberInt1].ToString()));
+                        rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt4).SetCellValue((alarmPar.AlarmStatusUpTempDesc[Consts.Default.NumberInt1]));
+                        rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt5).SetCellValue((alarmPar.AlarmTypeUpperTempDesc[Consts.Default.NumberInt1]));
+                        rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt6).SetCellValue(alarmPar.LongestTimeUpTempDescForFendelioReport[Consts.Default.NumberInt1]);//PET-72 20180927
                         rowAlarmTemp3.GetCell(Consts.Default.BelsaviaReportInt0).CellStyle = alarmRowStyle;
                         rowAlarmTemp3.GetCell(Consts.Default.BelsaviaReportInt1).CellStyle = alarmRowStyle;
                         rowAlarmTemp3.GetCell(Consts.Default.BelsaviaReportInt2).CellStyle = alarmRowStyle;
@@ -742,7 +742,7 @@ namespace tempbase2.Utils
 
                     // High 1 and Low 1 have no "unused" check in this mode. They are always
                     // written with their values.
-                    if (xxx.AlarmStatusUpTempDesc[Consts.Default.NumberInt0] == T._("正常"))
+                    if (alarmPar.AlarmStatusUpTempDesc[Consts.Default.NumberInt0] == T._("正常"))
                     {
                         alarmRowStyle = alarmDatacellStyle;
                     }
@@ -754,14 +754,14 @@ namespace tempbase2.Utils
                     #region MyRegion
                     HSSFRow rowAlarmTemp1 = (HSSFRow)sheet1.CreateRow(++currentIndex);
                     rowAlarmTemp1.HeightInPoints = 25f;
-                    rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt0).SetCellValue((T._("高于1:") + xxx.UpperLimitTempValue[Consts.Default.NumberInt0].ToString(Consts.Default.OneDecimalPoint)
+                    rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt0).SetCellValue((T._("高于1:") + alarmPar.UpperLimitTempValue[Consts.Default.NumberInt0].ToString(Consts.Default.OneDecimalPoint)
                         + Public.Sensor1Unit));
-                    rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt1).SetCellValue((xxx.AlarmDelayUpperTempDesc[Consts.Default.NumberInt0]));
-                    rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt2).SetCellValue((xxx.TotalTimeUpTempDesc[Consts.Default.NumberInt0]));
-                    rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt3).SetCellValue((xxx.AlarmEventUpTemp[Consts.Default.NumberInt0].ToString()));
-                    rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt4).SetCellValue((xxx.AlarmStatusUpTempDesc[Consts.Default.NumberInt0]));
-                    rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt5).SetCellValue((xxx.AlarmTypeUpperTempDesc[Consts.Default.NumberInt0]));
-                    rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt6).SetCellValue(xxx.LongestTimeUpTempDescForFendelioReport[Consts.Default.NumberInt0]);//PET-72 20180927
+                    rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt1).SetCellValue((alarmPar.AlarmDelayUpperTempDesc[Consts.Default.NumberInt0]));
+                    rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt2).SetCellValue((alarmPar.TotalTimeUpTempDesc[Consts.Default.NumberInt0]));
+                    rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt3).SetCellValue((alarmPar.AlarmEventUpTemp[Consts.Default.NumberInt0].ToString()));
+                    rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt4).SetCellValue((alarmPar.AlarmStatusUpTempDesc[Consts.Default.NumberInt0]));
+                    rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt5).SetCellValue((alarmPar.AlarmTypeUpperTempDesc[Consts.Default.NumberInt0]));
+                    rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt6).SetCellValue(alarmPar.LongestTimeUpTempDescForFendelioReport[Consts.Default.NumberInt0]);//PET-72 20180927
                     rowAlarmTemp1.GetCell(Consts.Default.BelsaviaReportInt0).CellStyle = alarmRowStyle;
                     rowAlarmTemp1.GetCell(Consts.Default.BelsaviaReportInt1).CellStyle = alarmRowStyle;
                     rowAlarmTemp1.GetCell(Consts.Default.BelsaviaReportInt2).CellStyle = alarmRowStyle;
@@ -778,7 +778,7 @@ namespace tempbase2.Utils
                     rowAlarmIdeal.HeightInPoints = 25f;
                     rowAlarmIdeal.CreateCell(Consts.Default.BelsaviaReportInt0).SetCellValue((T._("理想区域")));
                     rowAlarmIdeal.CreateCell(Consts.Default.BelsaviaReportInt1).SetCellValue((T._("不限")));
-                    rowAlarmIdeal.CreateCell(Consts.Default.BelsaviaReportInt2).SetCellValue((xxx.ReasonableTimeTempDSC));
+                    rowAlarmIdeal.CreateCell(Consts.Default.BelsaviaReportInt2).SetCellValue((alarmPar.ReasonableTimeTempDSC));
                     rowAlarmIdeal.CreateCell(Consts.Default.BelsaviaReportInt3).SetCellValue((string.Empty));
                     rowAlarmIdeal.CreateCell(Consts.Default.BelsaviaReportInt4).SetCellValue((string.Empty));
                     rowAlarmIdeal.CreateCell(Consts.Default.BelsaviaReportInt5).SetCellValue((string.Empty));
@@ -794,7 +794,7 @@ namespace tempbase2.Utils
 
                     // A lower-limit breach is coloured dark blue (alarmDatacellStyle3), while
                     // upper-limit breaches are red (alarmDatacellStyle2).
-                    if (xxx.AlarmStatusDownTempDesc[Consts.Default.NumberInt0] == T._("正常"))
+                    if (alarmPar.AlarmStatusDownTempDesc[Consts.Default.NumberInt0] == T._("正常"))
                     {
                         alarmRowStyle = alarmDatacellStyle;
                     }
@@ -806,14 +806,14 @@ namespace tempbase2.Utils
                     #region MyRegion
                     HSSFRow rowAlarmTemp4 = (HSSFRow)sheet1.CreateRow(++currentIndex);
                     rowAlarmTemp4.HeightInPoints = 25f;
-                    rowAlarmTemp4.CreateCell(Consts.Default.BelsaviaReportInt0).SetCellValue((T._("低于1:") + xxx.LowerLimitTempValue[Consts.Default.NumberInt0].ToString(Consts.Default.OneDecimalPoint)
+                    rowAlarmTemp4.CreateCell(Consts.Default.BelsaviaReportInt0).SetCellValue((T._("低于1:") + alarmPar.LowerLimitTempValue[Consts.Default.NumberInt0].ToString(Consts.Default.OneDecimalPoint)
                         + Public.Sensor1Unit));
-                    rowAlarmTemp4.CreateCell(Consts.Default.BelsaviaReportInt1).SetCellValue((xxx.AlarmDelayLowerTempDesc[Consts.Default.NumberInt0]));
-                    rowAlarmTemp4.CreateCell(Consts.Default.BelsaviaReportInt2).SetCellValue((xxx.TotalTimeDownTempDesc[Consts.Default.NumberInt0]));
-                    rowAlarmTemp4.CreateCell(Consts.Default.BelsaviaReportInt3).SetCellValue((xxx.AlarmEventDownTemp[Consts.Default.NumberInt0].ToString()));
-                    rowAlarmTemp4.CreateCell(Consts.Default.BelsaviaReportInt4).SetCellValue((xxx.AlarmStatusDownTempDesc[Consts.Default.NumberInt0]));
-                    rowAlarmTemp4.CreateCell(Consts.Default.BelsaviaReportInt5).SetCellValue((xxx.AlarmTypeLowerTempDesc[Consts.Default.NumberInt0]));
-                    rowAlarmTemp4.CreateCell(Consts.Default.BelsaviaReportInt6).SetCellValue(xxx.LongestTimeDownTempDescForFendelioReport[Consts.Default.NumberInt0]);//PET-72 20180927
+                    rowAlarmTemp4.CreateCell(Consts.Default.BelsaviaReportInt1).SetCellValue((alarmPar.AlarmDelayLowerTempDesc[Consts.Default.NumberInt0]));
+                    rowAlarmTemp4.CreateCell(Consts.Default.BelsaviaReportInt2).SetCellValue((alarmPar.TotalTimeDownTempDesc[Consts.Default.NumberInt0]));
+                    rowAlarmTemp4.CreateCell(Consts.Default.BelsaviaReportInt3).SetCellValue((alarmPar.AlarmEventDownTemp[Consts.Default.NumberInt0].ToString()));
+                    rowAlarmTemp4.CreateCell(Consts.Default.BelsaviaReportInt4).SetCellValue((alarmPar.AlarmStatusDownTempDesc[Consts.Default.NumberInt0]));
+                    rowAlarmTemp4.CreateCell(Consts.Default.BelsaviaReportInt5).SetCellValue((alarmPar.AlarmTypeLowerTempDesc[Consts.Default.NumberInt0]));
+                    rowAlarmTemp4.CreateCell(Consts.Default.BelsaviaReportInt6).SetCellValue(alarmPar.LongestTimeDownTempDescForFendelioReport[Consts.Default.NumberInt0]);//PET-72 20180927
                     rowAlarmTemp4.GetCell(Consts.Default.BelsaviaReportInt0).CellStyle = alarmRowStyle;
                     rowAlarmTemp4.GetCell(Consts.Default.BelsaviaReportInt1).CellStyle = alarmRowStyle;
                     rowAlarmTemp4.GetCell(Consts.Default.BelsaviaReportInt2).CellStyle = alarmRowStyle;
@@ -823,8 +823,8 @@ namespace tempbase2.Utils
                     rowAlarmTemp4.GetCell(Consts.Default.BelsaviaReportInt6).CellStyle = alarmRowStyle;//PET-72 20180927 
                     #endregion
 
-                    if (xxx.LowerLimitTempValue[Consts.Default.NumberInt1] == Public.UnsedUpperSensor1(xxx)
-                        || xxx.LowerLimitTempValue[Consts.Default.NumberInt1] == Public.UnsedLowerSensor1(xxx))
+                    if (alarmPar.LowerLimitTempValue[Consts.Default.NumberInt1] == Public.UnsedUpperSensor1(alarmPar)
+                        || alarmPar.LowerLimitTempValue[Consts.Default.NumberInt1] == Public.UnsedLowerSensor1(alarmPar))
                     {
                         alarmRowStyle = alarmDatacellStyle;
 
@@ -849,7 +849,7 @@ namespace tempbase2.Utils
                     }
                     else
                     {
-                        if (xxx.AlarmStatusDownTempDesc[Consts.Default.NumberInt1] == T._("正常"))
+                        if (alarmPar.AlarmStatusDownTempDesc[Consts.Default.NumberInt1] == T._("正常"))
                         {
                             alarmRowStyle = alarmDatacellStyle;
                         }
@@ -861,14 +861,14 @@ namespace tempbase2.Utils
                         #region MyRegion
                         HSSFRow rowAlarmTemp5 = (HSSFRow)sheet1.CreateRow(++currentIndex);
                         rowAlarmTemp5.HeightInPoints = 25f;
-                        rowAlarmTemp5.CreateCell(Consts.Default.BelsaviaReportInt0).SetCellValue((T._("低于2:") + xxx.LowerLimitTempValue[Consts.Default.NumberInt1].ToString(Consts.Default.OneDecimalPoint)
+                        rowAlarmTemp5.CreateCell(Consts.Default.BelsaviaReportInt0).SetCellValue((T._("低于2:") + alarmPar.LowerLimitTempValue[Consts.Default.NumberInt1].ToString(Consts.Default.OneDecimalPoint)
                             + Public.Sensor1Unit));
-                        rowAlarmTemp5.CreateCell(Consts.Default.BelsaviaReportInt1).SetCellValue((xxx.AlarmDelayLowerTempDesc[Consts.Default.NumberInt1]));
-                        rowAlarmTemp5.CreateCell(Consts.Default.BelsaviaReportInt2).SetCellValue((xxx.TotalTimeDownTempDesc[Consts.Default.NumberInt1]));
-                        rowAlarmTemp5.CreateCell(Consts.Default.BelsaviaReportInt3).SetCellValue((xxx.AlarmEventDownTemp[Consts.Default.NumberInt1].ToString()));
-                        rowAlarmTemp5.CreateCell(Consts.Default.BelsaviaReportInt4).SetCellValue((xxx.AlarmStatusDownTempDesc[Consts.Default.NumberInt1]));
-                        rowAlarmTemp5.CreateCell(Consts.Default.BelsaviaReportInt5).SetCellValue((xxx.AlarmTypeLowerTempDesc[Consts.Default.NumberInt1]));
-                        rowAlarmTemp5.CreateCell(Consts.Default.BelsaviaReportInt6).SetCellValue(xxx.LongestTimeDownTempDescForFendelioReport[Consts.Default.NumberInt1]);//PET-72 20180927
+                        rowAlarmTemp5.CreateCell(Consts.Default.BelsaviaReportInt1).SetCellValue((alarmPar.AlarmDelayLowerTempDesc[Consts.Default.NumberInt1]));
+                        rowAlarmTemp5.CreateCell(Consts.Default.BelsaviaReportInt2).SetCellValue((alarmPar.TotalTimeDownTempDesc[Consts.Default.NumberInt1]));
+                        rowAlarmTemp5.CreateCell(Consts.Default.BelsaviaReportInt3).SetCellValue((alarmPar.AlarmEventDownTemp[Consts.Default.NumberInt1].ToString()));
+                        rowAlarmTemp5.CreateCell(Consts.Default.BelsaviaReportInt4).SetCellValue((alarmPar.AlarmStatusDownTempDesc[Consts.Default.NumberInt1]));
+                        rowAlarmTemp5.CreateCell(Consts.Default.BelsaviaReportInt5).SetCellValue((alarmPar.AlarmTypeLowerTempDesc[Consts.Default.NumberInt1]));
+                        rowAlarmTemp5.CreateCell(Consts.Default.BelsaviaReportInt6).SetCellValue(alarmPar.LongestTimeDownTempDescForFendelioReport[Consts.Default.NumberInt1]);//PET-72 20180927
                         rowAlarmTemp5.GetCell(Consts.Default.BelsaviaReportInt0).CellStyle = alarmRowStyle;
                         rowAlarmTemp5.GetCell(Consts.Default.BelsaviaReportInt1).CellStyle = alarmRowStyle;
                         rowAlarmTemp5.GetCell(Consts.Default.BelsaviaReportInt2).CellStyle = alarmRowStyle;
@@ -882,14 +882,14 @@ namespace tempbase2.Utils
                     // Humidity rows follow the temperature rows only when the second sensor has
                     // alarms. There is one high level and one low level, with their own
                     // ideal-range row between them.
-                    if (xxx.Sensor2AlarmAviable)
+                    if (alarmPar.Sensor2AlarmAviable)
                     {
                         //湿度
-                        //#37249&39536，当TP53256+ST05：&过滤掉显示数据为T1&H1
-                        if (!(xxx.ModelValue == 53256 && xxx.SensorTypeTempDesc == T._("内置")))//针对T&H温湿度，PID:53256
+                        //当TP53256+ST05：过滤掉显示数据为T1&H1
+                        if (!(alarmPar.ModelValue == 53256 && alarmPar.SensorTypeTempDesc == T._("内置")))//针对T&H温湿度，PID:53256
                         {
-                            if (xxx.UpperLimitHumiValue[Consts.Default.NumberInt0] == Public.UnsedUpperSensor2(xxx)
-                                || xxx.UpperLimitHumiValue[Consts.Default.NumberInt0] == Public.UnsedLowerSensor2(xxx))
+                            if (alarmPar.UpperLimitHumiValue[Consts.Default.NumberInt0] == Public.UnsedUpperSensor2(alarmPar)
+                                || alarmPar.UpperLimitHumiValue[Consts.Default.NumberInt0] == Public.UnsedLowerSensor2(alarmPar))
                             {
                                 alarmRowStyle = alarmDatacellStyle;
 
@@ -914,7 +914,7 @@ namespace tempbase2.Utils
                             }
                             else
                             {
-                                if (xxx.AlarmStatusUpHumiDesc[Consts.Default.NumberInt0] == T._("正常"))
+                                if (alarmPar.AlarmStatusUpHumiDesc[Consts.Default.NumberInt0] == T._("正常"))
                                 {
                                     alarmRowStyle = alarmDatacellStyle;
                                 }
@@ -926,14 +926,14 @@ namespace tempbase2.Utils
                                 #region MyRegion
                                 HSSFRow rowAlarmTemp7 = (HSSFRow)sheet1.CreateRow(++currentIndex);
                                 rowAlarmTemp7.HeightInPoints = 25f;
-                                rowAlarmTemp7.CreateCell(Consts.Default.BelsaviaReportInt0).SetCellValue((T._("高于:") + xxx.UpperLimitHumiValue[Consts.Default.NumberInt0].ToString(Consts.Default.OneDecimalPoint)
+                                rowAlarmTemp7.CreateCell(Consts.Default.BelsaviaReportInt0).SetCellValue((T._("高于:") + alarmPar.UpperLimitHumiValue[Consts.Default.NumberInt0].ToString(Consts.Default.OneDecimalPoint)
                                     + Public.Sensor2Unit));
-                                rowAlarmTemp7.CreateCell(Consts.Default.BelsaviaReportInt1).SetCellValue((xxx.AlarmDelayUpperHumiDesc[Consts.Default.NumberInt0]));
-                                rowAlarmTemp7.CreateCell(Consts.Default.BelsaviaReportInt2).SetCellValue((xxx.TotalTimeUpHumiDesc[Consts.Default.NumberInt0]));
-                                rowAlarmTemp7.CreateCell(Consts.Default.BelsaviaReportInt3).SetCellValue((xxx.AlarmEventUpHumi[Consts.Default.NumberInt0].ToString()));
-                                rowAlarmTemp7.CreateCell(Consts.Default.BelsaviaReportInt4).SetCellValue((xxx.AlarmStatusUpHumiDesc[Consts.Default.NumberInt0]));
-                                rowAlarmTemp7.CreateCell(Consts.Default.BelsaviaReportInt5).SetCellValue((xxx.AlarmTypeUpperHumiDesc[Consts.Default.NumberInt0]));
-                                rowAlarmTemp7.CreateCell(Consts.Default.BelsaviaReportInt6).SetCellValue(xxx.LongestTimeUpHumiDescForFendelioReport[Consts.Default.NumberInt0]);//PET-72 20180927
+                                rowAlarmTemp7.CreateCell(Consts.Default.BelsaviaReportInt1).SetCellValue((alarmPar.AlarmDelayUpperHumiDesc[Consts.Default.NumberInt0]));
+                                rowAlarmTemp7.CreateCell(Consts.Default.BelsaviaReportInt2).SetCellValue((alarmPar.TotalTimeUpHumiDesc[Consts.Default.NumberInt0]));
+                                rowAlarmTemp7.CreateCell(Consts.Default.BelsaviaReportInt3).SetCellValue((alarmPar.AlarmEventUpHumi[Consts.Default.NumberInt0].ToString()));
+                                rowAlarmTemp7.CreateCell(Consts.Default.BelsaviaReportInt4).SetCellValue((alarmPar.AlarmStatusUpHumiDesc[Consts.Default.NumberInt0]));
+                                rowAlarmTemp7.CreateCell(Consts.Default.BelsaviaReportInt5).SetCellValue((alarmPar.AlarmTypeUpperHumiDesc[Consts.Default.NumberInt0]));
+                                rowAlarmTemp7.CreateCell(Consts.Default.BelsaviaReportInt6).SetCellValue(alarmPar.LongestTimeUpHumiDescForFendelioReport[Consts.Default.NumberInt0]);//PET-72 20180927
                                 rowAlarmTemp7.GetCell(Consts.Default.BelsaviaReportInt0).CellStyle = alarmRowStyle;
                                 rowAlarmTemp7.GetCell(Consts.Default.BelsaviaReportInt1).CellStyle = alarmRowStyle;
                                 rowAlarmTemp7.GetCell(Consts.Default.BelsaviaReportInt2).CellStyle = alarmRowStyle;
@@ -950,12 +950,11 @@ namespace tempbase2.Utils
                             rowAlarmIdeal2.HeightInPoints = 25f;
                             rowAlarmIdeal2.CreateCell(Consts.Default.BelsaviaReportInt0).SetCellValue((T._("理想区域")));
                             rowAlarmIdeal2.CreateCell(Consts.Default.BelsaviaReportInt1).SetCellValue((T._("不限")));
-                            //PID #74604
-                            if (xxx.UpperLimitHumiValue[Consts.Default.NumberInt0] != Public.UnsedUpperSensor2(xxx)
-                                && xxx.UpperLimitHumiValue[Consts.Default.NumberInt0] != Public.UnsedLowerSensor1(xxx)
-                                && xxx.LowerLimitHumiValue[Consts.Default.NumberInt0] != Public.UnsedUpperSensor2(xxx)
-                                && xxx.LowerLimitHumiValue[Consts.Default.NumberInt0] != Public.UnsedLowerSensor2(xxx))
-                                rowAlarmIdeal2.CreateCell(Consts.Default.BelsaviaReportInt2).SetCellValue((xxx.ReasonableTimeHumiDSC));
+                            if (alarmPar.UpperLimitHumiValue[Consts.Default.NumberInt0] != Public.UnsedUpperSensor2(alarmPar)
+                                && alarmPar.UpperLimitHumiValue[Consts.Default.NumberInt0] != Public.UnsedLowerSensor1(alarmPar)
+                                && alarmPar.LowerLimitHumiValue[Consts.Default.NumberInt0] != Public.UnsedUpperSensor2(alarmPar)
+                                && alarmPar.LowerLimitHumiValue[Consts.Default.NumberInt0] != Public.UnsedLowerSensor2(alarmPar))
+                                rowAlarmIdeal2.CreateCell(Consts.Default.BelsaviaReportInt2).SetCellValue((alarmPar.ReasonableTimeHumiDSC));
                             else
                                 rowAlarmIdeal2.CreateCell(Consts.Default.BelsaviaReportInt2).SetCellValue(string.Empty);
 
@@ -973,8 +972,8 @@ namespace tempbase2.Utils
                             rowAlarmIdeal2.GetCell(Consts.Default.BelsaviaReportInt6).CellStyle = flagDatacellStyle4;//PET-72 20180927
                             #endregion
 
-                            if (xxx.LowerLimitHumiValue[Consts.Default.NumberInt0] == Public.UnsedUpperSensor2(xxx)
-                                || xxx.LowerLimitHumiValue[Consts.Default.NumberInt0] == Public.UnsedLowerSensor2(xxx))
+                            if (alarmPar.LowerLimitHumiValue[Consts.Default.NumberInt0] == Public.UnsedUpperSensor2(alarmPar)
+                                || alarmPar.LowerLimitHumiValue[Consts.Default.NumberInt0] == Public.UnsedLowerSensor2(alarmPar))
                             {
                                 alarmRowStyle = alarmDatacellStyle;
 
@@ -999,7 +998,7 @@ namespace tempbase2.Utils
                             }
                             else
                             {
-                                if (xxx.AlarmStatusDownHumiDesc[Consts.Default.NumberInt0] == T._("正常"))
+                                if (alarmPar.AlarmStatusDownHumiDesc[Consts.Default.NumberInt0] == T._("正常"))
                                 {
                                     alarmRowStyle = alarmDatacellStyle;
                                 }
@@ -1011,14 +1010,14 @@ namespace tempbase2.Utils
                                 #region MyRegion
                                 HSSFRow rowAlarmTemp9 = (HSSFRow)sheet1.CreateRow(++currentIndex);
                                 rowAlarmTemp9.HeightInPoints = 25f;
-                                rowAlarmTemp9.CreateCell(Consts.Default.BelsaviaReportInt0).SetCellValue((T._("低于:") + xxx.LowerLimitHumiValue[Consts.Default.NumberInt0].ToString(Consts.Default.OneDecimalPoint)
+                                rowAlarmTemp9.CreateCell(Consts.Default.BelsaviaReportInt0).SetCellValue((T._("低于:") + alarmPar.LowerLimitHumiValue[Consts.Default.NumberInt0].ToString(Consts.Default.OneDecimalPoint)
                                     + Public.Sensor2Unit));
-                                rowAlarmTemp9.CreateCell(Consts.Default.BelsaviaReportInt1).SetCellValue((xxx.AlarmDelayLowerHumiDesc[Consts.Default.NumberInt0]));
-                                rowAlarmTemp9.CreateCell(Consts.Default.BelsaviaReportInt2).SetCellValue((xxx.TotalTimeDownHumiDesc[Consts.Default.NumberInt0]));
-                                rowAlarmTemp9.CreateCell(Consts.Default.BelsaviaReportInt3).SetCellValue((xxx.AlarmEventDwonHumi[Consts.Default.NumberInt0].ToString()));
-                                rowAlarmTemp9.CreateCell(Consts.Default.BelsaviaReportInt4).SetCellValue((xxx.AlarmStatusDownHumiDesc[Consts.Default.NumberInt0]));
-                                rowAlarmTemp9.CreateCell(Consts.Default.BelsaviaReportInt5).SetCellValue((xxx.AlarmTypeLowerHumiDesc[Consts.Default.NumberInt0]));
-                                rowAlarmTemp9.CreateCell(Consts.Default.BelsaviaReportInt6).SetCellValue(xxx.LongestTimeDownHumiDescForFendelioReport[Consts.Default.NumberInt0]);//PET-72 20180927
+                                rowAlarmTemp9.CreateCell(Consts.Default.BelsaviaReportInt1).SetCellValue((alarmPar.AlarmDelayLowerHumiDesc[Consts.Default.NumberInt0]));
+                                rowAlarmTemp9.CreateCell(Consts.Default.BelsaviaReportInt2).SetCellValue((alarmPar.TotalTimeDownHumiDesc[Consts.Default.NumberInt0]));
+                                rowAlarmTemp9.CreateCell(Consts.Default.BelsaviaReportInt3).SetCellValue((alarmPar.AlarmEventDwonHumi[Consts.Default.NumberInt0].ToString()));
+                                rowAlarmTemp9.CreateCell(Consts.Default.BelsaviaReportInt4).SetCellValue((alarmPar.AlarmStatusDownHumiDesc[Consts.Default.NumberInt0]));
+                                rowAlarmTemp9.CreateCell(Consts.Default.BelsaviaReportInt5).SetCellValue((alarmPar.AlarmTypeLowerHumiDesc[Consts.Default.NumberInt0]));
+                                rowAlarmTemp9.CreateCell(Consts.Default.BelsaviaReportInt6).SetCellValue(alarmPar.LongestTimeDownHumiDescForFendelioReport[Consts.Default.NumberInt0]);//PET-72 20180927
                                 rowAlarmTemp9.GetCell(Consts.Default.BelsaviaReportInt0).CellStyle = alarmRowStyle;
                                 rowAlarmTemp9.GetCell(Consts.Default.BelsaviaReportInt1).CellStyle = alarmRowStyle;
                                 rowAlarmTemp9.GetCell(Consts.Default.BelsaviaReportInt2).CellStyle = alarmRowStyle;
@@ -1032,10 +1031,10 @@ namespace tempbase2.Utils
                     }
                 }
             }
-            else if (xxx.AlarmModeTempValue == Consts.Default.NumberInt1)//高或者低
+            else if (alarmPar.AlarmModeTempValue == Consts.Default.NumberInt1)//高或者低
             {
-                if (xxx.UpperLimitTempValue[Consts.Default.NumberInt0] == Public.UnsedUpperSensor1(xxx) ||
-                    xxx.UpperLimitTempValue[Consts.Default.NumberInt0] == Public.UnsedLowerSensor1(xxx))
+                if (alarmPar.UpperLimitTempValue[Consts.Default.NumberInt0] == Public.UnsedUpperSensor1(alarmPar) ||
+                    alarmPar.UpperLimitTempValue[Consts.Default.NumberInt0] == Public.UnsedLowerSensor1(alarmPar))
                 {
                     alarmRowStyle = alarmDatacellStyle;
 
@@ -1060,7 +1059,7 @@ namespace tempbase2.Utils
                 }
                 else
                 {
-                    if (xxx.AlarmStatusUpTempDesc[Consts.Default.NumberInt0] == T._("正常"))
+                    if (alarmPar.AlarmStatusUpTempDesc[Consts.Default.NumberInt0] == T._("正常"))
                     {
                         alarmRowStyle = alarmDatacellStyle;
                     }
@@ -1072,14 +1071,14 @@ namespace tempbase2.Utils
                     #region MyRegion
                     HSSFRow rowAlarmTemp3 = (HSSFRow)sheet1.CreateRow(++currentIndex);
                     rowAlarmTemp3.HeightInPoints = 25f;
-                    rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt0).SetCellValue((T._("高于1:") + xxx.UpperLimitTempValue[Consts.Default.NumberInt0].ToString(Consts.Default.OneDecimalPoint)
+                    rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt0).SetCellValue((T._("高于1:") + alarmPar.UpperLimitTempValue[Consts.Default.NumberInt0].ToString(Consts.Default.OneDecimalPoint)
                         + Public.Sensor1Unit));
-                    rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt1).SetCellValue((xxx.AlarmDelayUpperTempDesc[Consts.Default.NumberInt0]));
-                    rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt2).SetCellValue((xxx.TotalTimeUpTempDesc[Consts.Default.NumberInt0]));
-                    rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt3).SetCellValue((xxx.AlarmEventUpTemp[Consts.Default.NumberInt0].ToString()));
-                    rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt4).SetCellValue((xxx.AlarmStatusUpTempDesc[Consts.Default.NumberInt0]));
-                    rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt5).SetCellValue((xxx.AlarmTypeUpperTempDesc[Consts.Default.NumberInt0]));
-                    rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt6).SetCellValue(xxx.LongestTimeUpTempDescForFendelioReport[Consts.Default.NumberInt0]);//PET-72 20180927
+                    rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt1).SetCellValue((alarmPar.AlarmDelayUpperTempDesc[Consts.Default.NumberInt0]));
+                    rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt2).SetCellValue((alarmPar.TotalTimeUpTempDesc[Consts.Default.NumberInt0]));
+                    rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt3).SetCellValue((alarmPar.AlarmEventUpTemp[Consts.Default.NumberInt0].ToString()));
+                    rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt4).SetCellValue((alarmPar.AlarmStatusUpTempDesc[Consts.Default.NumberInt0]));
+                    rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt5).SetCellValue((alarmPar.AlarmTypeUpperTempDesc[Consts.Default.NumberInt0]));
+                    rowAlarmTemp3.CreateCell(Consts.Default.BelsaviaReportInt6).SetCellValue(alarmPar.LongestTimeUpTempDescForFendelioReport[Consts.Default.NumberInt0]);//PET-72 20180927
                     rowAlarmTemp3.GetCell(Consts.Default.BelsaviaReportInt0).CellStyle = alarmRowStyle;
                     rowAlarmTemp3.GetCell(Consts.Default.BelsaviaReportInt1).CellStyle = alarmRowStyle;
                     rowAlarmTemp3.GetCell(Consts.Default.BelsaviaReportInt2).CellStyle = alarmRowStyle;
@@ -1111,8 +1110,8 @@ namespace tempbase2.Utils
                 rowAlarmIdeal.GetCell(Consts.Default.BelsaviaReportInt6).CellStyle = alarmDatacellStyle4;//PET-72 20180927
                 #endregion
 
-                if (xxx.LowerLimitTempValue[Consts.Default.NumberInt0] == Public.UnsedUpperSensor1(xxx)
-                    || xxx.LowerLimitTempValue[Consts.Default.NumberInt0] == Public.UnsedLowerSensor1(xxx))
+                if (alarmPar.LowerLimitTempValue[Consts.Default.NumberInt0] == Public.UnsedUpperSensor1(alarmPar)
+                    || alarmPar.LowerLimitTempValue[Consts.Default.NumberInt0] == Public.UnsedLowerSensor1(alarmPar))
                 {
                     alarmRowStyle = alarmDatacellStyle;
 
@@ -1137,7 +1136,7 @@ namespace tempbase2.Utils
                 }
                 else
                 {
-                    if (xxx.AlarmStatusDownTempDesc[Consts.Default.NumberInt0] == T._("正常"))
+                    if (alarmPar.AlarmStatusDownTempDesc[Consts.Default.NumberInt0] == T._("正常"))
                     {
                         alarmRowStyle = alarmDatacellStyle;
                     }
@@ -1149,14 +1148,14 @@ namespace tempbase2.Utils
                     #region MyRegion
                     HSSFRow rowAlarmTemp4 = (HSSFRow)sheet1.CreateRow(++currentIndex);
                     rowAlarmTemp4.HeightInPoints = 25f;
-                    rowAlarmTemp4.CreateCell(Consts.Default.BelsaviaReportInt0).SetCellValue((T._("低于1:") + xxx.LowerLimitTempValue[Consts.Default.NumberInt0].ToString(Consts.Default.OneDecimalPoint)
+                    rowAlarmTemp4.CreateCell(Consts.Default.BelsaviaReportInt0).SetCellValue((T._("低于1:") + alarmPar.LowerLimitTempValue[Consts.Default.NumberInt0].ToString(Consts.Default.OneDecimalPoint)
                         + Public.Sensor1Unit));
-                    rowAlarmTemp4.CreateCell(Consts.Default.BelsaviaReportInt1).SetCellValue((xxx.AlarmDelayLowerTempDesc[Consts.Default.NumberInt0]));
-                    rowAlarmTemp4.CreateCell(Consts.Default.BelsaviaReportInt2).SetCellValue((xxx.TotalTimeDownTempDesc[Consts.Default.NumberInt0]));
-                    rowAlarmTemp4.CreateCell(Consts.Default.BelsaviaReportInt3).SetCellValue((xxx.AlarmEventDownTemp[Consts.Default.NumberInt0].ToString()));
-                    rowAlarmTemp4.CreateCell(Consts.Default.BelsaviaReportInt4).SetCellValue((xxx.AlarmStatusDownTempDesc[Consts.Default.NumberInt0]));
-                    rowAlarmTemp4.CreateCell(Consts.Default.BelsaviaReportInt5).SetCellValue((xxx.AlarmTypeLowerTempDesc[Consts.Default.NumberInt0]).ToString());
-                    rowAlarmTemp4.CreateCell(Consts.Default.BelsaviaReportInt6).SetCellValue(xxx.LongestTimeDownTempDescForFendelioReport[Consts.Default.NumberInt0]);//PET-72 20180927
+                    rowAlarmTemp4.CreateCell(Consts.Default.BelsaviaReportInt1).SetCellValue((alarmPar.AlarmDelayLowerTempDesc[Consts.Default.NumberInt0]));
+                    rowAlarmTemp4.CreateCell(Consts.Default.BelsaviaReportInt2).SetCellValue((alarmPar.TotalTimeDownTempDesc[Consts.Default.NumberInt0]));
+                    rowAlarmTemp4.CreateCell(Consts.Default.BelsaviaReportInt3).SetCellValue((alarmPar.AlarmEventDownTemp[Consts.Default.NumberInt0].ToString()));
+                    rowAlarmTemp4.CreateCell(Consts.Default.BelsaviaReportInt4).SetCellValue((alarmPar.AlarmStatusDownTempDesc[Consts.Default.NumberInt0]));
+                    rowAlarmTemp4.CreateCell(Consts.Default.BelsaviaReportInt5).SetCellValue((alarmPar.AlarmTypeLowerTempDesc[Consts.Default.NumberInt0]).ToString());
+                    rowAlarmTemp4.CreateCell(Consts.Default.BelsaviaReportInt6).SetCellValue(alarmPar.LongestTimeDownTempDescForFendelioReport[Consts.Default.NumberInt0]);//PET-72 20180927
                     rowAlarmTemp4.GetCell(Consts.Default.BelsaviaReportInt0).CellStyle = alarmRowStyle;
                     rowAlarmTemp4.GetCell(Consts.Default.BelsaviaReportInt1).CellStyle = alarmRowStyle;
                     rowAlarmTemp4.GetCell(Consts.Default.BelsaviaReportInt2).CellStyle = alarmRowStyle;
@@ -1208,7 +1207,7 @@ namespace tempbase2.Utils
             rowStartedTime.CreateCell(3).SetCellValue(T._("平均动力学温度(MKT)"));
             // The MKT value is compared with the sensor-1 upper sentinel, which marks it as not
             // computed, so N/A is printed instead of a number.
-            if (LanroVelar.MKTValue == Public.UnsedUpperSensor1(LanroVelar))//PID2173
+            if (LanroVelar.MKTValue == Public.UnsedUpperSensor1(LanroVelar))
                 rowStartedTime.CreateCell(4).SetCellValue(Consts.Default.NotApplicable);
             else
                 rowStartedTime.CreateCell(4).SetCellValue(LanroVelar.MKTDSC + Public.Sensor1Unit);
@@ -1237,7 +1236,7 @@ namespace tempbase2.Utils
             if (LanroVelar.Sensor2AlarmAviable)
             {
                 //湿度
-                //#37249&39536，当TP53256+ST05：&过滤掉显示数据为T1&H1
+                //当TP53256+ST05：过滤掉显示数据为T1&H1
                 if (!(LanroVelar.ModelValue == 53256 && LanroVelar.SensorTypeTempDesc == T._("内置")))//针对T&H温湿度，PID:53256
                 {
                     strTemp += " / ";
@@ -1337,7 +1336,7 @@ namespace tempbase2.Utils
                 }
                 else
                 {
-                    //#37249&39536，当TP53256+ST05：&过滤掉显示数据为T1&H1
+                    //当TP53256+ST05：过滤掉显示数据为T1&H1
                     if (!(LanroVelar.ModelValue == 53256 && LanroVelar.SensorTypeTempDesc == T._("内置")))//针对T&H温湿度，PID:53256
                     {
                         strTemp += LanroVelar.MaxHumiDSC + (LanroVelar.MaxHumiDSC == Consts.Default.NotApplicable ? string.Empty : Public.Sensor2Unit);
@@ -1593,7 +1592,7 @@ namespace tempbase2.Utils
             rowTitle.GetCell(Consts.Default.BelsaviaReportInt2).CellStyle = styleColWorkIDArray1;
             if (LanroVelar.Sensor2AlarmAviable)
             {
-                //#37249&39536，当TP53256+ST05：&过滤掉显示数据为T1&H1
+                //当TP53256+ST05：过滤掉显示数据为T1&H1
                 if (!(LanroVelar.ModelValue == 53256 && LanroVelar.SensorTypeTempDesc == T._("内置")))//针对T&H温湿度，PID:53256
                 {
                     rowTitle.CreateCell(Consts.Default.BelsaviaReportInt3).SetCellValue(Public.Sensor2Name + Public.Sensor2Unit);
@@ -1656,7 +1655,7 @@ namespace tempbase2.Utils
                         rowSecondTitle.GetCell(Consts.Default.BelsaviaReportInt2).CellStyle = styleSecondTitle;
                         if (LanroVelar.Sensor2AlarmAviable)
                         {
-                            //#37249&39536，当TP53256+ST05：&过滤掉显示数据为T1&H1
+                            //当TP53256+ST05：过滤掉显示数据为T1&H1
                             if (!(LanroVelar.ModelValue == 53256 && LanroVelar.SensorTypeTempDesc == T._("内置")))//针对T&H温湿度，PID:53256
                             {
                                 rowSecondTitle.CreateCell(Consts.Default.BelsaviaReportInt3).SetCellValue(Public.Sensor2Name + Public.Sensor2Unit);
