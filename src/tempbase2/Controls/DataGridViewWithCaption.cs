@@ -47,8 +47,13 @@ namespace tempbase2.Controls
             dgv.Width = parameters.Sensor2AlarmAviable ? COLUMNS_WIDTH : 310;
             this.SetDataGridView();
             this.dgv.VisibleChanged += new EventHandler(this.visibleChanged);
-            // The grid makes its columns anew when it is placed on a form or rebound.
-            this.dgv.DataBindingComplete += (s, e) => this.SetDataGridView();
+            // The grid makes its columns anew when it is placed on a form or rebound, so captions
+            // and widths are applied again.
+            this.dgv.DataBindingComplete += (s, e) =>
+            {
+                this.SetDataGridView();
+                this.visibleChanged(s, e);
+            };
         }
 
         private void SetDataGridView()
@@ -317,8 +322,6 @@ namespace tempbase2.Controls
         private void RefreshDataSource()
         {
             dgv.DataSource = parameters.RecordDT.DefaultView;
-            SetDataGridView();
-            visibleChanged(dgv, EventArgs.Empty);
         }
 
         protected override void Dispose(bool disposing)
