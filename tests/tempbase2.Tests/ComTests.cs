@@ -94,6 +94,18 @@ namespace tempbase2.Tests
         }
 
         [Fact]
+        public void CancelledDownloadIsNotReportedAsSuccess()
+        {
+            COMCommand cmd = Connect(41);
+            cmd.getRecords();
+            cmd.CancelDownload = true;
+            for (int i = 0; i < 100 && !cmd.DownLoadFinishFlag; i++) Thread.Sleep(100);
+
+            Assert.True(cmd.DownLoadFinishFlag);
+            Assert.False(cmd.DownLoadSuccessFlag);
+        }
+
+        [Fact]
         public void SetParametersIsReadBack()
         {
             COMParameters p = Connect(40).ComItem;

@@ -930,7 +930,9 @@ namespace tempbase2.Devices.COM
                 }
             }
             DownLoadFinishFlag = true;
-            DownLoadSuccessFlag = true;
+            // Success only when the last packet arrived; a cancel or a send/read error stops the
+            // loop before that.
+            DownLoadSuccessFlag = prevPacketUpSucess[DataPacketSum - 1];
         }
         private bool downloadCommand(int packetID)
         {
