@@ -80,5 +80,25 @@ namespace tempbase2.Tests
             var texts = TestForms.Answer(() => TestForms.Call(form, "btnModify_Click", null, EventArgs.Empty));
             Assert.Contains("报警值H1必须比L1高0.5度", texts);
         }
+
+        [Fact]
+        public void DynamicThresholdIsWrittenToItsOwnLevel()
+        {
+            // T1 不启用：改 T2 后各值仍写回各自的级别
+            var p = Logger(20f, 22f, 30f, 31f, 24f);
+            p.ModelValue = 22;
+            p.DynamicAlarmCheckT = new[] { false, true, true, false, false, false };
+            p.DynamicAlarmDirectionT = new[] { 0, 0, 1, 0, 0, 0 };
+            p.DynamicAlarmLimitValueT = new[] { 0f, 30f, 10f, 0f, 0f, 0f };
+            Parameters result = null;
+            var form = new Forms.Misc.ModifyThreshold(p);
+            form.ThresholdChanged += r => result = r;
+            form.Show();
+
+            TestForms.Find<TextBox>(form, "tbT2Value").Text = "32";
+            Assert.Empty(TestForms.Answer(() => TestForms.Call(form, "btnModify_Click", null, EventArgs.Empty)));
+
+            Assert.Equal(new[] { 0f, 32f, 10f, 0f, 0f, 0f }, result.DynamicAlarmLimitValueT);
+        }
     }
 }

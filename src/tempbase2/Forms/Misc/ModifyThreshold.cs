@@ -557,15 +557,15 @@ namespace tempbase2.Forms.Misc
                     }
                 }
 
-                //4. 将用户输入值赋予新参数实体
-                for (int i = 0; i < tempCtrlValues.Count; i++)
+                //4. 将用户输入值赋予新参数实体（按文本框的 Tag 对应报警级别）
+                foreach (Control Ctrl in tCtrls.Where(s => s.Name.Contains("tbT")))
                 {
-                    NewParameters.DynamicAlarmLimitValueT[i] = tempCtrlValues[i];
+                    NewParameters.DynamicAlarmLimitValueT[Convert.ToInt32(Ctrl.Tag) - 1] = Convert.ToSingle(Ctrl.Text);
                 }
 
-                for (int i = 0; i < humiCtrlValues.Count; i++)
+                foreach (Control Ctrl in hCtrls.Where(s => s.Name.Contains("tbH")))
                 {
-                    NewParameters.DynamicAlarmLimitValueH[i] = humiCtrlValues[i];
+                    NewParameters.DynamicAlarmLimitValueH[Convert.ToInt32(Ctrl.Tag) - 1] = Convert.ToSingle(Ctrl.Text);
                 }
             }
             else
