@@ -181,6 +181,16 @@ namespace tempbase2.Tests
         }
 
         [Fact]
+        public void TxtWithNoDataSaysSo()
+        {
+            var form = new Forms.Misc.ExportFormat(new List<Parameters>(), 0);
+
+            var texts = TestForms.Answer(() => TestForms.Call(form, "pictureBox1_Click", null, EventArgs.Empty));
+
+            Assert.Equal(new[] { T._("没有数据") }, texts);
+        }
+
+        [Fact]
         public void ImeExportImportsBackTheRecords()
         {
             var p = Download(new USBParameters(), "U1234567");

@@ -472,11 +472,11 @@ namespace tempbase2.Forms.Misc
         /// <param name="e"></param>
         private void pictureBox1_Click(object sender, EventArgs e)
         {
-            exportName = listPar[0].SerialNum + "_" +
-                        DateTime.Now.ToString("yyyyMMddHHmmss");
-
             if (listPar.Count == 1)
             {
+                exportName = listPar[0].SerialNum + "_" +
+                    DateTime.Now.ToString("yyyyMMddHHmmss");
+
                 this.Cursor = Cursors.WaitCursor;
 
                 if (listPar[0].RecordDT.Rows.Count == 0) return;
