@@ -72,12 +72,14 @@ namespace tempbase2.Tests
         public void ComPdfHoldsSerial()
         {
             var list = new List<Parameters> { Download(new COMParameters(), "C7654321") };
+            list[0].MarkRecord.Add("Mark-1");
             string pdf = Path.Combine(dir, "com.pdf");
             Assert.True(Public.drawCurveAndSave(list));
 
             Assert.True(report.ExportPdfSingleCom(list, pdf, "", 5.5f, "", picPath));
 
             Assert.Contains("C7654321", PdfText(pdf));
+            Assert.Contains("Mark-1", PdfText(pdf));
             // Models 40-50 keep protocol mode 0: the Excel export picks the COM writer by type.
             Assert.True(report.ExportExcel(list, Path.Combine(dir, "com.xls"), "", picPath));
         }

@@ -283,10 +283,13 @@ namespace tempbase2.Utils
 
 
                 List<Phrase> phraseList = new List<Phrase>();
-                // When MarkRecord has entries, nothing is added to phraseList. The phraseList[0]
-                // access below then throws, and the outer catch turns that into a false result.
+                // Up to ten marks fill the cells in order; blanks fill the rest.
                 if (par.MarkRecord.Count > 0)
                 {
+                    for (int i2 = 0; i2 < 10; i2++)
+                    {
+                        phraseList.Add(new Paragraph(i2 < par.MarkRecord.Count ? par.MarkRecord[i2] : useSpace, basicMyFontbold6_GreenBold));
+                    }
                 }
                 else
                 {
@@ -342,8 +345,7 @@ namespace tempbase2.Utils
                 bool used = false;
                 // Fills phraseList[2..9] in pairs of 3 and 2 columns, giving four 5-column rows.
                 // These sit to the right of the 4-row description cell. With i from 2 to 9 that is
-                // eight cells, for example 3+2, 3+2, 3+2, 3+2. phraseList must hold at least ten
-                // entries, which the empty-MarkRecord branch provides.
+                // eight cells, for example 3+2, 3+2, 3+2, 3+2. phraseList holds ten entries.
                 for (int i = 2; i <= 9; i++)
                 {
                     tableAll.DefaultCell.Colspan = used ? 2 : 3;
