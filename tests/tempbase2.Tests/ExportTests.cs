@@ -115,6 +115,32 @@ namespace tempbase2.Tests
         }
 
         [Fact]
+        public void DynamicHumidityRowShowsItsOwnLongestTime()
+        {
+            // M2（动态报警）：T1 高于 30 超标 2 分钟，H1 高于 50 超标 3 分钟
+            var p = Download(new USBParameters(), "U2200001");
+            p.ModelValue = 22;
+            p.ProtocolVersion = 55;
+            p.AlarmModeTempValue = 2;
+            p.Sensor2AlarmAviable = true;
+            p.DynamicAlarmCheckT[0] = true;
+            p.DynamicAlarmLimitValueT[0] = 30f;
+            p.DynamicAlarmCheckH[0] = true;
+            p.DynamicAlarmLimitValueH[0] = 50f;
+            float[] humi = { 40f, 55f, 56f, 57f, 40f };
+            for (int i = 0; i < humi.Length; i++) p.RecordDT.Rows[i]["Value2"] = humi[i];
+            p.CalculateParameters();
+            Assert.NotEqual(p.DynamicLongestTimeTempDescForFendelioReport[0], p.DynamicLongestTimeHumiDescForFendelioReport[0]);
+            var list = new List<Parameters> { p };
+            string xls = Path.Combine(dir, "m2.xls");
+            Assert.True(Public.drawCurveAndSave(list));
+
+            Assert.True(report.ExportExcel(list, xls, "", picPath));
+
+            Assert.Contains(p.DynamicLongestTimeHumiDescForFendelioReport[0], Cells(xls).Where(c => c.CellType == CellType.String).Select(c => c.StringCellValue));
+        }
+
+        [Fact]
         public void TwoDeviceExcelHoldsBothDevices()
         {
             var list = new List<Parameters> { Download(new USBParameters(), "U1111111"), Download(new USBParameters(), "U2222222") };

@@ -594,7 +594,7 @@ namespace tempbase2.Utils
                             rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt4).SetCellValue((alarmPar.DynamicAlarmStatusDescH[i]));
                             rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt5).SetCellValue((alarmPar.DynamicAlarmTypeDescH[i]));
                             //PET-72 20180927 start
-                            rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt6).SetCellValue(alarmPar.DynamicLongestTimeTempDescForFendelioReport[i]);
+                            rowAlarmTemp1.CreateCell(Consts.Default.BelsaviaReportInt6).SetCellValue(alarmPar.DynamicLongestTimeHumiDescForFendelioReport[i]);
                             //PET-72 20180927 end
                         }
                         else
