@@ -143,9 +143,7 @@ namespace LanroVel.Utils
 
 
                 tempAndhumiString = string.Empty;
-                // The same first-alarm value fills both halves of this line when sensor 2 is
-                // present.
-                tempAndhumiString = LanroVelar.FirstTiggeredHumiDSCForIMECReport.ToString();
+                tempAndhumiString = LanroVelar.FirstTiggeredTempDSCForImecReport.ToString();
 
                 if (LanroVelar.Sensor2AlarmAviable)
                 {
@@ -179,17 +177,14 @@ namespace LanroVel.Utils
                 else
                 {
                     sbLimitParams.Append("    " + LanroVelar.LowerLimitTempDSC[0] + Public.Sensor1Unit);
-                    sbLimitParams.Append("    " + LanroVelar.AlarmStatusUpTempDesc[0]);
+                    sbLimitParams.Append("    " + LanroVelar.AlarmStatusDownTempDesc[0]);
                 }
                 txtstring.Append(sbLimitParams + "\r\n");
                 if (LanroVelar.Sensor2AlarmAviable)
                 {
                     sbLimitParams.Clear();
                     sbLimitParams.Append(T._("高于1:") + "(" + Public.Sensor2Name + ")");
-                    // The humidity limits are compared against the sensor-1 "unused" helpers, so
-                    // the NotApplicable choice for sensor 2 depends on what those helpers return
-                    // for this device.
-                    if (LanroVelar.UpperLimitHumiValue[0] == Public.UnsedUpperSensor1(LanroVelar))
+                    if (LanroVelar.UpperLimitHumiValue[0] == Public.UnsedUpperSensor2(LanroVelar))
                     {
                         sbLimitParams.Append(Default.NotApplicable);
                     }
@@ -201,14 +196,14 @@ namespace LanroVel.Utils
                     txtstring.Append(sbLimitParams + "\r\n");
                     sbLimitParams.Clear();
                     sbLimitParams.Append(T._("低于1:") + "(" + Public.Sensor2Name + ")");
-                    if (LanroVelar.LowerLimitHumiValue[0] == Public.UnsedLowerSensor1(LanroVelar))
+                    if (LanroVelar.LowerLimitHumiValue[0] == Public.UnsedLowerSensor2(LanroVelar))
                     {
                         sbLimitParams.Append(Default.NotApplicable);
                     }
                     else
                     {
                         sbLimitParams.Append("    " + LanroVelar.LowerLimitHumiDSC[0] + Public.Sensor2Unit);
-                        sbLimitParams.Append("    " + LanroVelar.AlarmStatusUpHumiDesc[0]);
+                        sbLimitParams.Append("    " + LanroVelar.AlarmStatusDownHumiDesc[0]);
                     }
                     txtstring.Append(sbLimitParams + "\r\n");
                 }

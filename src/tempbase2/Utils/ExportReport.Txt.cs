@@ -143,7 +143,7 @@ namespace tempbase2.Utils
                 }
                 Exporttxt.Append("\r\n" + formateParStr(T._("平均值") + "(" + Consts.Public.Sensor1Name + ")", str));
                 str = string.Empty;
-                str = LanroVelar.FirstTiggeredHumiDSCForFENDELIOReport.ToString();
+                str = LanroVelar.FirstTiggeredTempDSCForFendelioReport.ToString();
                 if (LanroVelar.Sensor2AlarmAviable)
                 {
                     str += "/" + LanroVelar.FirstTiggeredHumiDSCForFENDELIOReport;
