@@ -154,7 +154,7 @@ namespace tempbase2.Controls
             set
             {
                 // The value is clamped to MIN_SECONDS..MAX_SECONDS, and anything at or below 10 s
-                // shows as 0:0:10.
+                // shows as 0:0:10 (0:0:0 when the seconds list holds one item).
                 seconds = value;
                 if (seconds > this.MAX_SECONDS)
                 {
@@ -168,7 +168,7 @@ namespace tempbase2.Controls
                 {
                     cbxHour.SelectedIndex = 0;
                     cbxMinute.SelectedIndex = 0;
-                    cbxSecond.SelectedIndex = 1;
+                    cbxSecond.SelectedIndex = Math.Min(1, cbxSecond.Items.Count - 1);
                 }
                 else
                 {
@@ -179,6 +179,10 @@ namespace tempbase2.Controls
                     cbxHour.SelectedIndex = Hours;
                     iTemp = iTemp - (Hours * 60 * 60);
                     int Minutes = iTemp / 60;
+                    if (Minutes > cbxMinute.Items.Count - 1)
+                    {
+                        Minutes = cbxMinute.Items.Count - 1;
+                    }
                     cbxMinute.SelectedIndex = Minutes;
                     iTemp = iTemp - (Minutes * 60);
                     int Seconds = iTemp / 10;
@@ -249,13 +253,13 @@ namespace tempbase2.Controls
         }
 
         /// <summary>
-        /// Replaces the all-zero pick with 0:0:10. This needs at least two seconds items.
+        /// Replaces the all-zero pick with 0:0:10, or leaves it when the seconds list holds one item.
         /// </summary>
         private void checkIntervalRange()
         {
             if (this.cbxHour.SelectedIndex == 0 && this.cbxMinute.SelectedIndex == 0 && this.cbxSecond.SelectedIndex == 0)
             {
-                this.cbxSecond.SelectedIndex = 1;
+                this.cbxSecond.SelectedIndex = Math.Min(1, this.cbxSecond.Items.Count - 1);
             }
         }
     }
