@@ -36,10 +36,10 @@ namespace tempbase2.Utils
         {
             try
             {
-                // The returned subkey is discarded, so registFileName is created directly under
-                // the base key and not under root.
-                key.OpenSubKey(root, true);
-                key.CreateSubKey(registFileName);
+                using (RegistryKey fatherKey = key.OpenSubKey(root, true))
+                {
+                    fatherKey.CreateSubKey(registFileName).Close();
+                }
                 return true;
             }
             catch (Exception)
@@ -58,11 +58,10 @@ namespace tempbase2.Utils
         {
             try
             {
-
-                // This replaces the stored key with the subkey, so later calls on this instance
-                // resolve paths relative to root.
-                key = key.OpenSubKey(root, true);
-                key.SetValue(valueName, valueDefaultValue);
+                using (RegistryKey fatherKey = key.OpenSubKey(root, true))
+                {
+                    fatherKey.SetValue(valueName, valueDefaultValue);
+                }
                 return true;
             }
             catch (Exception)
@@ -109,10 +108,10 @@ namespace tempbase2.Utils
         {
             try
             {
-                // The rootPath is taken from the HKLM root, not from the base key, and it also
-                // replaces the stored key.
-                key = Registry.LocalMachine.OpenSubKey(rootPath, true);
-                key.SetValue(name, value);
+                using (RegistryKey fatherKey = key.OpenSubKey(rootPath, true))
+                {
+                    fatherKey.SetValue(name, value);
+                }
                 return true;
             }
             catch (Exception)
@@ -131,12 +130,14 @@ namespace tempbase2.Utils
         /// <param name="name"></param>
         public void DeleteRegist(RegistryKey root, string subkey, string name)
         {
-            key = root.OpenSubKey(subkey, true);
-            string[] names = key.GetSubKeyNames();
-            foreach (string sName in names)
+            using (RegistryKey fatherKey = root.OpenSubKey(subkey, true))
             {
-                if (sName == name)
-                    key.DeleteSubKeyTree(name);
+                string[] names = fatherKey.GetSubKeyNames();
+                foreach (string sName in names)
+                {
+                    if (sName == name)
+                        fatherKey.DeleteSubKeyTree(name);
+                }
             }
         }
         #endregion
