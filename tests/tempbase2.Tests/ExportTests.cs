@@ -78,8 +78,9 @@ namespace tempbase2.Tests
 
             Assert.True(report.ExportPdfSingleCom(list, pdf, "", 5.5f, "", picPath));
 
-            Assert.Contains("C7654321", PdfText(pdf));
-            Assert.Contains("Mark-1", PdfText(pdf));
+            string text = PdfText(pdf);
+            Assert.Contains("C7654321", text);
+            Assert.Contains("Mark-1", text);
             // Models 40-50 keep protocol mode 0: the Excel export picks the COM writer by type.
             Assert.True(report.ExportExcel(list, Path.Combine(dir, "com.xls"), "", picPath));
         }
