@@ -1324,6 +1324,9 @@ namespace tempbase2.Devices.COM
                 else
                 {
                     ComItem.ModelValue = 39;
+                    recordLength = 2;
+                    packetRecordNumber = 100;
+                    uploadSpeed = 300;
                     ComItem.DeviceProtocolMode = 1;//协议模式 0为三代协议模式1-40  1为一代协议模式39  2为二代协议模式50
                     ComItem.RecordLength = 2;//解析记录时候的步长
                     ComItem.PacketRecordNumber = 100;//每包数据记录数
